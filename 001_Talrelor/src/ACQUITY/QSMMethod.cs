@@ -242,6 +242,8 @@ namespace Talrelor.ACQUITY
             if (isStartupXml || isFlowXml)
             {
                 XmlNode node = doc.SelectSingleNode("//FlowRamp");
+                if (node == null)
+                    return GetRegistryValue("FlowRampRate", 0.45f, 2);
                 return Convert.ToSingle(node.InnerText, NumberFormatInfo.InvariantInfo);
             }
             else
@@ -258,6 +260,8 @@ namespace Talrelor.ACQUITY
             if (isStartupXml || isFlowXml)
             {
                 XmlNode node = doc.SelectSingleNode("//MaxPressure");
+                if (node == null)
+                    return GetRegistryValue("HighPressureLimit", 15000.0f, 0);
                 return Convert.ToSingle(node.InnerText, NumberFormatInfo.InvariantInfo);
             }
             else

@@ -154,24 +154,24 @@ namespace Talrelor.ACQUITY
                     Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_VENT_VALVE_STATES value;
                     switch (position)
                     {
-                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_NO_LIQUID:
-                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_NO_LIQUID;
+                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_VENT_POSITION:
+                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_VENT_POSITION;
                             break;
-                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_DIA_3WAY:
-                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_DIA_3WAY;
+                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION:
+                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION;
                             break;
-                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_CLOSED:
-                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_CLOSED;
+                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_CLOSED_POSITION:
+                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_CLOSED_POSITION;
                             break;
-                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_DFLT:
-                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_DFLT;
+                        case ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_NO_CHANGE:
+                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_NO_CHANGE;
                             break;
                         default:
-                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_UNKNOWN;
+                            value = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_UNKNOWN;
                             break;
                     }
 
-                    if (position != ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATES_UNKNOWN)
+                    if (position != ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_UNKNOWN)
                         serverLib.IDiag.SetVentValvePosition((int)position);
                 }
             }
@@ -1100,9 +1100,9 @@ namespace Talrelor.ACQUITY
                 {
                     ServerLibEnum.QSM_SEAL_WASH_PUMP_STATES state;
                     if (bOn)
-                        state = ServerLibEnum.QSM_SEAL_WASH_PUMP_STATES.QSM_SEAL_WASH_PUMP_STATES_ON;
+                        state = ServerLibEnum.QSM_SEAL_WASH_PUMP_STATES.QSM_SEAL_WASH_PUMP_STATE_ON;
                     else
-                        state = ServerLibEnum.QSM_SEAL_WASH_PUMP_STATES.QSM_SEAL_WASH_PUMP_STATES_OFF;
+                        state = ServerLibEnum.QSM_SEAL_WASH_PUMP_STATES.QSM_SEAL_WASH_PUMP_STATE_OFF;
 
                     serverLib.IDiag.SetSealWashPumpState((int)state);
                 }
@@ -1538,7 +1538,7 @@ namespace Talrelor.ACQUITY
             set
             {
                 if (this.isPrimaryFlow != value)
-                    this.SetRole(value ? ServerLibEnum.QSM_ROLES.QSM_ROLE_LQ1 : ServerLibEnum.QSM_ROLES.QSM_ROLE_SQD);
+                    this.SetRole(value ? ServerLibEnum.QSM_ROLES.QSM_ROLE_PRIMARY : ServerLibEnum.QSM_ROLES.QSM_ROLE_SECONDARY);
                 this.isPrimaryFlow = value;
                 SetProperty(new Property("PrimaryFlow", value));
             }

@@ -1,6 +1,6 @@
 using System.Reflection;
 
-namespace Talrelor.DALLENOR
+namespace Talrelor.ACQUITY
 {
     /// <summary>
     /// Identity class for ...Idq.dlls

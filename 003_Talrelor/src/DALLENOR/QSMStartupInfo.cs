@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Xml;
 using System.IO;
 
-namespace Talrelor.DALLENOR
+namespace Talrelor.ACQUITY
 {
     /// <summary>
     /// Base class for all QSM-specific parameter objects.
@@ -532,10 +532,10 @@ namespace Talrelor.DALLENOR
         /// <returns>Returns restored settings as XML string.</returns>
         override public String Restore()
         {
-            using (DallenorSettingsLock settings = new DallenorSettingsLock())
+            using (AcquitySettingsLock settings = new AcquitySettingsLock())
             {
                 XmlDocument xd = new XmlDocument();
-                xd.Load(DallenorSettings.SettingsFilePath);
+                xd.Load(AcquitySettings.SettingsFilePath);
 
                 sp.shutdownStopFlow = GetBoolean(xd, QSMShutdownParameters.shutdownStopFlowName, dp.shutdownStopFlow);
             }
@@ -549,14 +549,14 @@ namespace Talrelor.DALLENOR
         /// <returns>Returns identical XML to ToString() method call's.</returns>
         override public String Store()
         {
-            using (DallenorSettingsLock settings = new DallenorSettingsLock())
+            using (AcquitySettingsLock settings = new AcquitySettingsLock())
             {
                 XmlDocument xd = new XmlDocument();
-                xd.Load(DallenorSettings.SettingsFilePath);
+                xd.Load(AcquitySettings.SettingsFilePath);
 
                 StoreBoolean(xd, QSMShutdownParameters.shutdownStopFlowName, sp.shutdownStopFlow);
 
-                xd.Save(DallenorSettings.SettingsFilePath);
+                xd.Save(AcquitySettings.SettingsFilePath);
             }
             return parameters.ToString();
         }
@@ -642,10 +642,10 @@ namespace Talrelor.DALLENOR
         /// <returns>Returns restored settings as XML string.</returns>
         override public String Restore()
         {
-            using (DallenorSettingsLock settings = new DallenorSettingsLock())
+            using (AcquitySettingsLock settings = new AcquitySettingsLock())
             {
                 XmlDocument xd = new XmlDocument();
-                xd.Load(DallenorSettings.SettingsFilePath);
+                xd.Load(AcquitySettings.SettingsFilePath);
 
                 sp.primeA1 = GetBoolean(xd, QSMStartupParameters.primeA1Name, dp.primeA1);
                 sp.primeA2 = GetBoolean(xd, QSMStartupParameters.primeA2Name, dp.primeA2);
@@ -695,10 +695,10 @@ namespace Talrelor.DALLENOR
         /// <returns>Returns identical XML to ToString() method call's.</returns>
         override public String Store()
         {
-            using (DallenorSettingsLock settings = new DallenorSettingsLock())
+            using (AcquitySettingsLock settings = new AcquitySettingsLock())
             {
                 XmlDocument xd = new XmlDocument();
-                xd.Load(DallenorSettings.SettingsFilePath);
+                xd.Load(AcquitySettings.SettingsFilePath);
 
                 StoreBoolean(xd, QSMStartupParameters.primeA1Name, sp.primeA1);
                 StoreBoolean(xd, QSMStartupParameters.primeA2Name, sp.primeA2);
@@ -738,7 +738,7 @@ namespace Talrelor.DALLENOR
                 StoreFloat(xd, QSMStartupParameters.flowRampName, sp.flowRamp, QSMStartupParameters.flowRampPrecision);
                 StoreInt(xd, QSMStartupParameters.maxPressureName, sp.maxPressure);
 
-                xd.Save(DallenorSettings.SettingsFilePath);
+                xd.Save(AcquitySettings.SettingsFilePath);
             }
 
             return parameters.ToString();

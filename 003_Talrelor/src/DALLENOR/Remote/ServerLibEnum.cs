@@ -1,6 +1,5 @@
-using Talrelor.DALLENOR.Remote;
 
-namespace Talrelor.DALLENOR.Remote
+namespace Talrelor.ACQUITY.Remote
 {
 	public class ServerLibEnum
 	{
