@@ -1,0 +1,3 @@
+// The console's forms name the console controls (ConsoleLabel, ConsoleToolBar, F1HelpFilter...)
+// by their short names from namespace Talrelor.ACQUITY without importing this namespace.
+global using Talrelor.ACQUITY.CommonForms;
