@@ -10,7 +10,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Talrelor.ACQUITY.Z300.CommonForms;
+using Talrelor.ACQUITY.CommonForms;
 using Talrelor.ACQUITY.Remote;
 
 namespace Talrelor.ACQUITY
@@ -92,12 +92,12 @@ namespace Talrelor.ACQUITY
             this.Activated += new System.EventHandler(this.AcquityQSMSetVentValveForm_Activated);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AcquityQSMSetVentValveForm));
             this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
-            this.instructionsLabel = new Talrelor.ACQUITY.Z300.CommonForms.ConsoleLabel();
+            this.instructionsLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             this.mixer1Check = new System.Windows.Forms.RadioButton();
             this.ventCheck = new System.Windows.Forms.RadioButton();
             this.mixer2Check = new System.Windows.Forms.RadioButton();
             this.closeCheck = new System.Windows.Forms.RadioButton();
-            this.toolBar1 = new Talrelor.ACQUITY.ParameterToolbar();
+            this.toolBar1 = new Talrelor.ACQUITY.CommonForms.ParameterToolbar();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.instructionsLabel)).BeginInit();
@@ -110,8 +110,8 @@ namespace Talrelor.ACQUITY
             this.instructionsLabel.AccessibleDescription = "";
             this.instructionsLabel.AccessibleName = "";
             this.instructionsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.instructionsLabel.ConsoleBackStyle = Talrelor.ACQUITY.Z300.CommonForms.ConsoleWidgetBase.BackgroundStyleType.Center;
-            this.instructionsLabel.ConsoleFontStyle = Talrelor.ACQUITY.Z300.CommonForms.ConsoleWidgetBase.FontStyleType.BigArialBlack;
+            this.instructionsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Center;
+            this.instructionsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.BigArialBlack;
             this.instructionsLabel.DecimalPlaces = -1;
             this.instructionsLabel.Exclusive = false;
             this.instructionsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -119,7 +119,7 @@ namespace Talrelor.ACQUITY
             this.instructionsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.instructionsLabel, "instructionsLabel");
             this.instructionsLabel.Name = "instructionsLabel";
-            this.instructionsLabel.NumericFormat = Talrelor.ACQUITY.Z300.CommonForms.ConsoleLabel.NumericFormatEnum.eFixed;
+            this.instructionsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.eFixed;
             this.instructionsLabel.Offline = false;
             this.instructionsLabel.TabIndex = 0;
             this.instructionsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

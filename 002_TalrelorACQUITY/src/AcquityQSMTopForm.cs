@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
-using CommonControl;
+using CommonControl = Talrelor.ACQUITY.CommonForms;
 using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY.Remote;
 using GeneralRoutine;
