@@ -104,8 +104,8 @@ namespace Talrelor.ACQUITY
             this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.cancelButton.BackColor = System.Drawing.Color.GreenYellow;
             this.cancelButton.CausesValidation = false;
-            this.cancelButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.cancelButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Blank;
+            this.cancelButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.cancelButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Blank;
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelButton.Exclusive = false;
             this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -124,8 +124,8 @@ namespace Talrelor.ACQUITY
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.okButton.BackColor = System.Drawing.Color.GreenYellow;
-            this.okButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.okButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Blank;
+            this.okButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.okButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Blank;
             this.okButton.Exclusive = false;
             this.okButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.okButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -144,14 +144,14 @@ namespace Talrelor.ACQUITY
             // 
             this.minutesEditBox.BackColor = System.Drawing.Color.White;
             this.minutesEditBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.minutesEditBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.EditBoxControl;
-            this.minutesEditBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.EditBoxLabelControl;
+            this.minutesEditBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.EditBoxControl;
+            this.minutesEditBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.EditBoxLabelControl;
             this.minutesEditBox.DecimalPlaces = 0;
             this.minutesEditBox.Exclusive = false;
             this.minutesEditBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.minutesEditBox.ForeColor = System.Drawing.Color.Navy;
             this.minutesEditBox.HasError = false;
-            this.minutesEditBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.NumericalTextBox;
+            this.minutesEditBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.NumericalTextBox;
             this.minutesEditBox.InvariantText = "999";
             resources.ApplyResources(this.minutesEditBox, "minutesEditBox");
             this.minutesEditBox.Maximum = 999F;
@@ -171,8 +171,8 @@ namespace Talrelor.ACQUITY
             this.label2.AccessibleDescription = "";
             this.label2.AccessibleName = "";
             this.label2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.label2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.VisibleContainer;
-            this.label2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.EditBoxLabelControl;
+            this.label2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.VisibleContainer;
+            this.label2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.EditBoxLabelControl;
             this.label2.DecimalPlaces = -1;
             this.label2.Exclusive = false;
             this.label2.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -180,7 +180,7 @@ namespace Talrelor.ACQUITY
             this.label2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.label2, "label2");
             this.label2.Name = "label2";
-            this.label2.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Time;
+            this.label2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Time;
             this.label2.Offline = false;
             this.label2.TabIndex = 2;
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -191,8 +191,8 @@ namespace Talrelor.ACQUITY
             this.label1.AccessibleDescription = "";
             this.label1.AccessibleName = "";
             this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.label1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.VisibleContainer;
-            this.label1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.EditBoxLabelControl;
+            this.label1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.VisibleContainer;
+            this.label1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.EditBoxLabelControl;
             this.label1.DecimalPlaces = -1;
             this.label1.Exclusive = false;
             this.label1.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -200,7 +200,7 @@ namespace Talrelor.ACQUITY
             this.label1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.label1, "label1");
             this.label1.Name = "label1";
-            this.label1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Time;
+            this.label1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Time;
             this.label1.Offline = false;
             this.label1.TabIndex = 0;
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -210,8 +210,8 @@ namespace Talrelor.ACQUITY
             // 
             this.helpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.helpButton.BackColor = System.Drawing.Color.GreenYellow;
-            this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Blank;
+            this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Blank;
             this.helpButton.Exclusive = false;
             this.helpButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.helpButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);

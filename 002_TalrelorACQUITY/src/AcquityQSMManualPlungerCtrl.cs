@@ -88,18 +88,18 @@ namespace Talrelor.ACQUITY
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AcquityQSMManualPlungerCtrl));
-            this.closeButton = new Talrelor.ACQUITY.ConsoleButton();
-            this.functionState = new Talrelor.ACQUITY.ConsoleLabel();
-            this.moveForward = new Talrelor.ACQUITY.ConsoleButton();
-            this.moveBackward = new Talrelor.ACQUITY.ConsoleButton();
-            this.resultsPanel = new Talrelor.ACQUITY.ConsolePanel();
-            this.RightText = new Talrelor.ACQUITY.ConsoleLabel();
-            this.LeftText = new Talrelor.ACQUITY.ConsoleLabel();
-            this.right = new Talrelor.ACQUITY.ConsoleRadioButton();
-            this.left = new Talrelor.ACQUITY.ConsoleRadioButton();
-            this.consoleLabel2 = new Talrelor.ACQUITY.ConsoleLabel();
+            this.closeButton = new Talrelor.ACQUITY.CommonForms.ConsoleButton();
+            this.functionState = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.moveForward = new Talrelor.ACQUITY.CommonForms.ConsoleButton();
+            this.moveBackward = new Talrelor.ACQUITY.CommonForms.ConsoleButton();
+            this.resultsPanel = new Talrelor.ACQUITY.CommonForms.ConsolePanel();
+            this.RightText = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.LeftText = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.right = new Talrelor.ACQUITY.CommonForms.ConsoleRadioButton();
+            this.left = new Talrelor.ACQUITY.CommonForms.ConsoleRadioButton();
+            this.consoleLabel2 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
-            this.helpButton = new Talrelor.ACQUITY.ConsoleButton();
+            this.helpButton = new Talrelor.ACQUITY.CommonForms.ConsoleButton();
             ((System.ComponentModel.ISupportInitialize)(this.closeButton)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.functionState)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.moveForward)).BeginInit();
@@ -119,8 +119,8 @@ namespace Talrelor.ACQUITY
             // 
             this.closeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.closeButton.BackColor = System.Drawing.Color.GreenYellow;
-            this.closeButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NotUsed;
-            this.closeButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ButtonText;
+            this.closeButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NotUsed;
+            this.closeButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ButtonText;
             this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.closeButton.Exclusive = false;
             this.closeButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -139,8 +139,8 @@ namespace Talrelor.ACQUITY
             // functionState
             // 
             this.functionState.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.functionState.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Panel;
-            this.functionState.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelX;
+            this.functionState.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Panel;
+            this.functionState.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelX;
             this.functionState.DecimalPlaces = -1;
             this.functionState.Exclusive = false;
             this.functionState.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -148,7 +148,7 @@ namespace Talrelor.ACQUITY
             this.functionState.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.functionState, "functionState");
             this.functionState.Name = "functionState";
-            this.functionState.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.None;
+            this.functionState.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.None;
             this.functionState.Offline = false;
             this.functionState.TabIndex = 0;
             this.functionState.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -158,8 +158,8 @@ namespace Talrelor.ACQUITY
             // 
             this.moveForward.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.moveForward.BackColor = System.Drawing.Color.GreenYellow;
-            this.moveForward.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NotUsed;
-            this.moveForward.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ButtonText;
+            this.moveForward.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NotUsed;
+            this.moveForward.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ButtonText;
             this.moveForward.Exclusive = false;
             this.moveForward.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.moveForward.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -178,8 +178,8 @@ namespace Talrelor.ACQUITY
             // 
             this.moveBackward.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.moveBackward.BackColor = System.Drawing.Color.GreenYellow;
-            this.moveBackward.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NotUsed;
-            this.moveBackward.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ButtonText;
+            this.moveBackward.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NotUsed;
+            this.moveBackward.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ButtonText;
             this.moveBackward.Exclusive = false;
             this.moveBackward.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.moveBackward.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -197,8 +197,8 @@ namespace Talrelor.ACQUITY
             // resultsPanel
             // 
             this.resultsPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.resultsPanel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.InteractiveObject;
-            this.resultsPanel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.GroupHeader;
+            this.resultsPanel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.InteractiveObject;
+            this.resultsPanel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.GroupHeader;
             this.resultsPanel.Controls.Add(this.RightText);
             this.resultsPanel.Controls.Add(this.LeftText);
             this.resultsPanel.Controls.Add(this.right);
@@ -215,8 +215,8 @@ namespace Talrelor.ACQUITY
             // RightText
             // 
             this.RightText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.RightText.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.InteractiveObject;
-            this.RightText.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelX;
+            this.RightText.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.InteractiveObject;
+            this.RightText.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelX;
             this.RightText.DecimalPlaces = -1;
             this.RightText.Exclusive = false;
             this.RightText.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -224,7 +224,7 @@ namespace Talrelor.ACQUITY
             this.RightText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.RightText, "RightText");
             this.RightText.Name = "RightText";
-            this.RightText.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.None;
+            this.RightText.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.None;
             this.RightText.Offline = false;
             this.RightText.TabIndex = 8;
             this.RightText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -233,8 +233,8 @@ namespace Talrelor.ACQUITY
             // LeftText
             // 
             this.LeftText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.LeftText.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.InteractiveObject;
-            this.LeftText.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelX;
+            this.LeftText.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.InteractiveObject;
+            this.LeftText.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelX;
             this.LeftText.DecimalPlaces = -1;
             this.LeftText.Exclusive = false;
             this.LeftText.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -242,7 +242,7 @@ namespace Talrelor.ACQUITY
             this.LeftText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.LeftText, "LeftText");
             this.LeftText.Name = "LeftText";
-            this.LeftText.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.None;
+            this.LeftText.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.None;
             this.LeftText.Offline = false;
             this.LeftText.TabIndex = 7;
             this.LeftText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -252,8 +252,8 @@ namespace Talrelor.ACQUITY
             // 
             this.right.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
             this.right.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.right.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.InteractiveObject;
-            this.right.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.CheckBoxRadioButton;
+            this.right.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.InteractiveObject;
+            this.right.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.CheckBoxRadioButton;
             this.right.Exclusive = false;
             this.right.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.right.ForeColor = System.Drawing.Color.Navy;
@@ -272,8 +272,8 @@ namespace Talrelor.ACQUITY
             this.left.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
             this.left.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
             this.left.Checked = true;
-            this.left.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.InteractiveObject;
-            this.left.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.CheckBoxRadioButton;
+            this.left.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.InteractiveObject;
+            this.left.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.CheckBoxRadioButton;
             this.left.Exclusive = false;
             this.left.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.left.ForeColor = System.Drawing.Color.Navy;
@@ -291,8 +291,8 @@ namespace Talrelor.ACQUITY
             // consoleLabel2
             // 
             this.consoleLabel2.BackColor = System.Drawing.Color.GreenYellow;
-            this.consoleLabel2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NotUsed;
-            this.consoleLabel2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.NotUsed;
+            this.consoleLabel2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NotUsed;
+            this.consoleLabel2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.NotUsed;
             this.consoleLabel2.DecimalPlaces = -1;
             this.consoleLabel2.Exclusive = false;
             this.consoleLabel2.Font = new System.Drawing.Font("Courier New", 12F);
@@ -300,7 +300,7 @@ namespace Talrelor.ACQUITY
             this.consoleLabel2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.consoleLabel2, "consoleLabel2");
             this.consoleLabel2.Name = "consoleLabel2";
-            this.consoleLabel2.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.None;
+            this.consoleLabel2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.None;
             this.consoleLabel2.Offline = false;
             this.consoleLabel2.TabIndex = 0;
             this.consoleLabel2.WordWrap = false;
@@ -309,8 +309,8 @@ namespace Talrelor.ACQUITY
             // 
             this.helpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.helpButton.BackColor = System.Drawing.Color.GreenYellow;
-            this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NotUsed;
-            this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ButtonText;
+            this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NotUsed;
+            this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ButtonText;
             this.helpButton.Exclusive = false;
             this.helpButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.helpButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);

@@ -154,25 +154,25 @@ namespace Talrelor.ACQUITY
     private void InitializeComponent()
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AcquityQSMPerformanceForm));
-        this.panel3 = new Talrelor.ACQUITY.ConsolePanel();
-        this.CompressibilityLeft = new Talrelor.ACQUITY.ConsoleLabel();
-        this.CDRatioLeft = new Talrelor.ACQUITY.ConsoleLabel();
-        this.label6 = new Talrelor.ACQUITY.ConsoleLabel();
-        this.label4 = new Talrelor.ACQUITY.ConsoleLabel();
-        this.label28 = new Talrelor.ACQUITY.ConsoleLabel();
-        this.label5 = new Talrelor.ACQUITY.ConsoleLabel();
-        this.minRipple = new Talrelor.ACQUITY.ConsoleLabel();
-        this.label10 = new Talrelor.ACQUITY.ConsoleLabel();
-        this.maxRipple = new Talrelor.ACQUITY.ConsoleLabel();
-        this.deltaRipple = new Talrelor.ACQUITY.ConsoleLabel();
-        this.label26 = new Talrelor.ACQUITY.ConsoleLabel();
-        this.panel1 = new Talrelor.ACQUITY.ConsolePanel();
-        this.rippleBox = new Talrelor.ACQUITY.ConsoleLabel();
-        this.ledPanel = new Talrelor.ACQUITY.ConsolePanel();
-        this.powerLed = new Talrelor.ACQUITY.ConsoleStatusLED();
-        this.statusLed = new Talrelor.ACQUITY.ConsoleStatusLED();
-        this.pumpState = new Talrelor.ACQUITY.ConsoleLabel();
-        this.power = new Talrelor.ACQUITY.ConsoleLabel();
+        this.panel3 = new Talrelor.ACQUITY.CommonForms.ConsolePanel();
+        this.CompressibilityLeft = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.CDRatioLeft = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.label6 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.label4 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.label28 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.label5 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.minRipple = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.label10 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.maxRipple = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.deltaRipple = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.label26 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.panel1 = new Talrelor.ACQUITY.CommonForms.ConsolePanel();
+        this.rippleBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.ledPanel = new Talrelor.ACQUITY.CommonForms.ConsolePanel();
+        this.powerLed = new Talrelor.ACQUITY.CommonForms.ConsoleStatusLED();
+        this.statusLed = new Talrelor.ACQUITY.CommonForms.ConsoleStatusLED();
+        this.pumpState = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+        this.power = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
         this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
         ((System.ComponentModel.ISupportInitialize)(this.panel3)).BeginInit();
         this.panel3.SuspendLayout();
@@ -202,8 +202,8 @@ namespace Talrelor.ACQUITY
         // panel3
         // 
         this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.panel3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.panel3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Unknown;
+        this.panel3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.panel3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Unknown;
         this.panel3.Controls.Add(this.CompressibilityLeft);
         this.panel3.Controls.Add(this.CDRatioLeft);
         this.panel3.Controls.Add(this.label6);
@@ -222,8 +222,8 @@ namespace Talrelor.ACQUITY
         // CompressibilityLeft
         // 
         this.CompressibilityLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.CompressibilityLeft.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.CompressibilityLeft.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValueBold;
+        this.CompressibilityLeft.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.CompressibilityLeft.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValueBold;
         this.CompressibilityLeft.DecimalPlaces = 2;
         this.CompressibilityLeft.Exclusive = false;
         this.CompressibilityLeft.Font = new System.Drawing.Font("Trebuchet MS", 12.75F);
@@ -231,7 +231,7 @@ namespace Talrelor.ACQUITY
         this.CompressibilityLeft.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.CompressibilityLeft, "CompressibilityLeft");
         this.CompressibilityLeft.Name = "CompressibilityLeft";
-        this.CompressibilityLeft.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.CompressibilityLeft.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.CompressibilityLeft.Offline = false;
         this.CompressibilityLeft.TabIndex = 137;
         this.CompressibilityLeft.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -240,8 +240,8 @@ namespace Talrelor.ACQUITY
         // CDRatioLeft
         // 
         this.CDRatioLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.CDRatioLeft.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.CDRatioLeft.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValueBold;
+        this.CDRatioLeft.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.CDRatioLeft.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValueBold;
         this.CDRatioLeft.DecimalPlaces = 2;
         this.CDRatioLeft.Exclusive = false;
         this.CDRatioLeft.Font = new System.Drawing.Font("Trebuchet MS", 12.75F);
@@ -249,7 +249,7 @@ namespace Talrelor.ACQUITY
         this.CDRatioLeft.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.CDRatioLeft, "CDRatioLeft");
         this.CDRatioLeft.Name = "CDRatioLeft";
-        this.CDRatioLeft.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.CDRatioLeft.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.CDRatioLeft.Offline = false;
         this.CDRatioLeft.TabIndex = 135;
         this.CDRatioLeft.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -258,8 +258,8 @@ namespace Talrelor.ACQUITY
         // label6
         // 
         this.label6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.label6.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.label6.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.GroupText;
+        this.label6.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.label6.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.GroupText;
         this.label6.DecimalPlaces = -1;
         this.label6.Exclusive = false;
         this.label6.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -267,7 +267,7 @@ namespace Talrelor.ACQUITY
         this.label6.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.label6, "label6");
         this.label6.Name = "label6";
-        this.label6.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.label6.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.label6.Offline = false;
         this.label6.TabIndex = 134;
         this.label6.WordWrap = false;
@@ -275,8 +275,8 @@ namespace Talrelor.ACQUITY
         // label4
         // 
         this.label4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.label4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.label4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.GroupText;
+        this.label4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.label4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.GroupText;
         this.label4.DecimalPlaces = -1;
         this.label4.Exclusive = false;
         this.label4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -284,7 +284,7 @@ namespace Talrelor.ACQUITY
         this.label4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.label4, "label4");
         this.label4.Name = "label4";
-        this.label4.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.label4.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.label4.Offline = false;
         this.label4.TabIndex = 133;
         this.label4.WordWrap = false;
@@ -292,8 +292,8 @@ namespace Talrelor.ACQUITY
         // label28
         // 
         this.label28.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.label28.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.label28.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusLabel;
+        this.label28.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.label28.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusLabel;
         this.label28.DecimalPlaces = -1;
         this.label28.Exclusive = false;
         this.label28.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
@@ -301,7 +301,7 @@ namespace Talrelor.ACQUITY
         this.label28.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.label28, "label28");
         this.label28.Name = "label28";
-        this.label28.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.label28.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.label28.Offline = false;
         this.label28.TabIndex = 130;
         this.label28.WordWrap = false;
@@ -309,8 +309,8 @@ namespace Talrelor.ACQUITY
         // label5
         // 
         this.label5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.label5.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.label5.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.GroupText;
+        this.label5.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.label5.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.GroupText;
         this.label5.DecimalPlaces = -1;
         this.label5.Exclusive = false;
         this.label5.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -318,7 +318,7 @@ namespace Talrelor.ACQUITY
         this.label5.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.label5, "label5");
         this.label5.Name = "label5";
-        this.label5.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.label5.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.label5.Offline = false;
         this.label5.TabIndex = 0;
         this.label5.WordWrap = false;
@@ -326,8 +326,8 @@ namespace Talrelor.ACQUITY
         // minRipple
         // 
         this.minRipple.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.minRipple.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.minRipple.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValueBold;
+        this.minRipple.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.minRipple.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValueBold;
         this.minRipple.DecimalPlaces = 0;
         this.minRipple.Exclusive = false;
         this.minRipple.Font = new System.Drawing.Font("Trebuchet MS", 12.75F);
@@ -335,7 +335,7 @@ namespace Talrelor.ACQUITY
         this.minRipple.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.minRipple, "minRipple");
         this.minRipple.Name = "minRipple";
-        this.minRipple.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.minRipple.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.minRipple.Offline = false;
         this.minRipple.TabIndex = 0;
         this.minRipple.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -344,8 +344,8 @@ namespace Talrelor.ACQUITY
         // label10
         // 
         this.label10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.label10.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.label10.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.GroupText;
+        this.label10.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.label10.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.GroupText;
         this.label10.DecimalPlaces = -1;
         this.label10.Exclusive = false;
         this.label10.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -353,7 +353,7 @@ namespace Talrelor.ACQUITY
         this.label10.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.label10, "label10");
         this.label10.Name = "label10";
-        this.label10.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.label10.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.label10.Offline = false;
         this.label10.TabIndex = 0;
         this.label10.WordWrap = false;
@@ -361,8 +361,8 @@ namespace Talrelor.ACQUITY
         // maxRipple
         // 
         this.maxRipple.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.maxRipple.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.maxRipple.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValueBold;
+        this.maxRipple.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.maxRipple.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValueBold;
         this.maxRipple.DecimalPlaces = 0;
         this.maxRipple.Exclusive = false;
         this.maxRipple.Font = new System.Drawing.Font("Trebuchet MS", 12.75F);
@@ -370,7 +370,7 @@ namespace Talrelor.ACQUITY
         this.maxRipple.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.maxRipple, "maxRipple");
         this.maxRipple.Name = "maxRipple";
-        this.maxRipple.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.maxRipple.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.maxRipple.Offline = false;
         this.maxRipple.TabIndex = 0;
         this.maxRipple.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -379,8 +379,8 @@ namespace Talrelor.ACQUITY
         // deltaRipple
         // 
         this.deltaRipple.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.deltaRipple.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.deltaRipple.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValueBold;
+        this.deltaRipple.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.deltaRipple.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValueBold;
         this.deltaRipple.DecimalPlaces = 0;
         this.deltaRipple.Exclusive = false;
         this.deltaRipple.Font = new System.Drawing.Font("Trebuchet MS", 12.75F);
@@ -388,7 +388,7 @@ namespace Talrelor.ACQUITY
         this.deltaRipple.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.deltaRipple, "deltaRipple");
         this.deltaRipple.Name = "deltaRipple";
-        this.deltaRipple.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.deltaRipple.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.deltaRipple.Offline = false;
         this.deltaRipple.TabIndex = 0;
         this.deltaRipple.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -397,8 +397,8 @@ namespace Talrelor.ACQUITY
         // label26
         // 
         this.label26.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.label26.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.label26.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.GroupText;
+        this.label26.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.label26.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.GroupText;
         this.label26.DecimalPlaces = -1;
         this.label26.Exclusive = false;
         this.label26.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -406,7 +406,7 @@ namespace Talrelor.ACQUITY
         this.label26.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.label26, "label26");
         this.label26.Name = "label26";
-        this.label26.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.label26.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.label26.Offline = false;
         this.label26.TabIndex = 0;
         this.label26.WordWrap = false;
@@ -414,8 +414,8 @@ namespace Talrelor.ACQUITY
         // panel1
         // 
         this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.panel1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.panel1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Unknown;
+        this.panel1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.panel1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Unknown;
         this.panel1.Controls.Add(this.rippleBox);
         this.panel1.Controls.Add(this.label10);
         this.panel1.Controls.Add(this.maxRipple);
@@ -435,8 +435,8 @@ namespace Talrelor.ACQUITY
         // rippleBox
         // 
         this.rippleBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-        this.rippleBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.List;
-        this.rippleBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusLabel;
+        this.rippleBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.List;
+        this.rippleBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusLabel;
         this.rippleBox.DecimalPlaces = -1;
         this.rippleBox.Exclusive = false;
         this.rippleBox.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
@@ -444,7 +444,7 @@ namespace Talrelor.ACQUITY
         this.rippleBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.rippleBox, "rippleBox");
         this.rippleBox.Name = "rippleBox";
-        this.rippleBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.rippleBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.rippleBox.Offline = false;
         this.rippleBox.TabIndex = 132;
         this.rippleBox.WordWrap = false;
@@ -453,8 +453,8 @@ namespace Talrelor.ACQUITY
         // 
         this.ledPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.ledPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.ledPanel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListGroup;
-        this.ledPanel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Unknown;
+        this.ledPanel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListGroup;
+        this.ledPanel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Unknown;
         this.ledPanel.Controls.Add(this.powerLed);
         this.ledPanel.Controls.Add(this.statusLed);
         this.ledPanel.Controls.Add(this.pumpState);
@@ -486,8 +486,8 @@ namespace Talrelor.ACQUITY
         // pumpState
         // 
         this.pumpState.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.pumpState.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListGroup;
-        this.pumpState.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValue;
+        this.pumpState.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListGroup;
+        this.pumpState.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValue;
         this.pumpState.DecimalPlaces = -1;
         this.pumpState.Exclusive = false;
         this.pumpState.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -495,7 +495,7 @@ namespace Talrelor.ACQUITY
         this.pumpState.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.pumpState, "pumpState");
         this.pumpState.Name = "pumpState";
-        this.pumpState.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.pumpState.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.pumpState.Offline = false;
         this.pumpState.TabIndex = 67;
         this.pumpState.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -504,8 +504,8 @@ namespace Talrelor.ACQUITY
         // power
         // 
         this.power.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.power.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListGroup;
-        this.power.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.StatusValue;
+        this.power.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListGroup;
+        this.power.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.StatusValue;
         this.power.DecimalPlaces = -1;
         this.power.Exclusive = false;
         this.power.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -513,7 +513,7 @@ namespace Talrelor.ACQUITY
         this.power.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.power, "power");
         this.power.Name = "power";
-        this.power.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FixedPoint;
+        this.power.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FixedPoint;
         this.power.Offline = false;
         this.power.TabIndex = 74;
         this.power.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

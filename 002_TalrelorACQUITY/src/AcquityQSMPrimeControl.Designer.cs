@@ -27,34 +27,34 @@ namespace Talrelor.ACQUITY
     {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AcquityQSMPrimeControl));
-            this.label1 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.primeD1 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeC1 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeB1 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeA1 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeTime = new Talrelor.ACQUITY.ConsoleTextBox();
-            this.consoleLabel6 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.primeSealWash = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeA2 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeA3 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeA4 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeA5 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeA6 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeB2 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeB3 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeB4 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeB5 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeB6 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeC2 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeC3 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeC4 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeC5 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeC6 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeD2 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeD3 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeD4 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeD5 = new Talrelor.ACQUITY.ConsoleCheckBox();
-            this.primeD6 = new Talrelor.ACQUITY.ConsoleCheckBox();
+            this.label1 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.primeD1 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeC1 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeB1 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeA1 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeTime = new Talrelor.ACQUITY.CommonForms.ConsoleTextBox();
+            this.consoleLabel6 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.primeSealWash = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeA2 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeA3 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeA4 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeA5 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeA6 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeB2 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeB3 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeB4 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeB5 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeB6 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeC2 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeC3 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeC4 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeC5 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeC6 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeD2 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeD3 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeD4 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeD5 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+            this.primeD6 = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.label1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.primeD1)).BeginInit();
@@ -89,22 +89,22 @@ namespace Talrelor.ACQUITY
             // label1
             // 
             this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.label1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.label1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.label1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.label1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.label1.DecimalPlaces = -1;
             this.label1.Exclusive = false;
             resources.ApplyResources(this.label1, "label1");
             this.label1.ForeColor = System.Drawing.Color.Navy;
             this.label1.Name = "label1";
-            this.label1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.None;
+            this.label1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.None;
             this.label1.Offline = false;
             this.label1.WordWrap = false;
             // 
             // primeD1
             // 
             this.primeD1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeD1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeD1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeD1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeD1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeD1.Exclusive = false;
             resources.ApplyResources(this.primeD1, "primeD1");
             this.primeD1.ForeColor = System.Drawing.Color.Navy;
@@ -117,8 +117,8 @@ namespace Talrelor.ACQUITY
             // primeC1
             // 
             this.primeC1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeC1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeC1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeC1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeC1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeC1.Exclusive = false;
             resources.ApplyResources(this.primeC1, "primeC1");
             this.primeC1.ForeColor = System.Drawing.Color.Navy;
@@ -131,8 +131,8 @@ namespace Talrelor.ACQUITY
             // primeB1
             // 
             this.primeB1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeB1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeB1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeB1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeB1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeB1.Exclusive = false;
             resources.ApplyResources(this.primeB1, "primeB1");
             this.primeB1.ForeColor = System.Drawing.Color.Navy;
@@ -145,8 +145,8 @@ namespace Talrelor.ACQUITY
             // primeA1
             // 
             this.primeA1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeA1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeA1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeA1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeA1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeA1.Exclusive = false;
             resources.ApplyResources(this.primeA1, "primeA1");
             this.primeA1.ForeColor = System.Drawing.Color.Navy;
@@ -160,13 +160,13 @@ namespace Talrelor.ACQUITY
             // 
             this.primeTime.BackColor = System.Drawing.Color.White;
             this.primeTime.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.primeTime.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Num;
-            this.primeTime.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeTime.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Num;
+            this.primeTime.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeTime.Exclusive = false;
             resources.ApplyResources(this.primeTime, "primeTime");
             this.primeTime.ForeColor = System.Drawing.Color.Navy;
             this.primeTime.HasError = false;
-            this.primeTime.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Text;
+            this.primeTime.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Text;
             this.primeTime.InvariantText = "2.0";
             this.primeTime.Maximum = 60F;
             this.primeTime.Minimum = 0.1F;
@@ -182,22 +182,22 @@ namespace Talrelor.ACQUITY
             // consoleLabel6
             // 
             this.consoleLabel6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.consoleLabel6.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.consoleLabel6.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.consoleLabel6.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.consoleLabel6.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.consoleLabel6.DecimalPlaces = -1;
             this.consoleLabel6.Exclusive = false;
             resources.ApplyResources(this.consoleLabel6, "consoleLabel6");
             this.consoleLabel6.ForeColor = System.Drawing.Color.Navy;
             this.consoleLabel6.Name = "consoleLabel6";
-            this.consoleLabel6.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.None;
+            this.consoleLabel6.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.None;
             this.consoleLabel6.Offline = false;
             this.consoleLabel6.WordWrap = false;
             // 
             // primeSealWash
             // 
             this.primeSealWash.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeSealWash.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeSealWash.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeSealWash.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeSealWash.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeSealWash.Exclusive = false;
             resources.ApplyResources(this.primeSealWash, "primeSealWash");
             this.primeSealWash.ForeColor = System.Drawing.Color.Navy;
@@ -210,8 +210,8 @@ namespace Talrelor.ACQUITY
             // primeA2
             // 
             this.primeA2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeA2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeA2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeA2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeA2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeA2.Exclusive = false;
             resources.ApplyResources(this.primeA2, "primeA2");
             this.primeA2.ForeColor = System.Drawing.Color.Navy;
@@ -224,8 +224,8 @@ namespace Talrelor.ACQUITY
             // primeA3
             // 
             this.primeA3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeA3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeA3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeA3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeA3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeA3.Exclusive = false;
             resources.ApplyResources(this.primeA3, "primeA3");
             this.primeA3.ForeColor = System.Drawing.Color.Navy;
@@ -238,8 +238,8 @@ namespace Talrelor.ACQUITY
             // primeA4
             // 
             this.primeA4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeA4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeA4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeA4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeA4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeA4.Exclusive = false;
             resources.ApplyResources(this.primeA4, "primeA4");
             this.primeA4.ForeColor = System.Drawing.Color.Navy;
@@ -252,8 +252,8 @@ namespace Talrelor.ACQUITY
             // primeA5
             // 
             this.primeA5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeA5.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeA5.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeA5.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeA5.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeA5.Exclusive = false;
             resources.ApplyResources(this.primeA5, "primeA5");
             this.primeA5.ForeColor = System.Drawing.Color.Navy;
@@ -266,8 +266,8 @@ namespace Talrelor.ACQUITY
             // primeA6
             // 
             this.primeA6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeA6.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeA6.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeA6.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeA6.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeA6.Exclusive = false;
             resources.ApplyResources(this.primeA6, "primeA6");
             this.primeA6.ForeColor = System.Drawing.Color.Navy;
@@ -280,8 +280,8 @@ namespace Talrelor.ACQUITY
             // primeB2
             // 
             this.primeB2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeB2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeB2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeB2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeB2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeB2.Exclusive = false;
             resources.ApplyResources(this.primeB2, "primeB2");
             this.primeB2.ForeColor = System.Drawing.Color.Navy;
@@ -294,8 +294,8 @@ namespace Talrelor.ACQUITY
             // primeB3
             // 
             this.primeB3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeB3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeB3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeB3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeB3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeB3.Exclusive = false;
             resources.ApplyResources(this.primeB3, "primeB3");
             this.primeB3.ForeColor = System.Drawing.Color.Navy;
@@ -308,8 +308,8 @@ namespace Talrelor.ACQUITY
             // primeB4
             // 
             this.primeB4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeB4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeB4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeB4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeB4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeB4.Exclusive = false;
             resources.ApplyResources(this.primeB4, "primeB4");
             this.primeB4.ForeColor = System.Drawing.Color.Navy;
@@ -322,8 +322,8 @@ namespace Talrelor.ACQUITY
             // primeB5
             // 
             this.primeB5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeB5.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeB5.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeB5.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeB5.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeB5.Exclusive = false;
             resources.ApplyResources(this.primeB5, "primeB5");
             this.primeB5.ForeColor = System.Drawing.Color.Navy;
@@ -336,8 +336,8 @@ namespace Talrelor.ACQUITY
             // primeB6
             // 
             this.primeB6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeB6.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeB6.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeB6.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeB6.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeB6.Exclusive = false;
             resources.ApplyResources(this.primeB6, "primeB6");
             this.primeB6.ForeColor = System.Drawing.Color.Navy;
@@ -350,8 +350,8 @@ namespace Talrelor.ACQUITY
             // primeC2
             // 
             this.primeC2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeC2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeC2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeC2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeC2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeC2.Exclusive = false;
             resources.ApplyResources(this.primeC2, "primeC2");
             this.primeC2.ForeColor = System.Drawing.Color.Navy;
@@ -364,8 +364,8 @@ namespace Talrelor.ACQUITY
             // primeC3
             // 
             this.primeC3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeC3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeC3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeC3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeC3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeC3.Exclusive = false;
             resources.ApplyResources(this.primeC3, "primeC3");
             this.primeC3.ForeColor = System.Drawing.Color.Navy;
@@ -378,8 +378,8 @@ namespace Talrelor.ACQUITY
             // primeC4
             // 
             this.primeC4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeC4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeC4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeC4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeC4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeC4.Exclusive = false;
             resources.ApplyResources(this.primeC4, "primeC4");
             this.primeC4.ForeColor = System.Drawing.Color.Navy;
@@ -392,8 +392,8 @@ namespace Talrelor.ACQUITY
             // primeC5
             // 
             this.primeC5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeC5.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeC5.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeC5.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeC5.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeC5.Exclusive = false;
             resources.ApplyResources(this.primeC5, "primeC5");
             this.primeC5.ForeColor = System.Drawing.Color.Navy;
@@ -406,8 +406,8 @@ namespace Talrelor.ACQUITY
             // primeC6
             // 
             this.primeC6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeC6.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeC6.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeC6.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeC6.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeC6.Exclusive = false;
             resources.ApplyResources(this.primeC6, "primeC6");
             this.primeC6.ForeColor = System.Drawing.Color.Navy;
@@ -420,8 +420,8 @@ namespace Talrelor.ACQUITY
             // primeD2
             // 
             this.primeD2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeD2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeD2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeD2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeD2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeD2.Exclusive = false;
             resources.ApplyResources(this.primeD2, "primeD2");
             this.primeD2.ForeColor = System.Drawing.Color.Navy;
@@ -434,8 +434,8 @@ namespace Talrelor.ACQUITY
             // primeD3
             // 
             this.primeD3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeD3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeD3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeD3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeD3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeD3.Exclusive = false;
             resources.ApplyResources(this.primeD3, "primeD3");
             this.primeD3.ForeColor = System.Drawing.Color.Navy;
@@ -448,8 +448,8 @@ namespace Talrelor.ACQUITY
             // primeD4
             // 
             this.primeD4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeD4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeD4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeD4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeD4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeD4.Exclusive = false;
             resources.ApplyResources(this.primeD4, "primeD4");
             this.primeD4.ForeColor = System.Drawing.Color.Navy;
@@ -462,8 +462,8 @@ namespace Talrelor.ACQUITY
             // primeD5
             // 
             this.primeD5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeD5.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeD5.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeD5.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeD5.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeD5.Exclusive = false;
             resources.ApplyResources(this.primeD5, "primeD5");
             this.primeD5.ForeColor = System.Drawing.Color.Navy;
@@ -476,8 +476,8 @@ namespace Talrelor.ACQUITY
             // primeD6
             // 
             this.primeD6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-            this.primeD6.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-            this.primeD6.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.LabelText;
+            this.primeD6.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+            this.primeD6.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.LabelText;
             this.primeD6.Exclusive = false;
             resources.ApplyResources(this.primeD6, "primeD6");
             this.primeD6.ForeColor = System.Drawing.Color.Navy;

@@ -297,8 +297,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.ledPanel = new ConsolePanel();
         this.consoleLabel1 = new ConsoleLabel();
         this.consoleLabel2 = new ConsoleLabel();
-        this.statusLed = new Talrelor.ACQUITY.ConsoleStatusLED();
-        this.powerLed = new Talrelor.ACQUITY.ConsoleStatusLED();
+        this.statusLed = new Talrelor.ACQUITY.CommonForms.ConsoleStatusLED();
+        this.powerLed = new Talrelor.ACQUITY.CommonForms.ConsoleStatusLED();
         this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
         ((System.ComponentModel.ISupportInitialize)(this.ventValveLabel)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.sealWashPumpLabel)).BeginInit();
@@ -361,8 +361,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // ventValveLabel
         // 
         this.ventValveLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.ventValveLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.ventValveLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.ventValveLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.ventValveLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.ventValveLabel.DecimalPlaces = -1;
         this.ventValveLabel.Exclusive = false;
         this.ventValveLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -370,7 +370,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.ventValveLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.ventValveLabel, "ventValveLabel");
         this.ventValveLabel.Name = "ventValveLabel";
-        this.ventValveLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.ventValveLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.ventValveLabel.Offline = false;
         this.ventValveLabel.TabIndex = 182;
         this.ventValveLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -379,8 +379,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // sealWashPumpLabel
         // 
         this.sealWashPumpLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.sealWashPumpLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.sealWashPumpLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.sealWashPumpLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.sealWashPumpLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.sealWashPumpLabel.DecimalPlaces = -1;
         this.sealWashPumpLabel.Exclusive = false;
         this.sealWashPumpLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -388,7 +388,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.sealWashPumpLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.sealWashPumpLabel, "sealWashPumpLabel");
         this.sealWashPumpLabel.Name = "sealWashPumpLabel";
-        this.sealWashPumpLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.sealWashPumpLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.sealWashPumpLabel.Offline = false;
         this.sealWashPumpLabel.TabIndex = 178;
         this.sealWashPumpLabel.TextAlign = System.Drawing.ContentAlignment.BottomRight;
@@ -397,8 +397,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // wasteLabel
         // 
         this.wasteLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.wasteLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.wasteLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.wasteLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.wasteLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.wasteLabel.DecimalPlaces = -1;
         this.wasteLabel.Exclusive = false;
         this.wasteLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -406,7 +406,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.wasteLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.wasteLabel, "wasteLabel");
         this.wasteLabel.Name = "wasteLabel";
-        this.wasteLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.wasteLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.wasteLabel.Offline = false;
         this.wasteLabel.TabIndex = 166;
         this.wasteLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -415,8 +415,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // sealWashLabel
         // 
         this.sealWashLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.sealWashLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.sealWashLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.sealWashLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.sealWashLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.sealWashLabel.DecimalPlaces = -1;
         this.sealWashLabel.Exclusive = false;
         this.sealWashLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -424,7 +424,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.sealWashLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.sealWashLabel, "sealWashLabel");
         this.sealWashLabel.Name = "sealWashLabel";
-        this.sealWashLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.sealWashLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.sealWashLabel.Offline = false;
         this.sealWashLabel.TabIndex = 165;
         this.sealWashLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -433,8 +433,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventB
         // 
         this.solventB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-        this.solventB.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Context;
-        this.solventB.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ContextMatchDisplay;
+        this.solventB.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Context;
+        this.solventB.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ContextMatchDisplay;
         this.solventB.DecimalPlaces = -1;
         this.solventB.Exclusive = false;
         this.solventB.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -442,7 +442,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventB.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventB, "solventB");
         this.solventB.Name = "solventB";
-        this.solventB.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventB.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventB.Offline = false;
         this.solventB.TabIndex = 162;
         this.solventB.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -451,8 +451,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventC
         // 
         this.solventC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-        this.solventC.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Context;
-        this.solventC.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ContextMatchDisplay;
+        this.solventC.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Context;
+        this.solventC.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ContextMatchDisplay;
         this.solventC.DecimalPlaces = -1;
         this.solventC.Exclusive = false;
         this.solventC.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -460,7 +460,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventC.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventC, "solventC");
         this.solventC.Name = "solventC";
-        this.solventC.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventC.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventC.Offline = false;
         this.solventC.TabIndex = 161;
         this.solventC.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -469,8 +469,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventA
         // 
         this.solventA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-        this.solventA.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Context;
-        this.solventA.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ContextMatchDisplay;
+        this.solventA.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Context;
+        this.solventA.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ContextMatchDisplay;
         this.solventA.DecimalPlaces = -1;
         this.solventA.Exclusive = false;
         this.solventA.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -478,7 +478,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventA.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventA, "solventA");
         this.solventA.Name = "solventA";
-        this.solventA.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventA.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventA.Offline = false;
         this.solventA.TabIndex = 159;
         this.solventA.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -487,8 +487,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // leakDetectorLabel
         // 
         this.leakDetectorLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.leakDetectorLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.leakDetectorLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.leakDetectorLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.leakDetectorLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.leakDetectorLabel.DecimalPlaces = -1;
         this.leakDetectorLabel.Exclusive = false;
         this.leakDetectorLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -496,7 +496,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.leakDetectorLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.leakDetectorLabel, "leakDetectorLabel");
         this.leakDetectorLabel.Name = "leakDetectorLabel";
-        this.leakDetectorLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.leakDetectorLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.leakDetectorLabel.Offline = false;
         this.leakDetectorLabel.TabIndex = 187;
         this.leakDetectorLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -506,8 +506,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // pressureLeft
         // 
         this.pressureLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.pressureLeft.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.pressureLeft.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.pressureLeft.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.pressureLeft.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.pressureLeft.Cursor = System.Windows.Forms.Cursors.Arrow;
         this.pressureLeft.DecimalPlaces = -1;
         this.pressureLeft.Exclusive = false;
@@ -516,7 +516,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.pressureLeft.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.pressureLeft, "pressureLeft");
         this.pressureLeft.Name = "pressureLeft";
-        this.pressureLeft.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.pressureLeft.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.pressureLeft.Offline = false;
         this.pressureLeft.TabIndex = 189;
         this.pressureLeft.WordWrap = true;
@@ -524,8 +524,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // pressureRight
         // 
         this.pressureRight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.pressureRight.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.pressureRight.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.pressureRight.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.pressureRight.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.pressureRight.Cursor = System.Windows.Forms.Cursors.Arrow;
         this.pressureRight.DecimalPlaces = -1;
         this.pressureRight.Exclusive = false;
@@ -534,7 +534,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.pressureRight.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.pressureRight, "pressureRight");
         this.pressureRight.Name = "pressureRight";
-        this.pressureRight.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.pressureRight.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.pressureRight.Offline = false;
         this.pressureRight.TabIndex = 190;
         this.pressureRight.WordWrap = true;
@@ -542,8 +542,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // leftPumpLabel
         // 
         this.leftPumpLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.leftPumpLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.leftPumpLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SubTextLabels;
+        this.leftPumpLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.leftPumpLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SubTextLabels;
         this.leftPumpLabel.DecimalPlaces = -1;
         this.leftPumpLabel.Exclusive = false;
         this.leftPumpLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
@@ -551,7 +551,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.leftPumpLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.leftPumpLabel, "leftPumpLabel");
         this.leftPumpLabel.Name = "leftPumpLabel";
-        this.leftPumpLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.leftPumpLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.leftPumpLabel.Offline = false;
         this.leftPumpLabel.TabIndex = 200;
         this.leftPumpLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -560,8 +560,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // rightPumpLabel
         // 
         this.rightPumpLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.rightPumpLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.rightPumpLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SubTextLabels;
+        this.rightPumpLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.rightPumpLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SubTextLabels;
         this.rightPumpLabel.DecimalPlaces = -1;
         this.rightPumpLabel.Exclusive = false;
         this.rightPumpLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
@@ -569,7 +569,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.rightPumpLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.rightPumpLabel, "rightPumpLabel");
         this.rightPumpLabel.Name = "rightPumpLabel";
-        this.rightPumpLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.rightPumpLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.rightPumpLabel.Offline = false;
         this.rightPumpLabel.TabIndex = 203;
         this.rightPumpLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -578,8 +578,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // flowRateSystem
         // 
         this.flowRateSystem.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.flowRateSystem.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.flowRateSystem.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.flowRateSystem.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.flowRateSystem.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.flowRateSystem.Cursor = System.Windows.Forms.Cursors.Hand;
         this.flowRateSystem.DecimalPlaces = 3;
         this.flowRateSystem.Exclusive = false;
@@ -588,7 +588,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.flowRateSystem.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.flowRateSystem, "flowRateSystem");
         this.flowRateSystem.Name = "flowRateSystem";
-        this.flowRateSystem.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.flowRateSystem.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.flowRateSystem.Offline = false;
         this.flowRateSystem.TabIndex = 205;
         this.flowRateSystem.WordWrap = false;
@@ -597,8 +597,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // compositionB
         // 
         this.compositionB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.compositionB.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.compositionB.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.compositionB.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.compositionB.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.compositionB.Cursor = System.Windows.Forms.Cursors.Hand;
         this.compositionB.DecimalPlaces = -1;
         this.compositionB.Exclusive = false;
@@ -607,7 +607,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.compositionB.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.compositionB, "compositionB");
         this.compositionB.Name = "compositionB";
-        this.compositionB.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.compositionB.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.compositionB.Offline = false;
         this.compositionB.TabIndex = 207;
         this.compositionB.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -617,8 +617,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // sealWashState
         // 
         this.sealWashState.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.sealWashState.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.sealWashState.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.sealWashState.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.sealWashState.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.sealWashState.DecimalPlaces = -1;
         this.sealWashState.Exclusive = false;
         this.sealWashState.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -626,7 +626,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.sealWashState.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.sealWashState, "sealWashState");
         this.sealWashState.Name = "sealWashState";
-        this.sealWashState.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.sealWashState.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.sealWashState.Offline = false;
         this.sealWashState.TabIndex = 211;
         this.sealWashState.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -635,8 +635,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // sealWashRate
         // 
         this.sealWashRate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.sealWashRate.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.sealWashRate.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.sealWashRate.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.sealWashRate.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.sealWashRate.DecimalPlaces = -1;
         this.sealWashRate.Exclusive = false;
         this.sealWashRate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -644,7 +644,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.sealWashRate.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.sealWashRate, "sealWashRate");
         this.sealWashRate.Name = "sealWashRate";
-        this.sealWashRate.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.sealWashRate.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.sealWashRate.Offline = false;
         this.sealWashRate.TabIndex = 210;
         this.sealWashRate.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -665,8 +665,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // leakDetectorState
         // 
         this.leakDetectorState.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.leakDetectorState.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.leakDetectorState.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.leakDetectorState.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.leakDetectorState.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.leakDetectorState.DecimalPlaces = -1;
         this.leakDetectorState.Exclusive = false;
         this.leakDetectorState.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -674,7 +674,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.leakDetectorState.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.leakDetectorState, "leakDetectorState");
         this.leakDetectorState.Name = "leakDetectorState";
-        this.leakDetectorState.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.leakDetectorState.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.leakDetectorState.Offline = false;
         this.leakDetectorState.TabIndex = 213;
         this.leakDetectorState.Visible = false;
@@ -683,8 +683,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // ventValve
         // 
         this.ventValve.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.ventValve.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.ventValve.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.ventValve.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.ventValve.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.ventValve.Cursor = System.Windows.Forms.Cursors.Hand;
         this.ventValve.DecimalPlaces = -1;
         this.ventValve.Exclusive = false;
@@ -693,7 +693,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.ventValve.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.ventValve, "ventValve");
         this.ventValve.Name = "ventValve";
-        this.ventValve.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.ventValve.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.ventValve.Offline = false;
         this.ventValve.TabIndex = 224;
         this.ventValve.WordWrap = false;
@@ -702,8 +702,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // power
         // 
         this.power.BackColor = System.Drawing.Color.GreenYellow;
-        this.power.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-        this.power.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.None;
+        this.power.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+        this.power.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.None;
         this.power.DecimalPlaces = -1;
         this.power.Exclusive = false;
         this.power.Font = new System.Drawing.Font("Courier New", 12F);
@@ -711,7 +711,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.power.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.power, "power");
         this.power.Name = "power";
-        this.power.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.power.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.power.Offline = false;
         this.power.TabIndex = 0;
         this.power.WordWrap = false;
@@ -776,8 +776,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // consoleLabel4
         // 
         this.consoleLabel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-        this.consoleLabel4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Context;
-        this.consoleLabel4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ContextMatchDisplay;
+        this.consoleLabel4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Context;
+        this.consoleLabel4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ContextMatchDisplay;
         this.consoleLabel4.DecimalPlaces = -1;
         this.consoleLabel4.Exclusive = false;
         this.consoleLabel4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -785,7 +785,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.consoleLabel4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.consoleLabel4, "consoleLabel4");
         this.consoleLabel4.Name = "consoleLabel4";
-        this.consoleLabel4.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.consoleLabel4.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.consoleLabel4.Offline = false;
         this.consoleLabel4.TabIndex = 400;
         this.consoleLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -794,8 +794,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventSelectC
         // 
         this.solventSelectC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventSelectC.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventSelectC.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.solventSelectC.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventSelectC.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.solventSelectC.Cursor = System.Windows.Forms.Cursors.Hand;
         this.solventSelectC.DecimalPlaces = -1;
         this.solventSelectC.Exclusive = false;
@@ -804,7 +804,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventSelectC.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventSelectC, "solventSelectC");
         this.solventSelectC.Name = "solventSelectC";
-        this.solventSelectC.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventSelectC.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventSelectC.Offline = false;
         this.solventSelectC.TabIndex = 407;
         this.solventSelectC.Visible = false;
@@ -814,8 +814,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventSelectB
         // 
         this.solventSelectB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventSelectB.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventSelectB.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.solventSelectB.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventSelectB.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.solventSelectB.Cursor = System.Windows.Forms.Cursors.Hand;
         this.solventSelectB.DecimalPlaces = -1;
         this.solventSelectB.Exclusive = false;
@@ -824,7 +824,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventSelectB.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventSelectB, "solventSelectB");
         this.solventSelectB.Name = "solventSelectB";
-        this.solventSelectB.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventSelectB.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventSelectB.Offline = false;
         this.solventSelectB.TabIndex = 406;
         this.solventSelectB.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -835,8 +835,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventSelectA
         // 
         this.solventSelectA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventSelectA.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventSelectA.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.solventSelectA.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventSelectA.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.solventSelectA.Cursor = System.Windows.Forms.Cursors.Hand;
         this.solventSelectA.DecimalPlaces = -1;
         this.solventSelectA.Exclusive = false;
@@ -845,7 +845,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventSelectA.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventSelectA, "solventSelectA");
         this.solventSelectA.Name = "solventSelectA";
-        this.solventSelectA.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventSelectA.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventSelectA.Offline = false;
         this.solventSelectA.TabIndex = 405;
         this.solventSelectA.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -856,8 +856,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventSelectD
         // 
         this.solventSelectD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventSelectD.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventSelectD.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.solventSelectD.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventSelectD.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.solventSelectD.Cursor = System.Windows.Forms.Cursors.Hand;
         this.solventSelectD.DecimalPlaces = -1;
         this.solventSelectD.Exclusive = false;
@@ -866,7 +866,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventSelectD.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventSelectD, "solventSelectD");
         this.solventSelectD.Name = "solventSelectD";
-        this.solventSelectD.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventSelectD.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventSelectD.Offline = false;
         this.solventSelectD.TabIndex = 391;
         this.solventSelectD.WordWrap = false;
@@ -875,8 +875,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // degasserPressure
         // 
         this.degasserPressure.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.degasserPressure.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.degasserPressure.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.degasserPressure.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.degasserPressure.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.degasserPressure.DecimalPlaces = -1;
         this.degasserPressure.Exclusive = false;
         this.degasserPressure.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -884,7 +884,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.degasserPressure.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.degasserPressure, "degasserPressure");
         this.degasserPressure.Name = "degasserPressure";
-        this.degasserPressure.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.degasserPressure.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.degasserPressure.Offline = false;
         this.degasserPressure.TabIndex = 398;
         this.degasserPressure.WordWrap = false;
@@ -892,8 +892,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // degasserState
         // 
         this.degasserState.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.degasserState.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.degasserState.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.degasserState.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.degasserState.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.degasserState.DecimalPlaces = -1;
         this.degasserState.Exclusive = false;
         this.degasserState.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -901,7 +901,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.degasserState.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.degasserState, "degasserState");
         this.degasserState.Name = "degasserState";
-        this.degasserState.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.degasserState.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.degasserState.Offline = false;
         this.degasserState.TabIndex = 399;
         this.degasserState.WordWrap = false;
@@ -909,8 +909,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventDName
         // 
         this.solventDName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventDName.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventDName.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.solventDName.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventDName.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.solventDName.Cursor = System.Windows.Forms.Cursors.Arrow;
         this.solventDName.DecimalPlaces = -1;
         this.solventDName.Exclusive = false;
@@ -919,7 +919,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventDName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventDName, "solventDName");
         this.solventDName.Name = "solventDName";
-        this.solventDName.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventDName.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventDName.Offline = false;
         this.solventDName.TabIndex = 397;
         this.solventDName.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -928,8 +928,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventCName
         // 
         this.solventCName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventCName.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventCName.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.solventCName.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventCName.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.solventCName.Cursor = System.Windows.Forms.Cursors.Arrow;
         this.solventCName.DecimalPlaces = -1;
         this.solventCName.Exclusive = false;
@@ -938,7 +938,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventCName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventCName, "solventCName");
         this.solventCName.Name = "solventCName";
-        this.solventCName.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventCName.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventCName.Offline = false;
         this.solventCName.TabIndex = 396;
         this.solventCName.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -947,8 +947,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventBName
         // 
         this.solventBName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventBName.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventBName.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.solventBName.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventBName.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.solventBName.Cursor = System.Windows.Forms.Cursors.Arrow;
         this.solventBName.DecimalPlaces = -1;
         this.solventBName.Exclusive = false;
@@ -957,7 +957,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventBName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventBName, "solventBName");
         this.solventBName.Name = "solventBName";
-        this.solventBName.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventBName.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventBName.Offline = false;
         this.solventBName.TabIndex = 395;
         this.solventBName.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -966,8 +966,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventAName
         // 
         this.solventAName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.solventAName.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.solventAName.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.IndicatorDisplay;
+        this.solventAName.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.solventAName.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.IndicatorDisplay;
         this.solventAName.Cursor = System.Windows.Forms.Cursors.Arrow;
         this.solventAName.DecimalPlaces = -1;
         this.solventAName.Exclusive = false;
@@ -976,7 +976,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventAName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventAName, "solventAName");
         this.solventAName.Name = "solventAName";
-        this.solventAName.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventAName.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventAName.Offline = false;
         this.solventAName.TabIndex = 394;
         this.solventAName.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -985,8 +985,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // consoleLabel3
         // 
         this.consoleLabel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.consoleLabel3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.consoleLabel3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.consoleLabel3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.consoleLabel3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.consoleLabel3.DecimalPlaces = -1;
         this.consoleLabel3.Exclusive = false;
         this.consoleLabel3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -994,7 +994,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.consoleLabel3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.consoleLabel3, "consoleLabel3");
         this.consoleLabel3.Name = "consoleLabel3";
-        this.consoleLabel3.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.consoleLabel3.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.consoleLabel3.Offline = false;
         this.consoleLabel3.TabIndex = 392;
         this.consoleLabel3.TextAlign = System.Drawing.ContentAlignment.BottomRight;
@@ -1003,8 +1003,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // solventOutletLabel
         // 
         this.solventOutletLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.solventOutletLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.solventOutletLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.solventOutletLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.solventOutletLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.solventOutletLabel.DecimalPlaces = -1;
         this.solventOutletLabel.Exclusive = false;
         this.solventOutletLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1012,7 +1012,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.solventOutletLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.solventOutletLabel, "solventOutletLabel");
         this.solventOutletLabel.Name = "solventOutletLabel";
-        this.solventOutletLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.solventOutletLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.solventOutletLabel.Offline = false;
         this.solventOutletLabel.TabIndex = 389;
         this.solventOutletLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -1021,8 +1021,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // GPVLabel
         // 
         this.GPVLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.GPVLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.GPVLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.GPVLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.GPVLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.GPVLabel.Cursor = System.Windows.Forms.Cursors.Hand;
         this.GPVLabel.DecimalPlaces = -1;
         this.GPVLabel.Exclusive = false;
@@ -1031,7 +1031,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.GPVLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.GPVLabel, "GPVLabel");
         this.GPVLabel.Name = "GPVLabel";
-        this.GPVLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.GPVLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.GPVLabel.Offline = false;
         this.GPVLabel.TabIndex = 386;
         this.GPVLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1041,8 +1041,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // MixerLabel
         // 
         this.MixerLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.MixerLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.MixerLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.MixerLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.MixerLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.MixerLabel.DecimalPlaces = -1;
         this.MixerLabel.Exclusive = false;
         this.MixerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1050,7 +1050,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.MixerLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.MixerLabel, "MixerLabel");
         this.MixerLabel.Name = "MixerLabel";
-        this.MixerLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.MixerLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.MixerLabel.Offline = false;
         this.MixerLabel.TabIndex = 383;
         this.MixerLabel.TextAlign = System.Drawing.ContentAlignment.BottomRight;
@@ -1060,8 +1060,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // 
         this.filterLabel.AutoSize = true;
         this.filterLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.filterLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.filterLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Label;
+        this.filterLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.filterLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Label;
         this.filterLabel.DecimalPlaces = -1;
         this.filterLabel.Exclusive = false;
         this.filterLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1069,7 +1069,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.filterLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.filterLabel, "filterLabel");
         this.filterLabel.Name = "filterLabel";
-        this.filterLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.filterLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.filterLabel.Offline = false;
         this.filterLabel.TabIndex = 382;
         this.filterLabel.WordWrap = false;
@@ -1077,8 +1077,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // compositionA
         // 
         this.compositionA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.compositionA.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.compositionA.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.compositionA.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.compositionA.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.compositionA.Cursor = System.Windows.Forms.Cursors.Hand;
         this.compositionA.DecimalPlaces = -1;
         this.compositionA.Exclusive = false;
@@ -1087,7 +1087,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.compositionA.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.compositionA, "compositionA");
         this.compositionA.Name = "compositionA";
-        this.compositionA.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.compositionA.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.compositionA.Offline = false;
         this.compositionA.TabIndex = 206;
         this.compositionA.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -1106,8 +1106,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // compositionC
         // 
         this.compositionC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.compositionC.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.compositionC.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.compositionC.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.compositionC.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.compositionC.Cursor = System.Windows.Forms.Cursors.Hand;
         this.compositionC.DecimalPlaces = -1;
         this.compositionC.Exclusive = false;
@@ -1116,7 +1116,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.compositionC.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.compositionC, "compositionC");
         this.compositionC.Name = "compositionC";
-        this.compositionC.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.compositionC.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.compositionC.Offline = false;
         this.compositionC.TabIndex = 376;
         this.compositionC.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -1126,8 +1126,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // compositionD
         // 
         this.compositionD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(255)))), ((int)(((byte)(240)))));
-        this.compositionD.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ControlPanel;
-        this.compositionD.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.DynamicGradientLink;
+        this.compositionD.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ControlPanel;
+        this.compositionD.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.DynamicGradientLink;
         this.compositionD.Cursor = System.Windows.Forms.Cursors.Hand;
         this.compositionD.DecimalPlaces = -1;
         this.compositionD.Exclusive = false;
@@ -1136,7 +1136,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.compositionD.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.compositionD, "compositionD");
         this.compositionD.Name = "compositionD";
-        this.compositionD.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.compositionD.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.compositionD.Offline = false;
         this.compositionD.TabIndex = 377;
         this.compositionD.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -1233,8 +1233,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // 
         this.ledPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.ledPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.ledPanel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.ledPanel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.None;
+        this.ledPanel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.ledPanel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.None;
         this.ledPanel.Controls.Add(this.consoleLabel1);
         this.ledPanel.Controls.Add(this.consoleLabel2);
         this.ledPanel.Controls.Add(this.statusLed);
@@ -1251,8 +1251,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // consoleLabel1
         // 
         this.consoleLabel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.consoleLabel1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.consoleLabel1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SystemIdentificationLabels;
+        this.consoleLabel1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.consoleLabel1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SystemIdentificationLabels;
         this.consoleLabel1.DecimalPlaces = -1;
         this.consoleLabel1.Exclusive = false;
         this.consoleLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -1260,7 +1260,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.consoleLabel1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.consoleLabel1, "consoleLabel1");
         this.consoleLabel1.Name = "consoleLabel1";
-        this.consoleLabel1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.consoleLabel1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.consoleLabel1.Offline = false;
         this.consoleLabel1.TabIndex = 67;
         this.consoleLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1269,8 +1269,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // consoleLabel2
         // 
         this.consoleLabel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
-        this.consoleLabel2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.BackPanel;
-        this.consoleLabel2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SystemIdentificationLabels;
+        this.consoleLabel2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.BackPanel;
+        this.consoleLabel2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SystemIdentificationLabels;
         this.consoleLabel2.DecimalPlaces = -1;
         this.consoleLabel2.Exclusive = false;
         this.consoleLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -1278,7 +1278,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         this.consoleLabel2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
         resources.ApplyResources(this.consoleLabel2, "consoleLabel2");
         this.consoleLabel2.Name = "consoleLabel2";
-        this.consoleLabel2.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LeadingZeros;
+        this.consoleLabel2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LeadingZeros;
         this.consoleLabel2.Offline = false;
         this.consoleLabel2.TabIndex = 74;
         this.consoleLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1287,7 +1287,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // statusLed
         // 
         resources.ApplyResources(this.statusLed, "statusLed");
-        this.statusLed.Mode = Talrelor.ACQUITY.LED.Mode.LEDModeOff;
+        this.statusLed.Mode = Talrelor.ACQUITY.CommonForms.LED.Mode.LEDModeOff;
         this.statusLed.Name = "statusLed";
         this.statusLed.TabIndex = 229;
         this.statusLed.TabStop = false;
@@ -1295,7 +1295,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         // powerLed
         // 
         resources.ApplyResources(this.powerLed, "powerLed");
-        this.powerLed.Mode = Talrelor.ACQUITY.LED.Mode.LEDModeOff;
+        this.powerLed.Mode = Talrelor.ACQUITY.CommonForms.LED.Mode.LEDModeOff;
         this.powerLed.Name = "powerLed";
         this.powerLed.TabIndex = 230;
         // 

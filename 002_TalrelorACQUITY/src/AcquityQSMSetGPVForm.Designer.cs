@@ -96,8 +96,8 @@ namespace Talrelor.ACQUITY
 			this.closeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.closeButton.BackColor = System.Drawing.Color.GreenYellow;
 			this.closeButton.CausesValidation = false;
-			this.closeButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-			this.closeButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.BoldFalse;
+			this.closeButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+			this.closeButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.BoldFalse;
 			this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.closeButton.Exclusive = false;
 			this.closeButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -118,8 +118,8 @@ namespace Talrelor.ACQUITY
 			this.instructionsLabel.AccessibleDescription = "";
 			this.instructionsLabel.AccessibleName = "";
 			this.instructionsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.instructionsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Form;
-			this.instructionsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Italic;
+			this.instructionsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Form;
+			this.instructionsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Italic;
 			this.instructionsLabel.DecimalPlaces = -1;
 			this.instructionsLabel.Exclusive = false;
 			this.instructionsLabel.Font = new System.Drawing.Font("Tahoma", ((System.Single)(8.25F)));
@@ -127,7 +127,7 @@ namespace Talrelor.ACQUITY
 			this.instructionsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.instructionsLabel, "instructionsLabel");
 			this.instructionsLabel.Name = "instructionsLabel";
-			this.instructionsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FreeFormat;
+			this.instructionsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FreeFormat;
 			this.instructionsLabel.Offline = false;
 			this.instructionsLabel.TabIndex = 0;
 			this.instructionsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -137,8 +137,8 @@ namespace Talrelor.ACQUITY
 			// 
 			this.cCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
 			this.cCheckBox.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.cCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Form;
-			this.cCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Regular;
+			this.cCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Form;
+			this.cCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Regular;
 			this.cCheckBox.Exclusive = false;
 			this.cCheckBox.Font = new System.Drawing.Font("Tahoma", ((System.Single)(8.25F)), System.Drawing.FontStyle.Bold);
 			this.cCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -157,8 +157,8 @@ namespace Talrelor.ACQUITY
 			// 
 			this.dCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
 			this.dCheckBox.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.dCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Form;
-			this.dCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Regular;
+			this.dCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Form;
+			this.dCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Regular;
 			this.dCheckBox.Exclusive = false;
 			this.dCheckBox.Font = new System.Drawing.Font("Tahoma", ((System.Single)(8.25F)), System.Drawing.FontStyle.Bold);
 			this.dCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -177,8 +177,8 @@ namespace Talrelor.ACQUITY
 			// 
 			this.aCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
 			this.aCheckBox.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.aCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Form;
-			this.aCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Regular;
+			this.aCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Form;
+			this.aCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Regular;
 			this.aCheckBox.Exclusive = false;
 			this.aCheckBox.Font = new System.Drawing.Font("Tahoma", ((System.Single)(8.25F)), System.Drawing.FontStyle.Bold);
 			this.aCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -197,8 +197,8 @@ namespace Talrelor.ACQUITY
 			// 
 			this.bCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
 			this.bCheckBox.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.bCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Form;
-			this.bCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Regular;
+			this.bCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Form;
+			this.bCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Regular;
 			this.bCheckBox.Exclusive = false;
 			this.bCheckBox.Font = new System.Drawing.Font("Tahoma", ((System.Single)(8.25F)), System.Drawing.FontStyle.Bold);
 			this.bCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -217,8 +217,8 @@ namespace Talrelor.ACQUITY
 			// 
 			this.noneCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
 			this.noneCheckBox.CheckAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.noneCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Form;
-			this.noneCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Regular;
+			this.noneCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Form;
+			this.noneCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Regular;
 			this.noneCheckBox.Exclusive = false;
 			this.noneCheckBox.Font = new System.Drawing.Font("Tahoma", ((System.Single)(8.25F)), System.Drawing.FontStyle.Bold);
 			this.noneCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -236,8 +236,8 @@ namespace Talrelor.ACQUITY
 			// helpButton
 			// 
 			this.helpButton.BackColor = System.Drawing.Color.GreenYellow;
-			this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Control;
-			this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.BoldFalse;
+			this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Control;
+			this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.BoldFalse;
 			this.helpButton.Exclusive = false;
 			this.helpButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.helpButton.Font = new System.Drawing.Font("Microsoft Sans Serif", ((System.Single)(8.25F)));

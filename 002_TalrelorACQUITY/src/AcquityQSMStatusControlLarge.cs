@@ -264,26 +264,26 @@ namespace Talrelor.ACQUITY
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AcquityQSMStatusControlLarge));
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.label23 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pumpPressureBox = new Talrelor.ACQUITY.ConsoleLabel();
-            this.flowBox = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pressureUnits = new Talrelor.ACQUITY.ConsoleLabel();
-            this.flowUnits = new Talrelor.ACQUITY.ConsoleLabel();
-            this.solvent1 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.solvent2 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct1Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct2Box = new Talrelor.ACQUITY.ConsoleLabel();
+            this.label23 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pumpPressureBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.flowBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pressureUnits = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.flowUnits = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.solvent1 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.solvent2 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct1Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct2Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
-            this.solvent3 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct3Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.solvent4 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct4Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.aPercentLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.bPercentLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.cPercentLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.dPercentLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.label4 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.ventValve = new Talrelor.ACQUITY.ConsoleLabel();
+            this.solvent3 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct3Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.solvent4 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct4Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.aPercentLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.bPercentLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.cPercentLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.dPercentLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.label4 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.ventValve = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             ((System.ComponentModel.ISupportInitialize)(this.label23)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pumpPressureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.flowBox)).BeginInit();
@@ -311,8 +311,8 @@ namespace Talrelor.ACQUITY
             this.label23.AccessibleDescription = "";
             this.label23.AccessibleName = "";
             this.label23.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.label23.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.label23.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBodyVLDarkBlack;
+            this.label23.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.label23.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBodyVLDarkBlack;
             this.label23.DecimalPlaces = -1;
             this.label23.Exclusive = false;
             this.label23.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
@@ -320,7 +320,7 @@ namespace Talrelor.ACQUITY
             this.label23.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.label23, "label23");
             this.label23.Name = "label23";
-            this.label23.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.label23.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.label23.Offline = false;
             this.label23.TabIndex = 152;
             this.label23.WordWrap = false;
@@ -330,8 +330,8 @@ namespace Talrelor.ACQUITY
             this.pumpPressureBox.AccessibleDescription = "";
             this.pumpPressureBox.AccessibleName = "";
             this.pumpPressureBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pumpPressureBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.pumpPressureBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSDataBlack;
+            this.pumpPressureBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.pumpPressureBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSDataBlack;
             this.pumpPressureBox.DecimalPlaces = 0;
             this.pumpPressureBox.Exclusive = false;
             this.pumpPressureBox.Font = new System.Drawing.Font("Trebuchet MS", 12.75F);
@@ -339,7 +339,7 @@ namespace Talrelor.ACQUITY
             this.pumpPressureBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pumpPressureBox, "pumpPressureBox");
             this.pumpPressureBox.Name = "pumpPressureBox";
-            this.pumpPressureBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.pumpPressureBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.pumpPressureBox.Offline = true;
             this.pumpPressureBox.TabIndex = 146;
             this.pumpPressureBox.Tag = "Pump";
@@ -351,8 +351,8 @@ namespace Talrelor.ACQUITY
             this.flowBox.AccessibleDescription = "";
             this.flowBox.AccessibleName = "";
             this.flowBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.flowBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.flowBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBlackLightBlack;
+            this.flowBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.flowBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBlackLightBlack;
             this.flowBox.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.flowBox.DecimalPlaces = 3;
             this.flowBox.Exclusive = false;
@@ -361,7 +361,7 @@ namespace Talrelor.ACQUITY
             this.flowBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.flowBox, "flowBox");
             this.flowBox.Name = "flowBox";
-            this.flowBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.flowBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.flowBox.Offline = true;
             this.flowBox.TabIndex = 144;
             this.flowBox.Tag = "Pump";
@@ -374,8 +374,8 @@ namespace Talrelor.ACQUITY
             this.pressureUnits.AccessibleDescription = "";
             this.pressureUnits.AccessibleName = "";
             this.pressureUnits.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pressureUnits.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.pressureUnits.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlack;
+            this.pressureUnits.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.pressureUnits.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlack;
             this.pressureUnits.DecimalPlaces = -1;
             this.pressureUnits.Exclusive = false;
             this.pressureUnits.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -383,7 +383,7 @@ namespace Talrelor.ACQUITY
             this.pressureUnits.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pressureUnits, "pressureUnits");
             this.pressureUnits.Name = "pressureUnits";
-            this.pressureUnits.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.pressureUnits.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.pressureUnits.Offline = false;
             this.pressureUnits.TabIndex = 147;
             this.pressureUnits.WordWrap = false;
@@ -393,8 +393,8 @@ namespace Talrelor.ACQUITY
             this.flowUnits.AccessibleDescription = "";
             this.flowUnits.AccessibleName = "";
             this.flowUnits.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.flowUnits.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.flowUnits.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlack;
+            this.flowUnits.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.flowUnits.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlack;
             this.flowUnits.DecimalPlaces = -1;
             this.flowUnits.Exclusive = false;
             this.flowUnits.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -402,7 +402,7 @@ namespace Talrelor.ACQUITY
             this.flowUnits.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.flowUnits, "flowUnits");
             this.flowUnits.Name = "flowUnits";
-            this.flowUnits.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.flowUnits.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.flowUnits.Offline = false;
             this.flowUnits.TabIndex = 145;
             this.flowUnits.WordWrap = false;
@@ -412,8 +412,8 @@ namespace Talrelor.ACQUITY
             this.solvent1.AccessibleDescription = "";
             this.solvent1.AccessibleName = "";
             this.solvent1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.solvent1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.solvent1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBodyLightBlackBlack;
+            this.solvent1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.solvent1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBodyLightBlackBlack;
             this.solvent1.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.solvent1.DecimalPlaces = -1;
             this.solvent1.Exclusive = false;
@@ -422,7 +422,7 @@ namespace Talrelor.ACQUITY
             this.solvent1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.solvent1, "solvent1");
             this.solvent1.Name = "solvent1";
-            this.solvent1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.solvent1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.solvent1.Offline = true;
             this.solvent1.TabIndex = 148;
             this.solvent1.Tag = "Pump";
@@ -435,8 +435,8 @@ namespace Talrelor.ACQUITY
             this.solvent2.AccessibleDescription = "";
             this.solvent2.AccessibleName = "";
             this.solvent2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.solvent2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.solvent2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBodyLightBlackBlack;
+            this.solvent2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.solvent2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBodyLightBlackBlack;
             this.solvent2.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.solvent2.DecimalPlaces = -1;
             this.solvent2.Exclusive = false;
@@ -445,7 +445,7 @@ namespace Talrelor.ACQUITY
             this.solvent2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.solvent2, "solvent2");
             this.solvent2.Name = "solvent2";
-            this.solvent2.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.solvent2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.solvent2.Offline = true;
             this.solvent2.TabIndex = 149;
             this.solvent2.Tag = "Pump";
@@ -458,8 +458,8 @@ namespace Talrelor.ACQUITY
             this.pct1Box.AccessibleDescription = "";
             this.pct1Box.AccessibleName = "";
             this.pct1Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct1Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.pct1Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBlackLightBlack;
+            this.pct1Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.pct1Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBlackLightBlack;
             this.pct1Box.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.pct1Box.DecimalPlaces = 1;
             this.pct1Box.Exclusive = false;
@@ -468,7 +468,7 @@ namespace Talrelor.ACQUITY
             this.pct1Box.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pct1Box, "pct1Box");
             this.pct1Box.Name = "pct1Box";
-            this.pct1Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.pct1Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.pct1Box.Offline = true;
             this.pct1Box.TabIndex = 150;
             this.pct1Box.Tag = "Pump";
@@ -481,8 +481,8 @@ namespace Talrelor.ACQUITY
             this.pct2Box.AccessibleDescription = "";
             this.pct2Box.AccessibleName = "";
             this.pct2Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct2Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.pct2Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBlackLightBlack;
+            this.pct2Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.pct2Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBlackLightBlack;
             this.pct2Box.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.pct2Box.DecimalPlaces = 1;
             this.pct2Box.Exclusive = false;
@@ -491,7 +491,7 @@ namespace Talrelor.ACQUITY
             this.pct2Box.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pct2Box, "pct2Box");
             this.pct2Box.Name = "pct2Box";
-            this.pct2Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.pct2Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.pct2Box.Offline = true;
             this.pct2Box.TabIndex = 151;
             this.pct2Box.Tag = "Pump";
@@ -504,8 +504,8 @@ namespace Talrelor.ACQUITY
             this.solvent3.AccessibleDescription = "";
             this.solvent3.AccessibleName = "";
             this.solvent3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.solvent3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.solvent3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBodyLightBlackBlack;
+            this.solvent3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.solvent3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBodyLightBlackBlack;
             this.solvent3.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.solvent3.DecimalPlaces = -1;
             this.solvent3.Exclusive = false;
@@ -514,7 +514,7 @@ namespace Talrelor.ACQUITY
             this.solvent3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.solvent3, "solvent3");
             this.solvent3.Name = "solvent3";
-            this.solvent3.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.solvent3.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.solvent3.Offline = true;
             this.solvent3.TabIndex = 157;
             this.solvent3.Tag = "Pump";
@@ -527,8 +527,8 @@ namespace Talrelor.ACQUITY
             this.pct3Box.AccessibleDescription = "";
             this.pct3Box.AccessibleName = "";
             this.pct3Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct3Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.pct3Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBlackLightBlack;
+            this.pct3Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.pct3Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBlackLightBlack;
             this.pct3Box.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.pct3Box.DecimalPlaces = 1;
             this.pct3Box.Exclusive = false;
@@ -537,7 +537,7 @@ namespace Talrelor.ACQUITY
             this.pct3Box.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pct3Box, "pct3Box");
             this.pct3Box.Name = "pct3Box";
-            this.pct3Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.pct3Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.pct3Box.Offline = true;
             this.pct3Box.TabIndex = 158;
             this.pct3Box.Tag = "Pump";
@@ -550,8 +550,8 @@ namespace Talrelor.ACQUITY
             this.solvent4.AccessibleDescription = "";
             this.solvent4.AccessibleName = "";
             this.solvent4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.solvent4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.solvent4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBodyLightBlackBlack;
+            this.solvent4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.solvent4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBodyLightBlackBlack;
             this.solvent4.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.solvent4.DecimalPlaces = -1;
             this.solvent4.Exclusive = false;
@@ -560,7 +560,7 @@ namespace Talrelor.ACQUITY
             this.solvent4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.solvent4, "solvent4");
             this.solvent4.Name = "solvent4";
-            this.solvent4.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.solvent4.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.solvent4.Offline = true;
             this.solvent4.TabIndex = 159;
             this.solvent4.Tag = "Pump";
@@ -573,8 +573,8 @@ namespace Talrelor.ACQUITY
             this.pct4Box.AccessibleDescription = "";
             this.pct4Box.AccessibleName = "";
             this.pct4Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct4Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.pct4Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBlackLightBlack;
+            this.pct4Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.pct4Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBlackLightBlack;
             this.pct4Box.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.pct4Box.DecimalPlaces = 1;
             this.pct4Box.Exclusive = false;
@@ -583,7 +583,7 @@ namespace Talrelor.ACQUITY
             this.pct4Box.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pct4Box, "pct4Box");
             this.pct4Box.Name = "pct4Box";
-            this.pct4Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.pct4Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.pct4Box.Offline = true;
             this.pct4Box.TabIndex = 160;
             this.pct4Box.Tag = "Pump";
@@ -596,8 +596,8 @@ namespace Talrelor.ACQUITY
             this.aPercentLabel.AccessibleDescription = "";
             this.aPercentLabel.AccessibleName = "";
             this.aPercentLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.aPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.aPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlack;
+            this.aPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.aPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlack;
             this.aPercentLabel.DecimalPlaces = -1;
             this.aPercentLabel.Exclusive = false;
             this.aPercentLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -605,7 +605,7 @@ namespace Talrelor.ACQUITY
             this.aPercentLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.aPercentLabel, "aPercentLabel");
             this.aPercentLabel.Name = "aPercentLabel";
-            this.aPercentLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.aPercentLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.aPercentLabel.Offline = false;
             this.aPercentLabel.TabIndex = 161;
             this.aPercentLabel.WordWrap = false;
@@ -615,8 +615,8 @@ namespace Talrelor.ACQUITY
             this.bPercentLabel.AccessibleDescription = "";
             this.bPercentLabel.AccessibleName = "";
             this.bPercentLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.bPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.bPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlack;
+            this.bPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.bPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlack;
             this.bPercentLabel.DecimalPlaces = -1;
             this.bPercentLabel.Exclusive = false;
             this.bPercentLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -624,7 +624,7 @@ namespace Talrelor.ACQUITY
             this.bPercentLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.bPercentLabel, "bPercentLabel");
             this.bPercentLabel.Name = "bPercentLabel";
-            this.bPercentLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.bPercentLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.bPercentLabel.Offline = false;
             this.bPercentLabel.TabIndex = 162;
             this.bPercentLabel.WordWrap = false;
@@ -634,8 +634,8 @@ namespace Talrelor.ACQUITY
             this.cPercentLabel.AccessibleDescription = "";
             this.cPercentLabel.AccessibleName = "";
             this.cPercentLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.cPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.cPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlack;
+            this.cPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.cPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlack;
             this.cPercentLabel.DecimalPlaces = -1;
             this.cPercentLabel.Exclusive = false;
             this.cPercentLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -643,7 +643,7 @@ namespace Talrelor.ACQUITY
             this.cPercentLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.cPercentLabel, "cPercentLabel");
             this.cPercentLabel.Name = "cPercentLabel";
-            this.cPercentLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.cPercentLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.cPercentLabel.Offline = false;
             this.cPercentLabel.TabIndex = 163;
             this.cPercentLabel.WordWrap = false;
@@ -653,8 +653,8 @@ namespace Talrelor.ACQUITY
             this.dPercentLabel.AccessibleDescription = "";
             this.dPercentLabel.AccessibleName = "";
             this.dPercentLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.dPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.dPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlack;
+            this.dPercentLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.dPercentLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlack;
             this.dPercentLabel.DecimalPlaces = -1;
             this.dPercentLabel.Exclusive = false;
             this.dPercentLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -662,7 +662,7 @@ namespace Talrelor.ACQUITY
             this.dPercentLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.dPercentLabel, "dPercentLabel");
             this.dPercentLabel.Name = "dPercentLabel";
-            this.dPercentLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.dPercentLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.dPercentLabel.Offline = false;
             this.dPercentLabel.TabIndex = 164;
             this.dPercentLabel.WordWrap = false;
@@ -670,8 +670,8 @@ namespace Talrelor.ACQUITY
             // label4
             // 
             this.label4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.label4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.label4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSEntryVLDarkBlackRight;
+            this.label4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.label4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSEntryVLDarkBlackRight;
             this.label4.DecimalPlaces = -1;
             this.label4.Exclusive = false;
             this.label4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -679,7 +679,7 @@ namespace Talrelor.ACQUITY
             this.label4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.label4, "label4");
             this.label4.Name = "label4";
-            this.label4.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.label4.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.label4.Offline = false;
             this.label4.TabIndex = 165;
             this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -688,8 +688,8 @@ namespace Talrelor.ACQUITY
             // ventValve
             // 
             this.ventValve.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.ventValve.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.None;
-            this.ventValve.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.TSBlackLightBlack;
+            this.ventValve.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.None;
+            this.ventValve.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.TSBlackLightBlack;
             this.ventValve.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.ventValve.DecimalPlaces = -1;
             this.ventValve.Exclusive = false;
@@ -698,7 +698,7 @@ namespace Talrelor.ACQUITY
             this.ventValve.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.ventValve, "ventValve");
             this.ventValve.Name = "ventValve";
-            this.ventValve.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.LowerCase;
+            this.ventValve.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.LowerCase;
             this.ventValve.Offline = true;
             this.ventValve.TabIndex = 166;
             this.ventValve.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

@@ -326,8 +326,8 @@ namespace Talrelor.ACQUITY
 			// startButton
 			//
 			this.startButton.BackColor = System.Drawing.Color.GreenYellow;
-			this.startButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFill;
-			this.startButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Buttons;
+			this.startButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFill;
+			this.startButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Buttons;
 			this.startButton.Exclusive = false;
 			this.startButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.startButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -345,8 +345,8 @@ namespace Talrelor.ACQUITY
 			// primeBySolventLineGroupBox
 			//
 			this.primeBySolventLineGroupBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.primeBySolventLineGroupBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.primeBySolventLineGroupBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.primeBySolventLineGroupBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.primeBySolventLineGroupBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.primeBySolventLineGroupBox.Controls.Add(this.primeBySolventLineCheckBox);
 			this.primeBySolventLineGroupBox.Controls.Add(this.durationPerLineUnitsLabel);
 			this.primeBySolventLineGroupBox.Controls.Add(this.durationPerLineTextBox);
@@ -376,8 +376,8 @@ namespace Talrelor.ACQUITY
 			this.primeBySolventLineCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
 			this.primeBySolventLineCheckBox.Checked = true;
 			this.primeBySolventLineCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.primeBySolventLineCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.primeBySolventLineCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.primeBySolventLineCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.primeBySolventLineCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.primeBySolventLineCheckBox.Exclusive = false;
 			this.primeBySolventLineCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.primeBySolventLineCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -395,8 +395,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.durationPerLineUnitsLabel.AutoSize = true;
 			this.durationPerLineUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.durationPerLineUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.durationPerLineUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.durationPerLineUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.durationPerLineUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.durationPerLineUnitsLabel.DecimalPlaces = -1;
 			this.durationPerLineUnitsLabel.Exclusive = false;
 			this.durationPerLineUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -404,7 +404,7 @@ namespace Talrelor.ACQUITY
 			this.durationPerLineUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.durationPerLineUnitsLabel, "durationPerLineUnitsLabel");
 			this.durationPerLineUnitsLabel.Name = "durationPerLineUnitsLabel";
-			this.durationPerLineUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.durationPerLineUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.durationPerLineUnitsLabel.Offline = false;
 			this.durationPerLineUnitsLabel.TabIndex = 12;
 			this.durationPerLineUnitsLabel.WordWrap = false;
@@ -413,13 +413,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.durationPerLineTextBox.BackColor = System.Drawing.Color.White;
 			this.durationPerLineTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.durationPerLineTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.durationPerLineTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.durationPerLineTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.durationPerLineTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.durationPerLineTextBox.Exclusive = false;
 			this.durationPerLineTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.durationPerLineTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.durationPerLineTextBox.HasError = false;
-			this.durationPerLineTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.durationPerLineTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.durationPerLineTextBox.InvariantText = "2.0";
 			resources.ApplyResources(this.durationPerLineTextBox, "durationPerLineTextBox");
 			this.durationPerLineTextBox.Maximum = 60F;
@@ -439,8 +439,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.durationPerLineLabel.AutoSize = true;
 			this.durationPerLineLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.durationPerLineLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.durationPerLineLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.durationPerLineLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.durationPerLineLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.durationPerLineLabel.DecimalPlaces = -1;
 			this.durationPerLineLabel.Exclusive = false;
 			this.durationPerLineLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -448,7 +448,7 @@ namespace Talrelor.ACQUITY
 			this.durationPerLineLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.durationPerLineLabel, "durationPerLineLabel");
 			this.durationPerLineLabel.Name = "durationPerLineLabel";
-			this.durationPerLineLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.durationPerLineLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.durationPerLineLabel.Offline = false;
 			this.durationPerLineLabel.TabIndex = 10;
 			this.durationPerLineLabel.WordWrap = false;
@@ -457,8 +457,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.d6CheckBox.AutoSize = true;
 			this.d6CheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.d6CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.d6CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.d6CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.d6CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.d6CheckBox.Exclusive = false;
 			this.d6CheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.d6CheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -475,8 +475,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.d5CheckBox.AutoSize = true;
 			this.d5CheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.d5CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.d5CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.d5CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.d5CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.d5CheckBox.Exclusive = false;
 			this.d5CheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.d5CheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -493,8 +493,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.d4CheckBox.AutoSize = true;
 			this.d4CheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.d4CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.d4CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.d4CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.d4CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.d4CheckBox.Exclusive = false;
 			this.d4CheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.d4CheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -511,8 +511,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.d3CheckBox.AutoSize = true;
 			this.d3CheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.d3CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.d3CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.d3CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.d3CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.d3CheckBox.Exclusive = false;
 			this.d3CheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.d3CheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -529,8 +529,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.d2CheckBox.AutoSize = true;
 			this.d2CheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.d2CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.d2CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.d2CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.d2CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.d2CheckBox.Exclusive = false;
 			this.d2CheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.d2CheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -547,8 +547,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.d1CheckBox.AutoSize = true;
 			this.d1CheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.d1CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.d1CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.d1CheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.d1CheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.d1CheckBox.Exclusive = false;
 			this.d1CheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.d1CheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -565,8 +565,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.cCheckBox.AutoSize = true;
 			this.cCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.cCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.cCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.cCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cCheckBox.Exclusive = false;
 			this.cCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.cCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -583,8 +583,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.bCheckBox.AutoSize = true;
 			this.bCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.bCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.bCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.bCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bCheckBox.Exclusive = false;
 			this.bCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.bCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -601,8 +601,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.aCheckBox.AutoSize = true;
 			this.aCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.aCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.aCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.aCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aCheckBox.Exclusive = false;
 			this.aCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.aCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -618,8 +618,8 @@ namespace Talrelor.ACQUITY
 			// primeByCompositionGroupBox
 			//
 			this.primeByCompositionGroupBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.primeByCompositionGroupBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.primeByCompositionGroupBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.primeByCompositionGroupBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.primeByCompositionGroupBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.primeByCompositionGroupBox.Controls.Add(this.primeByCompositionCheckBox);
 			this.primeByCompositionGroupBox.Controls.Add(this.dPrimeDropDown);
 			this.primeByCompositionGroupBox.Controls.Add(this.dPrimeUnitsLabel);
@@ -651,8 +651,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.primeByCompositionCheckBox.AutoSize = true;
 			this.primeByCompositionCheckBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.primeByCompositionCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.primeByCompositionCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.primeByCompositionCheckBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.primeByCompositionCheckBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.primeByCompositionCheckBox.Exclusive = false;
 			this.primeByCompositionCheckBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.primeByCompositionCheckBox.ForeColor = System.Drawing.Color.Navy;
@@ -669,8 +669,8 @@ namespace Talrelor.ACQUITY
 			// dPrimeDropDown
 			//
 			this.dPrimeDropDown.BackColor = System.Drawing.Color.White;
-			this.dPrimeDropDown.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.dPrimeDropDown.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dPrimeDropDown.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.dPrimeDropDown.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dPrimeDropDown.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dPrimeDropDown.Exclusive = false;
 			this.dPrimeDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -689,8 +689,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.dPrimeUnitsLabel.AutoSize = true;
 			this.dPrimeUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.dPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.dPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.dPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dPrimeUnitsLabel.DecimalPlaces = -1;
 			this.dPrimeUnitsLabel.Exclusive = false;
 			this.dPrimeUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -698,7 +698,7 @@ namespace Talrelor.ACQUITY
 			this.dPrimeUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.dPrimeUnitsLabel, "dPrimeUnitsLabel");
 			this.dPrimeUnitsLabel.Name = "dPrimeUnitsLabel";
-			this.dPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.dPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.dPrimeUnitsLabel.Offline = false;
 			this.dPrimeUnitsLabel.TabIndex = 12;
 			this.dPrimeUnitsLabel.WordWrap = false;
@@ -707,8 +707,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.cPrimeUnitsLabel.AutoSize = true;
 			this.cPrimeUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.cPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.cPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.cPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cPrimeUnitsLabel.DecimalPlaces = -1;
 			this.cPrimeUnitsLabel.Exclusive = false;
 			this.cPrimeUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -716,7 +716,7 @@ namespace Talrelor.ACQUITY
 			this.cPrimeUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.cPrimeUnitsLabel, "cPrimeUnitsLabel");
 			this.cPrimeUnitsLabel.Name = "cPrimeUnitsLabel";
-			this.cPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.cPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.cPrimeUnitsLabel.Offline = false;
 			this.cPrimeUnitsLabel.TabIndex = 9;
 			this.cPrimeUnitsLabel.WordWrap = false;
@@ -725,8 +725,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.bPrimeUnitsLabel.AutoSize = true;
 			this.bPrimeUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.bPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.bPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.bPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bPrimeUnitsLabel.DecimalPlaces = -1;
 			this.bPrimeUnitsLabel.Exclusive = false;
 			this.bPrimeUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -734,7 +734,7 @@ namespace Talrelor.ACQUITY
 			this.bPrimeUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.bPrimeUnitsLabel, "bPrimeUnitsLabel");
 			this.bPrimeUnitsLabel.Name = "bPrimeUnitsLabel";
-			this.bPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.bPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.bPrimeUnitsLabel.Offline = false;
 			this.bPrimeUnitsLabel.TabIndex = 6;
 			this.bPrimeUnitsLabel.WordWrap = false;
@@ -743,8 +743,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.aPrimeUnitsLabel.AutoSize = true;
 			this.aPrimeUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.aPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.aPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aPrimeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.aPrimeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aPrimeUnitsLabel.DecimalPlaces = -1;
 			this.aPrimeUnitsLabel.Exclusive = false;
 			this.aPrimeUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -752,7 +752,7 @@ namespace Talrelor.ACQUITY
 			this.aPrimeUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.aPrimeUnitsLabel, "aPrimeUnitsLabel");
 			this.aPrimeUnitsLabel.Name = "aPrimeUnitsLabel";
-			this.aPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.aPrimeUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.aPrimeUnitsLabel.Offline = false;
 			this.aPrimeUnitsLabel.TabIndex = 3;
 			this.aPrimeUnitsLabel.WordWrap = false;
@@ -761,13 +761,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.dPrimeTextBox.BackColor = System.Drawing.Color.White;
 			this.dPrimeTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.dPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.dPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.dPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dPrimeTextBox.Exclusive = false;
 			this.dPrimeTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.dPrimeTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.dPrimeTextBox.HasError = false;
-			this.dPrimeTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.dPrimeTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.dPrimeTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.dPrimeTextBox, "dPrimeTextBox");
 			this.dPrimeTextBox.Maximum = 100F;
@@ -789,13 +789,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.cPrimeTextBox.BackColor = System.Drawing.Color.White;
 			this.cPrimeTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.cPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.cPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.cPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cPrimeTextBox.Exclusive = false;
 			this.cPrimeTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.cPrimeTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.cPrimeTextBox.HasError = false;
-			this.cPrimeTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.cPrimeTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.cPrimeTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.cPrimeTextBox, "cPrimeTextBox");
 			this.cPrimeTextBox.Maximum = 100F;
@@ -817,13 +817,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.bPrimeTextBox.BackColor = System.Drawing.Color.White;
 			this.bPrimeTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.bPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.bPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.bPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bPrimeTextBox.Exclusive = false;
 			this.bPrimeTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.bPrimeTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.bPrimeTextBox.HasError = false;
-			this.bPrimeTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.bPrimeTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.bPrimeTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.bPrimeTextBox, "bPrimeTextBox");
 			this.bPrimeTextBox.Maximum = 100F;
@@ -845,13 +845,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.aPrimeTextBox.BackColor = System.Drawing.Color.White;
 			this.aPrimeTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.aPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.aPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aPrimeTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.aPrimeTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aPrimeTextBox.Exclusive = false;
 			this.aPrimeTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.aPrimeTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.aPrimeTextBox.HasError = false;
-			this.aPrimeTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.aPrimeTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.aPrimeTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.aPrimeTextBox, "aPrimeTextBox");
 			this.aPrimeTextBox.Maximum = 100F;
@@ -873,8 +873,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.dPrimeLabel.AutoSize = true;
 			this.dPrimeLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.dPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.dPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.dPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dPrimeLabel.DecimalPlaces = -1;
 			this.dPrimeLabel.Exclusive = false;
 			this.dPrimeLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -882,7 +882,7 @@ namespace Talrelor.ACQUITY
 			this.dPrimeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.dPrimeLabel, "dPrimeLabel");
 			this.dPrimeLabel.Name = "dPrimeLabel";
-			this.dPrimeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.dPrimeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.dPrimeLabel.Offline = false;
 			this.dPrimeLabel.TabIndex = 10;
 			this.dPrimeLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -892,8 +892,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.cPrimeLabel.AutoSize = true;
 			this.cPrimeLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.cPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.cPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.cPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cPrimeLabel.DecimalPlaces = -1;
 			this.cPrimeLabel.Exclusive = false;
 			this.cPrimeLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -901,7 +901,7 @@ namespace Talrelor.ACQUITY
 			this.cPrimeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.cPrimeLabel, "cPrimeLabel");
 			this.cPrimeLabel.Name = "cPrimeLabel";
-			this.cPrimeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.cPrimeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.cPrimeLabel.Offline = false;
 			this.cPrimeLabel.TabIndex = 7;
 			this.cPrimeLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -911,8 +911,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.bPrimeLabel.AutoSize = true;
 			this.bPrimeLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.bPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.bPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.bPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bPrimeLabel.DecimalPlaces = -1;
 			this.bPrimeLabel.Exclusive = false;
 			this.bPrimeLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -920,7 +920,7 @@ namespace Talrelor.ACQUITY
 			this.bPrimeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.bPrimeLabel, "bPrimeLabel");
 			this.bPrimeLabel.Name = "bPrimeLabel";
-			this.bPrimeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.bPrimeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.bPrimeLabel.Offline = false;
 			this.bPrimeLabel.TabIndex = 4;
 			this.bPrimeLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -930,8 +930,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.aPrimeLabel.AutoSize = true;
 			this.aPrimeLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.aPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.aPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aPrimeLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.aPrimeLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aPrimeLabel.DecimalPlaces = -1;
 			this.aPrimeLabel.Exclusive = false;
 			this.aPrimeLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -939,7 +939,7 @@ namespace Talrelor.ACQUITY
 			this.aPrimeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.aPrimeLabel, "aPrimeLabel");
 			this.aPrimeLabel.Name = "aPrimeLabel";
-			this.aPrimeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.aPrimeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.aPrimeLabel.Offline = false;
 			this.aPrimeLabel.TabIndex = 1;
 			this.aPrimeLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -949,8 +949,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.durationUnitsLabel.AutoSize = true;
 			this.durationUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.durationUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.durationUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.durationUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.durationUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.durationUnitsLabel.DecimalPlaces = -1;
 			this.durationUnitsLabel.Exclusive = false;
 			this.durationUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -958,7 +958,7 @@ namespace Talrelor.ACQUITY
 			this.durationUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.durationUnitsLabel, "durationUnitsLabel");
 			this.durationUnitsLabel.Name = "durationUnitsLabel";
-			this.durationUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.durationUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.durationUnitsLabel.Offline = false;
 			this.durationUnitsLabel.TabIndex = 16;
 			this.durationUnitsLabel.WordWrap = false;
@@ -967,13 +967,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.durationTextBox.BackColor = System.Drawing.Color.White;
 			this.durationTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.durationTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.durationTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.durationTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.durationTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.durationTextBox.Exclusive = false;
 			this.durationTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.durationTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.durationTextBox.HasError = false;
-			this.durationTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.durationTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.durationTextBox.InvariantText = "2.0";
 			resources.ApplyResources(this.durationTextBox, "durationTextBox");
 			this.durationTextBox.Maximum = 60F;
@@ -993,8 +993,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.durationLabel.AutoSize = true;
 			this.durationLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.durationLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.durationLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.durationLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.durationLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.durationLabel.DecimalPlaces = -1;
 			this.durationLabel.Exclusive = false;
 			this.durationLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1002,7 +1002,7 @@ namespace Talrelor.ACQUITY
 			this.durationLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.durationLabel, "durationLabel");
 			this.durationLabel.Name = "durationLabel";
-			this.durationLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.durationLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.durationLabel.Offline = false;
 			this.durationLabel.TabIndex = 14;
 			this.durationLabel.WordWrap = false;
@@ -1010,8 +1010,8 @@ namespace Talrelor.ACQUITY
 			// finalConditionsGroupBox
 			//
 			this.finalConditionsGroupBox.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.finalConditionsGroupBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.finalConditionsGroupBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.finalConditionsGroupBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.finalConditionsGroupBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
             this.finalConditionsGroupBox.Controls.Add(this.mixerDropdown);
             this.finalConditionsGroupBox.Controls.Add(this.consoleLabel1);
 			this.finalConditionsGroupBox.Controls.Add(this.flowUnitsLabel);
@@ -1043,8 +1043,8 @@ namespace Talrelor.ACQUITY
             // mixerDropdown
             //
             this.mixerDropdown.BackColor = System.Drawing.Color.White;
-            this.mixerDropdown.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-            this.mixerDropdown.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+            this.mixerDropdown.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+            this.mixerDropdown.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
             this.mixerDropdown.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.mixerDropdown.Exclusive = false;
             this.mixerDropdown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1065,8 +1065,8 @@ namespace Talrelor.ACQUITY
             //
             this.consoleLabel1.AutoSize = true;
             this.consoleLabel1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-            this.consoleLabel1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-            this.consoleLabel1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+            this.consoleLabel1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+            this.consoleLabel1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
             this.consoleLabel1.DecimalPlaces = -1;
             this.consoleLabel1.Exclusive = false;
             this.consoleLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1074,7 +1074,7 @@ namespace Talrelor.ACQUITY
             this.consoleLabel1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.consoleLabel1, "consoleLabel1");
             this.consoleLabel1.Name = "consoleLabel1";
-            this.consoleLabel1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+            this.consoleLabel1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
             this.consoleLabel1.Offline = false;
             this.consoleLabel1.TabIndex = 16;
             this.consoleLabel1.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1084,8 +1084,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.flowUnitsLabel.AutoSize = true;
 			this.flowUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.flowUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.flowUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.flowUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.flowUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.flowUnitsLabel.DecimalPlaces = -1;
 			this.flowUnitsLabel.Exclusive = false;
 			this.flowUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1093,7 +1093,7 @@ namespace Talrelor.ACQUITY
 			this.flowUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.flowUnitsLabel, "flowUnitsLabel");
 			this.flowUnitsLabel.Name = "flowUnitsLabel";
-			this.flowUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.flowUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.flowUnitsLabel.Offline = false;
 			this.flowUnitsLabel.TabIndex = 2;
 			this.flowUnitsLabel.WordWrap = false;
@@ -1102,14 +1102,14 @@ namespace Talrelor.ACQUITY
 			//
 			this.flowTextBox.BackColor = System.Drawing.Color.White;
 			this.flowTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.flowTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.flowTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.flowTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.flowTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.flowTextBox.DecimalPlaces = 3;
 			this.flowTextBox.Exclusive = false;
 			this.flowTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.flowTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.flowTextBox.HasError = false;
-			this.flowTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.flowTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.flowTextBox.InvariantText = "0.500";
 			resources.ApplyResources(this.flowTextBox, "flowTextBox");
 			this.flowTextBox.Maximum = 5F;
@@ -1129,8 +1129,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.flowLabel.AutoSize = true;
 			this.flowLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.flowLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.flowLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.flowLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.flowLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.flowLabel.DecimalPlaces = -1;
 			this.flowLabel.Exclusive = false;
 			this.flowLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1138,7 +1138,7 @@ namespace Talrelor.ACQUITY
 			this.flowLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.flowLabel, "flowLabel");
 			this.flowLabel.Name = "flowLabel";
-			this.flowLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.flowLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.flowLabel.Offline = false;
 			this.flowLabel.TabIndex = 0;
 			this.flowLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1147,8 +1147,8 @@ namespace Talrelor.ACQUITY
 			// dFinalDropDown
 			//
 			this.dFinalDropDown.BackColor = System.Drawing.Color.White;
-			this.dFinalDropDown.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.dFinalDropDown.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dFinalDropDown.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.dFinalDropDown.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dFinalDropDown.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.dFinalDropDown.Exclusive = false;
 			this.dFinalDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1167,8 +1167,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.dFinalUnitsLabel.AutoSize = true;
 			this.dFinalUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.dFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.dFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.dFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dFinalUnitsLabel.DecimalPlaces = -1;
 			this.dFinalUnitsLabel.Exclusive = false;
 			this.dFinalUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1176,7 +1176,7 @@ namespace Talrelor.ACQUITY
 			this.dFinalUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.dFinalUnitsLabel, "dFinalUnitsLabel");
 			this.dFinalUnitsLabel.Name = "dFinalUnitsLabel";
-			this.dFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.dFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.dFinalUnitsLabel.Offline = false;
 			this.dFinalUnitsLabel.TabIndex = 14;
 			this.dFinalUnitsLabel.WordWrap = false;
@@ -1185,8 +1185,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.cFinalUnitsLabel.AutoSize = true;
 			this.cFinalUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.cFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.cFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.cFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cFinalUnitsLabel.DecimalPlaces = -1;
 			this.cFinalUnitsLabel.Exclusive = false;
 			this.cFinalUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1194,7 +1194,7 @@ namespace Talrelor.ACQUITY
 			this.cFinalUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.cFinalUnitsLabel, "cFinalUnitsLabel");
 			this.cFinalUnitsLabel.Name = "cFinalUnitsLabel";
-			this.cFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.cFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.cFinalUnitsLabel.Offline = false;
 			this.cFinalUnitsLabel.TabIndex = 11;
 			this.cFinalUnitsLabel.WordWrap = false;
@@ -1203,8 +1203,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.bFinalUnitsLabel.AutoSize = true;
 			this.bFinalUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.bFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.bFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.bFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bFinalUnitsLabel.DecimalPlaces = -1;
 			this.bFinalUnitsLabel.Exclusive = false;
 			this.bFinalUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1212,7 +1212,7 @@ namespace Talrelor.ACQUITY
 			this.bFinalUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.bFinalUnitsLabel, "bFinalUnitsLabel");
 			this.bFinalUnitsLabel.Name = "bFinalUnitsLabel";
-			this.bFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.bFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.bFinalUnitsLabel.Offline = false;
 			this.bFinalUnitsLabel.TabIndex = 8;
 			this.bFinalUnitsLabel.WordWrap = false;
@@ -1221,8 +1221,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.aFinalUnitsLabel.AutoSize = true;
 			this.aFinalUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.aFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.aFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aFinalUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.aFinalUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aFinalUnitsLabel.DecimalPlaces = -1;
 			this.aFinalUnitsLabel.Exclusive = false;
 			this.aFinalUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1230,7 +1230,7 @@ namespace Talrelor.ACQUITY
 			this.aFinalUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.aFinalUnitsLabel, "aFinalUnitsLabel");
 			this.aFinalUnitsLabel.Name = "aFinalUnitsLabel";
-			this.aFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.aFinalUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.aFinalUnitsLabel.Offline = false;
 			this.aFinalUnitsLabel.TabIndex = 5;
 			this.aFinalUnitsLabel.WordWrap = false;
@@ -1239,13 +1239,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.dFinalTextBox.BackColor = System.Drawing.Color.White;
 			this.dFinalTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.dFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.dFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.dFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dFinalTextBox.Exclusive = false;
 			this.dFinalTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.dFinalTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.dFinalTextBox.HasError = false;
-			this.dFinalTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.dFinalTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.dFinalTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.dFinalTextBox, "dFinalTextBox");
 			this.dFinalTextBox.Maximum = 100F;
@@ -1267,13 +1267,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.cFinalTextBox.BackColor = System.Drawing.Color.White;
 			this.cFinalTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.cFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.cFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.cFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cFinalTextBox.Exclusive = false;
 			this.cFinalTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.cFinalTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.cFinalTextBox.HasError = false;
-			this.cFinalTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.cFinalTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.cFinalTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.cFinalTextBox, "cFinalTextBox");
 			this.cFinalTextBox.Maximum = 100F;
@@ -1295,13 +1295,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.bFinalTextBox.BackColor = System.Drawing.Color.White;
 			this.bFinalTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.bFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.bFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.bFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bFinalTextBox.Exclusive = false;
 			this.bFinalTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.bFinalTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.bFinalTextBox.HasError = false;
-			this.bFinalTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.bFinalTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.bFinalTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.bFinalTextBox, "bFinalTextBox");
 			this.bFinalTextBox.Maximum = 100F;
@@ -1323,13 +1323,13 @@ namespace Talrelor.ACQUITY
 			//
 			this.aFinalTextBox.BackColor = System.Drawing.Color.White;
 			this.aFinalTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.aFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.ListBox;
-			this.aFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aFinalTextBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.ListBox;
+			this.aFinalTextBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aFinalTextBox.Exclusive = false;
 			this.aFinalTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.aFinalTextBox.ForeColor = System.Drawing.Color.Navy;
 			this.aFinalTextBox.HasError = false;
-			this.aFinalTextBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.Numeric;
+			this.aFinalTextBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.Numeric;
 			this.aFinalTextBox.InvariantText = "100.0";
 			resources.ApplyResources(this.aFinalTextBox, "aFinalTextBox");
 			this.aFinalTextBox.Maximum = 100F;
@@ -1351,8 +1351,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.dFinalLabel.AutoSize = true;
 			this.dFinalLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.dFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.dFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.dFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.dFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.dFinalLabel.DecimalPlaces = -1;
 			this.dFinalLabel.Exclusive = false;
 			this.dFinalLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1360,7 +1360,7 @@ namespace Talrelor.ACQUITY
 			this.dFinalLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.dFinalLabel, "dFinalLabel");
 			this.dFinalLabel.Name = "dFinalLabel";
-			this.dFinalLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.dFinalLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.dFinalLabel.Offline = false;
 			this.dFinalLabel.TabIndex = 12;
 			this.dFinalLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1370,8 +1370,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.cFinalLabel.AutoSize = true;
 			this.cFinalLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.cFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.cFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.cFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.cFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.cFinalLabel.DecimalPlaces = -1;
 			this.cFinalLabel.Exclusive = false;
 			this.cFinalLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1379,7 +1379,7 @@ namespace Talrelor.ACQUITY
 			this.cFinalLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.cFinalLabel, "cFinalLabel");
 			this.cFinalLabel.Name = "cFinalLabel";
-			this.cFinalLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.cFinalLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.cFinalLabel.Offline = false;
 			this.cFinalLabel.TabIndex = 9;
 			this.cFinalLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1389,8 +1389,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.bFinalLabel.AutoSize = true;
 			this.bFinalLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.bFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.bFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.bFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.bFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.bFinalLabel.DecimalPlaces = -1;
 			this.bFinalLabel.Exclusive = false;
 			this.bFinalLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1398,7 +1398,7 @@ namespace Talrelor.ACQUITY
 			this.bFinalLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.bFinalLabel, "bFinalLabel");
 			this.bFinalLabel.Name = "bFinalLabel";
-			this.bFinalLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.bFinalLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.bFinalLabel.Offline = false;
 			this.bFinalLabel.TabIndex = 6;
 			this.bFinalLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1408,8 +1408,8 @@ namespace Talrelor.ACQUITY
 			//
 			this.aFinalLabel.AutoSize = true;
 			this.aFinalLabel.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
-			this.aFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFillBorder;
-			this.aFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.UILabel;
+			this.aFinalLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFillBorder;
+			this.aFinalLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.UILabel;
 			this.aFinalLabel.DecimalPlaces = -1;
 			this.aFinalLabel.Exclusive = false;
 			this.aFinalLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1417,7 +1417,7 @@ namespace Talrelor.ACQUITY
 			this.aFinalLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.aFinalLabel, "aFinalLabel");
 			this.aFinalLabel.Name = "aFinalLabel";
-			this.aFinalLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.F1;
+			this.aFinalLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.F1;
 			this.aFinalLabel.Offline = false;
 			this.aFinalLabel.TabIndex = 3;
 			this.aFinalLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1426,8 +1426,8 @@ namespace Talrelor.ACQUITY
 			// closeButton
 			//
 			this.closeButton.BackColor = System.Drawing.Color.GreenYellow;
-			this.closeButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFill;
-			this.closeButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Buttons;
+			this.closeButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFill;
+			this.closeButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Buttons;
 			this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.closeButton.Exclusive = false;
 			this.closeButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -1446,8 +1446,8 @@ namespace Talrelor.ACQUITY
 			//
             this.helpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.helpButton.BackColor = System.Drawing.Color.GreenYellow;
-            this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.SolidFill;
-            this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Buttons;
+            this.helpButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.SolidFill;
+            this.helpButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Buttons;
             this.helpButton.Exclusive = false;
             this.helpButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.helpButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

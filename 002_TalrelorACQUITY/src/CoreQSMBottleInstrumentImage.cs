@@ -166,8 +166,8 @@ namespace Talrelor.ACQUITY
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CoreQSMBottleInstrumentImage));
             this.bottlePictureBox = new System.Windows.Forms.PictureBox();
-            this.solventLabel1 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.solventLabel2 = new Talrelor.ACQUITY.ConsoleLabel();
+            this.solventLabel1 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.solventLabel2 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
             ((System.ComponentModel.ISupportInitialize)(this.bottlePictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.solventLabel1)).BeginInit();
@@ -189,8 +189,8 @@ namespace Talrelor.ACQUITY
             this.solventLabel1.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.solventLabel1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
             this.solventLabel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.solventLabel1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Secondary;
-            this.solventLabel1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Bold;
+            this.solventLabel1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Secondary;
+            this.solventLabel1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Bold;
             this.solventLabel1.DecimalPlaces = 0;
             this.solventLabel1.Exclusive = false;
             this.solventLabel1.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -200,7 +200,7 @@ namespace Talrelor.ACQUITY
             this.solventLabel1.MaximumSize = new System.Drawing.Size(24, 15);
             this.solventLabel1.MinimumSize = new System.Drawing.Size(24, 15);
             this.solventLabel1.Name = "solventLabel1";
-            this.solventLabel1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Integer;
+            this.solventLabel1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Integer;
             this.solventLabel1.Offline = false;
             this.solventLabel1.TabIndex = 1;
             this.solventLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -212,8 +212,8 @@ namespace Talrelor.ACQUITY
             this.solventLabel2.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.solventLabel2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(226)), ((System.Byte)(234)), ((System.Byte)(243)));
             this.solventLabel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.solventLabel2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Secondary;
-            this.solventLabel2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.Bold;
+            this.solventLabel2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Secondary;
+            this.solventLabel2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.Bold;
             this.solventLabel2.DecimalPlaces = 0;
             this.solventLabel2.Exclusive = false;
             this.solventLabel2.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -223,7 +223,7 @@ namespace Talrelor.ACQUITY
             this.solventLabel2.MaximumSize = new System.Drawing.Size(24, 15);
             this.solventLabel2.MinimumSize = new System.Drawing.Size(24, 15);
             this.solventLabel2.Name = "solventLabel2";
-            this.solventLabel2.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Integer;
+            this.solventLabel2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Integer;
             this.solventLabel2.Offline = false;
             this.solventLabel2.TabIndex = 1;
             this.solventLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -156,34 +156,34 @@ namespace Talrelor.ACQUITY
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CoreQSMDegasserHealthCheckTest));
 			this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
-			this.cancelButton = new Talrelor.ACQUITY.ConsoleButton();
-			this.minutesEditBox = new Talrelor.ACQUITY.ConsoleTextBox();
-			this.healthCheckDetailsLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.healthCheckDurationLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.primeSolventLineLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.primeD = new Talrelor.ACQUITY.ConsoleCheckBox();
-			this.primeC = new Talrelor.ACQUITY.ConsoleCheckBox();
-			this.primeB = new Talrelor.ACQUITY.ConsoleCheckBox();
-			this.primeLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.primeA = new Talrelor.ACQUITY.ConsoleCheckBox();
-			this.primeUnitsLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.optionsDetailsLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.resultText = new Talrelor.ACQUITY.ConsoleLabel();
-			this.resultLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.resultDetailsLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.result = new Talrelor.ACQUITY.ConsoleLabel();
-			this.resultDetails = new Talrelor.ACQUITY.ConsoleLabel();
-			this.optionsLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.statusLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.recommendationLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.pumpStatusLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.startStopButton = new Talrelor.ACQUITY.ConsoleButton();
-			this.recommendation = new Talrelor.ACQUITY.ConsoleLabel();
-			this.pumpStatus = new Talrelor.ACQUITY.ConsoleLabel();
-			this.label15 = new Talrelor.ACQUITY.ConsoleLabel();
+			this.cancelButton = new Talrelor.ACQUITY.CommonForms.ConsoleButton();
+			this.minutesEditBox = new Talrelor.ACQUITY.CommonForms.ConsoleTextBox();
+			this.healthCheckDetailsLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.healthCheckDurationLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.primeSolventLineLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.primeD = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+			this.primeC = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+			this.primeB = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+			this.primeLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.primeA = new Talrelor.ACQUITY.CommonForms.ConsoleCheckBox();
+			this.primeUnitsLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.optionsDetailsLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.resultText = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.resultLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.resultDetailsLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.result = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.resultDetails = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.optionsLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.statusLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.recommendationLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.pumpStatusLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.startStopButton = new Talrelor.ACQUITY.CommonForms.ConsoleButton();
+			this.recommendation = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.pumpStatus = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.label15 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
 			this.runtimeCounter = new Talrelor.Controls.CounterControl();
-			this.additionalMessageLabel = new Talrelor.ACQUITY.ConsoleLabel();
-			this.ssvPositionLabel = new Talrelor.ACQUITY.ConsoleLabel();
+			this.additionalMessageLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+			this.ssvPositionLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
 			this.ssvPosition = new System.Windows.Forms.ComboBox();
 			this.additionalMessage = new System.Windows.Forms.RichTextBox();
 			((System.ComponentModel.ISupportInitialize)(this.cancelButton)).BeginInit();
@@ -222,8 +222,8 @@ namespace Talrelor.ACQUITY
 			this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.cancelButton.BackColor = System.Drawing.Color.GreenYellow;
 			this.cancelButton.CausesValidation = false;
-			this.cancelButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NoStyle;
-			this.cancelButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControl;
+			this.cancelButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NoStyle;
+			this.cancelButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControl;
 			this.cancelButton.DialogResult = DialogResult.Cancel;
 			this.cancelButton.Exclusive = false;
 			this.cancelButton.FlatStyle = FlatStyle.System;
@@ -242,13 +242,13 @@ namespace Talrelor.ACQUITY
 			// 
 			this.minutesEditBox.BackColor = System.Drawing.Color.White;
 			this.minutesEditBox.BorderStyle = BorderStyle.FixedSingle;
-			this.minutesEditBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.OfflineLabel;
-			this.minutesEditBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.minutesEditBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.OfflineLabel;
+			this.minutesEditBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.minutesEditBox.Exclusive = false;
 			this.minutesEditBox.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.minutesEditBox.ForeColor = System.Drawing.Color.Navy;
 			this.minutesEditBox.HasError = false;
-			this.minutesEditBox.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.OffIsZero;
+			this.minutesEditBox.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.OffIsZero;
 			this.minutesEditBox.InvariantText = "5.0";
 			resources.ApplyResources(this.minutesEditBox, "minutesEditBox");
 			this.minutesEditBox.Maximum = ((float)(60));
@@ -268,8 +268,8 @@ namespace Talrelor.ACQUITY
 			this.healthCheckDetailsLabel.AccessibleDescription = "";
 			this.healthCheckDetailsLabel.AccessibleName = "";
 			this.healthCheckDetailsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.healthCheckDetailsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.healthCheckDetailsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.healthCheckDetailsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.healthCheckDetailsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.healthCheckDetailsLabel.DecimalPlaces = -1;
 			this.healthCheckDetailsLabel.Exclusive = false;
 			this.healthCheckDetailsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -277,7 +277,7 @@ namespace Talrelor.ACQUITY
 			this.healthCheckDetailsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.healthCheckDetailsLabel, "healthCheckDetailsLabel");
 			this.healthCheckDetailsLabel.Name = "healthCheckDetailsLabel";
-			this.healthCheckDetailsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.healthCheckDetailsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.healthCheckDetailsLabel.Offline = false;
 			this.healthCheckDetailsLabel.TabIndex = 0;
 			this.healthCheckDetailsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -288,8 +288,8 @@ namespace Talrelor.ACQUITY
 			this.healthCheckDurationLabel.AccessibleDescription = "";
 			this.healthCheckDurationLabel.AccessibleName = "";
 			this.healthCheckDurationLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.healthCheckDurationLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.healthCheckDurationLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.healthCheckDurationLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.healthCheckDurationLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.healthCheckDurationLabel.DecimalPlaces = -1;
 			this.healthCheckDurationLabel.Exclusive = false;
 			this.healthCheckDurationLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -297,7 +297,7 @@ namespace Talrelor.ACQUITY
 			this.healthCheckDurationLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.healthCheckDurationLabel, "healthCheckDurationLabel");
 			this.healthCheckDurationLabel.Name = "healthCheckDurationLabel";
-			this.healthCheckDurationLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.healthCheckDurationLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.healthCheckDurationLabel.Offline = false;
 			this.healthCheckDurationLabel.TabIndex = 252;
 			this.healthCheckDurationLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -306,8 +306,8 @@ namespace Talrelor.ACQUITY
 			// primeSolventLineLabel
 			// 
 			this.primeSolventLineLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.primeSolventLineLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeSolventLineLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeSolventLineLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeSolventLineLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeSolventLineLabel.DecimalPlaces = -1;
 			this.primeSolventLineLabel.Exclusive = false;
 			this.primeSolventLineLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -315,7 +315,7 @@ namespace Talrelor.ACQUITY
 			this.primeSolventLineLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.primeSolventLineLabel, "primeSolventLineLabel");
 			this.primeSolventLineLabel.Name = "primeSolventLineLabel";
-			this.primeSolventLineLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.primeSolventLineLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.primeSolventLineLabel.Offline = false;
 			this.primeSolventLineLabel.TabIndex = 261;
 			this.primeSolventLineLabel.WordWrap = false;
@@ -325,8 +325,8 @@ namespace Talrelor.ACQUITY
 			this.primeD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
 			this.primeD.Checked = true;
 			this.primeD.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.primeD.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeD.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeD.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeD.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeD.Exclusive = false;
 			this.primeD.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.primeD.ForeColor = System.Drawing.Color.Navy;
@@ -345,8 +345,8 @@ namespace Talrelor.ACQUITY
 			this.primeC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
 			this.primeC.Checked = true;
 			this.primeC.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.primeC.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeC.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeC.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeC.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeC.Exclusive = false;
 			this.primeC.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.primeC.ForeColor = System.Drawing.Color.Navy;
@@ -364,8 +364,8 @@ namespace Talrelor.ACQUITY
 			this.primeB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
 			this.primeB.Checked = true;
 			this.primeB.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.primeB.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeB.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeB.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeB.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeB.Exclusive = false;
 			this.primeB.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.primeB.ForeColor = System.Drawing.Color.Navy;
@@ -381,8 +381,8 @@ namespace Talrelor.ACQUITY
 			// primeLabel
 			// 
 			this.primeLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.primeLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeLabel.DecimalPlaces = -1;
 			this.primeLabel.Exclusive = false;
 			this.primeLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -390,7 +390,7 @@ namespace Talrelor.ACQUITY
 			this.primeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.primeLabel, "primeLabel");
 			this.primeLabel.Name = "primeLabel";
-			this.primeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.primeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.primeLabel.Offline = false;
 			this.primeLabel.TabIndex = 255;
 			this.primeLabel.WordWrap = false;
@@ -400,8 +400,8 @@ namespace Talrelor.ACQUITY
 			this.primeA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
 			this.primeA.Checked = true;
 			this.primeA.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.primeA.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeA.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeA.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeA.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeA.Exclusive = false;
 			this.primeA.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.primeA.ForeColor = System.Drawing.Color.Navy;
@@ -417,8 +417,8 @@ namespace Talrelor.ACQUITY
 			// primeUnitsLabel
 			// 
 			this.primeUnitsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.primeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.primeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.primeUnitsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.primeUnitsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.primeUnitsLabel.DecimalPlaces = -1;
 			this.primeUnitsLabel.Exclusive = false;
 			this.primeUnitsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -426,7 +426,7 @@ namespace Talrelor.ACQUITY
 			this.primeUnitsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.primeUnitsLabel, "primeUnitsLabel");
 			this.primeUnitsLabel.Name = "primeUnitsLabel";
-			this.primeUnitsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.primeUnitsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.primeUnitsLabel.Offline = false;
 			this.primeUnitsLabel.TabIndex = 257;
 			this.primeUnitsLabel.WordWrap = false;
@@ -434,8 +434,8 @@ namespace Talrelor.ACQUITY
 			// optionsDetailsLabel
 			// 
 			this.optionsDetailsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.optionsDetailsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.optionsDetailsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.optionsDetailsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.optionsDetailsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.optionsDetailsLabel.DecimalPlaces = -1;
 			this.optionsDetailsLabel.Exclusive = false;
 			this.optionsDetailsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -443,7 +443,7 @@ namespace Talrelor.ACQUITY
 			this.optionsDetailsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.optionsDetailsLabel, "optionsDetailsLabel");
 			this.optionsDetailsLabel.Name = "optionsDetailsLabel";
-			this.optionsDetailsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.optionsDetailsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.optionsDetailsLabel.Offline = false;
 			this.optionsDetailsLabel.TabIndex = 253;
 			this.optionsDetailsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -452,8 +452,8 @@ namespace Talrelor.ACQUITY
 			// resultText
 			// 
 			this.resultText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.resultText.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.resultText.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineLabel;
+			this.resultText.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.resultText.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineLabel;
 			this.resultText.DecimalPlaces = -1;
 			this.resultText.Exclusive = false;
 			this.resultText.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -461,7 +461,7 @@ namespace Talrelor.ACQUITY
 			this.resultText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.resultText, "resultText");
 			this.resultText.Name = "resultText";
-			this.resultText.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.resultText.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.resultText.Offline = false;
 			this.resultText.TabIndex = 262;
 			this.resultText.WordWrap = false;
@@ -469,8 +469,8 @@ namespace Talrelor.ACQUITY
 			// resultLabel
 			// 
 			this.resultLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.resultLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.resultLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.resultLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.resultLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.resultLabel.DecimalPlaces = -1;
 			this.resultLabel.Exclusive = false;
 			this.resultLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -478,7 +478,7 @@ namespace Talrelor.ACQUITY
 			this.resultLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.resultLabel, "resultLabel");
 			this.resultLabel.Name = "resultLabel";
-			this.resultLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.resultLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.resultLabel.Offline = false;
 			this.resultLabel.TabIndex = 263;
 			this.resultLabel.WordWrap = false;
@@ -486,8 +486,8 @@ namespace Talrelor.ACQUITY
 			// resultDetailsLabel
 			// 
 			this.resultDetailsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.resultDetailsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.resultDetailsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.resultDetailsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.resultDetailsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.resultDetailsLabel.DecimalPlaces = -1;
 			this.resultDetailsLabel.Exclusive = false;
 			this.resultDetailsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -495,7 +495,7 @@ namespace Talrelor.ACQUITY
 			this.resultDetailsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.resultDetailsLabel, "resultDetailsLabel");
 			this.resultDetailsLabel.Name = "resultDetailsLabel";
-			this.resultDetailsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.resultDetailsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.resultDetailsLabel.Offline = false;
 			this.resultDetailsLabel.TabIndex = 264;
 			this.resultDetailsLabel.WordWrap = false;
@@ -503,8 +503,8 @@ namespace Talrelor.ACQUITY
 			// result
 			// 
 			this.result.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.result.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.LabelBackStyle;
-			this.result.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.result.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.LabelBackStyle;
+			this.result.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.result.DecimalPlaces = -1;
 			this.result.Exclusive = false;
 			this.result.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -512,7 +512,7 @@ namespace Talrelor.ACQUITY
 			this.result.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.result, "result");
 			this.result.Name = "result";
-			this.result.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.result.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.result.Offline = false;
 			this.result.TabIndex = 265;
 			this.result.WordWrap = false;
@@ -520,8 +520,8 @@ namespace Talrelor.ACQUITY
 			// resultDetails
 			// 
 			this.resultDetails.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.resultDetails.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.LabelBackStyle;
-			this.resultDetails.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.resultDetails.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.LabelBackStyle;
+			this.resultDetails.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.resultDetails.DecimalPlaces = -1;
 			this.resultDetails.Exclusive = false;
 			this.resultDetails.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -529,7 +529,7 @@ namespace Talrelor.ACQUITY
 			this.resultDetails.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.resultDetails, "resultDetails");
 			this.resultDetails.Name = "resultDetails";
-			this.resultDetails.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.resultDetails.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.resultDetails.Offline = false;
 			this.resultDetails.TabIndex = 266;
 			this.resultDetails.WordWrap = false;
@@ -537,8 +537,8 @@ namespace Talrelor.ACQUITY
 			// optionsLabel
 			// 
 			this.optionsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.optionsLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.optionsLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineLabel;
+			this.optionsLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.optionsLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineLabel;
 			this.optionsLabel.DecimalPlaces = -1;
 			this.optionsLabel.Exclusive = false;
 			this.optionsLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -546,7 +546,7 @@ namespace Talrelor.ACQUITY
 			this.optionsLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.optionsLabel, "optionsLabel");
 			this.optionsLabel.Name = "optionsLabel";
-			this.optionsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.optionsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.optionsLabel.Offline = false;
 			this.optionsLabel.TabIndex = 267;
 			this.optionsLabel.WordWrap = false;
@@ -554,8 +554,8 @@ namespace Talrelor.ACQUITY
 			// statusLabel
 			// 
 			this.statusLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.statusLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.statusLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineLabel;
+			this.statusLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.statusLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineLabel;
 			this.statusLabel.DecimalPlaces = -1;
 			this.statusLabel.Exclusive = false;
 			this.statusLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -563,7 +563,7 @@ namespace Talrelor.ACQUITY
 			this.statusLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.statusLabel, "statusLabel");
 			this.statusLabel.Name = "statusLabel";
-			this.statusLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.statusLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.statusLabel.Offline = false;
 			this.statusLabel.TabIndex = 268;
 			this.statusLabel.WordWrap = false;
@@ -571,8 +571,8 @@ namespace Talrelor.ACQUITY
 			// recommendationLabel
 			// 
 			this.recommendationLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.recommendationLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.recommendationLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.recommendationLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.recommendationLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.recommendationLabel.DecimalPlaces = -1;
 			this.recommendationLabel.Exclusive = false;
 			this.recommendationLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -580,7 +580,7 @@ namespace Talrelor.ACQUITY
 			this.recommendationLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.recommendationLabel, "recommendationLabel");
 			this.recommendationLabel.Name = "recommendationLabel";
-			this.recommendationLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.recommendationLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.recommendationLabel.Offline = false;
 			this.recommendationLabel.TabIndex = 270;
 			this.recommendationLabel.WordWrap = false;
@@ -588,8 +588,8 @@ namespace Talrelor.ACQUITY
 			// pumpStatusLabel
 			// 
 			this.pumpStatusLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.pumpStatusLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.pumpStatusLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.pumpStatusLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.pumpStatusLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.pumpStatusLabel.DecimalPlaces = -1;
 			this.pumpStatusLabel.Exclusive = false;
 			this.pumpStatusLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -597,7 +597,7 @@ namespace Talrelor.ACQUITY
 			this.pumpStatusLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.pumpStatusLabel, "pumpStatusLabel");
 			this.pumpStatusLabel.Name = "pumpStatusLabel";
-			this.pumpStatusLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.pumpStatusLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.pumpStatusLabel.Offline = false;
 			this.pumpStatusLabel.TabIndex = 269;
 			this.pumpStatusLabel.WordWrap = false;
@@ -606,8 +606,8 @@ namespace Talrelor.ACQUITY
 			// 
 			this.startStopButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.startStopButton.BackColor = System.Drawing.Color.GreenYellow;
-			this.startStopButton.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.NoStyle;
-			this.startStopButton.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControl;
+			this.startStopButton.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.NoStyle;
+			this.startStopButton.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControl;
 			this.startStopButton.Exclusive = false;
 			this.startStopButton.FlatStyle = FlatStyle.System;
 			this.startStopButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -624,8 +624,8 @@ namespace Talrelor.ACQUITY
 			// recommendation
 			// 
 			this.recommendation.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.recommendation.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.LabelBackStyle;
-			this.recommendation.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.recommendation.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.LabelBackStyle;
+			this.recommendation.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.recommendation.DecimalPlaces = -1;
 			this.recommendation.Exclusive = false;
 			this.recommendation.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -633,7 +633,7 @@ namespace Talrelor.ACQUITY
 			this.recommendation.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.recommendation, "recommendation");
 			this.recommendation.Name = "recommendation";
-			this.recommendation.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.recommendation.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.recommendation.Offline = false;
 			this.recommendation.TabIndex = 274;
 			this.recommendation.WordWrap = false;
@@ -641,8 +641,8 @@ namespace Talrelor.ACQUITY
 			// pumpStatus
 			// 
 			this.pumpStatus.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.pumpStatus.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.LabelBackStyle;
-			this.pumpStatus.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.pumpStatus.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.LabelBackStyle;
+			this.pumpStatus.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.pumpStatus.DecimalPlaces = -1;
 			this.pumpStatus.Exclusive = false;
 			this.pumpStatus.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -650,7 +650,7 @@ namespace Talrelor.ACQUITY
 			this.pumpStatus.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.pumpStatus, "pumpStatus");
 			this.pumpStatus.Name = "pumpStatus";
-			this.pumpStatus.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.pumpStatus.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.pumpStatus.Offline = false;
 			this.pumpStatus.TabIndex = 273;
 			this.pumpStatus.WordWrap = false;
@@ -658,8 +658,8 @@ namespace Talrelor.ACQUITY
 			// label15
 			// 
 			this.label15.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.label15.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.label15.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineMenu;
+			this.label15.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.label15.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineMenu;
 			this.label15.DecimalPlaces = -1;
 			this.label15.Exclusive = false;
 			this.label15.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -667,7 +667,7 @@ namespace Talrelor.ACQUITY
 			this.label15.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.label15, "label15");
 			this.label15.Name = "label15";
-			this.label15.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.label15.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.label15.Offline = false;
 			this.label15.TabIndex = 276;
 			this.label15.WordWrap = false;
@@ -679,8 +679,8 @@ namespace Talrelor.ACQUITY
 			this.runtimeCounter.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
 			this.runtimeCounter.BackFillColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(223)))), ((int)(((byte)(238)))));
 			this.runtimeCounter.BelowSetFillColor = System.Drawing.Color.Green;
-			this.runtimeCounter.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.runtimeCounter.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.NotReadyTimer;
+			this.runtimeCounter.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.runtimeCounter.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.NotReadyTimer;
 			this.runtimeCounter.CounterHeight = 20;
 			this.runtimeCounter.CounterY = 1;
 			this.runtimeCounter.DecimalPlaces = 1;
@@ -711,8 +711,8 @@ namespace Talrelor.ACQUITY
 			// additionalMessageLabel
 			// 
 			this.additionalMessageLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.additionalMessageLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.additionalMessageLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.additionalMessageLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.additionalMessageLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.additionalMessageLabel.DecimalPlaces = -1;
 			this.additionalMessageLabel.Exclusive = false;
 			this.additionalMessageLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -720,7 +720,7 @@ namespace Talrelor.ACQUITY
 			this.additionalMessageLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.additionalMessageLabel, "additionalMessageLabel");
 			this.additionalMessageLabel.Name = "additionalMessageLabel";
-			this.additionalMessageLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.additionalMessageLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.additionalMessageLabel.Offline = false;
 			this.additionalMessageLabel.TabIndex = 278;
 			this.additionalMessageLabel.WordWrap = false;
@@ -728,8 +728,8 @@ namespace Talrelor.ACQUITY
 			// ssvPositionLabel
 			// 
 			this.ssvPositionLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-			this.ssvPositionLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.DialogBackStyle;
-			this.ssvPositionLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.OfflineControlText;
+			this.ssvPositionLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.DialogBackStyle;
+			this.ssvPositionLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.OfflineControlText;
 			this.ssvPositionLabel.DecimalPlaces = -1;
 			this.ssvPositionLabel.Exclusive = false;
 			this.ssvPositionLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -737,7 +737,7 @@ namespace Talrelor.ACQUITY
 			this.ssvPositionLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.ssvPositionLabel, "ssvPositionLabel");
 			this.ssvPositionLabel.Name = "ssvPositionLabel";
-			this.ssvPositionLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.GeneralNumber;
+			this.ssvPositionLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.GeneralNumber;
 			this.ssvPositionLabel.Offline = false;
 			this.ssvPositionLabel.TabIndex = 279;
 			this.ssvPositionLabel.WordWrap = false;

@@ -458,7 +458,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriExplanationLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.resultsPriExplanationLabel, "resultsPriExplanationLabel");
 			this.resultsPriExplanationLabel.Name = "resultsPriExplanationLabel";
-			this.resultsPriExplanationLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriExplanationLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriExplanationLabel.Offline = false;
 			this.resultsPriExplanationLabel.TabIndex = 4;
 			this.resultsPriExplanationLabel.WordWrap = true;
@@ -497,7 +497,7 @@ namespace Talrelor.ACQUITY
 			this.paramPressurePriValueLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramPressurePriValueLabel, "paramPressurePriValueLabel");
 			this.paramPressurePriValueLabel.Name = "paramPressurePriValueLabel";
-			this.paramPressurePriValueLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramPressurePriValueLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramPressurePriValueLabel.Offline = false;
 			this.paramPressurePriValueLabel.TabIndex = 4;
 			this.paramPressurePriValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -515,7 +515,7 @@ namespace Talrelor.ACQUITY
 			this.paramPressurePriPsiLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramPressurePriPsiLabel, "paramPressurePriPsiLabel");
 			this.paramPressurePriPsiLabel.Name = "paramPressurePriPsiLabel";
-			this.paramPressurePriPsiLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramPressurePriPsiLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramPressurePriPsiLabel.Offline = false;
 			this.paramPressurePriPsiLabel.TabIndex = 5;
 			this.paramPressurePriPsiLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -533,7 +533,7 @@ namespace Talrelor.ACQUITY
 			this.paramPressureAccPsiLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramPressureAccPsiLabel, "paramPressureAccPsiLabel");
 			this.paramPressureAccPsiLabel.Name = "paramPressureAccPsiLabel";
-			this.paramPressureAccPsiLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramPressureAccPsiLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramPressureAccPsiLabel.Offline = false;
 			this.paramPressureAccPsiLabel.TabIndex = 2;
 			this.paramPressureAccPsiLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -578,7 +578,7 @@ namespace Talrelor.ACQUITY
 			this.paramPressurePriLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramPressurePriLabel, "paramPressurePriLabel");
 			this.paramPressurePriLabel.Name = "paramPressurePriLabel";
-			this.paramPressurePriLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramPressurePriLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramPressurePriLabel.Offline = false;
 			this.paramPressurePriLabel.TabIndex = 3;
 			this.paramPressurePriLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -596,7 +596,7 @@ namespace Talrelor.ACQUITY
 			this.paramPressureAccLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramPressureAccLabel, "paramPressureAccLabel");
 			this.paramPressureAccLabel.Name = "paramPressureAccLabel";
-			this.paramPressureAccLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramPressureAccLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramPressureAccLabel.Offline = false;
 			this.paramPressureAccLabel.TabIndex = 0;
 			this.paramPressureAccLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -634,7 +634,7 @@ namespace Talrelor.ACQUITY
 			this.mixerPositionListLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.mixerPositionListLabel, "mixerPositionListLabel");
 			this.mixerPositionListLabel.Name = "mixerPositionListLabel";
-			this.mixerPositionListLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.mixerPositionListLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.mixerPositionListLabel.Offline = false;
 			this.mixerPositionListLabel.TabIndex = 11;
 			this.mixerPositionListLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -727,7 +727,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccMaximumPressurePsiLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsAccMaximumPressurePsiLabel, "resultsAccMaximumPressurePsiLabel");
 			this.resultsAccMaximumPressurePsiLabel.Name = "resultsAccMaximumPressurePsiLabel";
-			this.resultsAccMaximumPressurePsiLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccMaximumPressurePsiLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccMaximumPressurePsiLabel.Offline = false;
 			this.resultsAccMaximumPressurePsiLabel.TabIndex = 12;
 			this.resultsAccMaximumPressurePsiLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -745,7 +745,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccCompressedVolumeUlLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsAccCompressedVolumeUlLabel, "resultsAccCompressedVolumeUlLabel");
 			this.resultsAccCompressedVolumeUlLabel.Name = "resultsAccCompressedVolumeUlLabel";
-			this.resultsAccCompressedVolumeUlLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccCompressedVolumeUlLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccCompressedVolumeUlLabel.Offline = false;
 			this.resultsAccCompressedVolumeUlLabel.TabIndex = 22;
 			this.resultsAccCompressedVolumeUlLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -763,7 +763,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccPercentOfStrokePercentLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsAccPercentOfStrokePercentLabel, "resultsAccPercentOfStrokePercentLabel");
 			this.resultsAccPercentOfStrokePercentLabel.Name = "resultsAccPercentOfStrokePercentLabel";
-			this.resultsAccPercentOfStrokePercentLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccPercentOfStrokePercentLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccPercentOfStrokePercentLabel.Offline = false;
 			this.resultsAccPercentOfStrokePercentLabel.TabIndex = 19;
 			this.resultsAccPercentOfStrokePercentLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -781,7 +781,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccLeakRateNlMinLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsAccLeakRateNlMinLabel, "resultsAccLeakRateNlMinLabel");
 			this.resultsAccLeakRateNlMinLabel.Name = "resultsAccLeakRateNlMinLabel";
-			this.resultsAccLeakRateNlMinLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccLeakRateNlMinLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccLeakRateNlMinLabel.Offline = false;
 			this.resultsAccLeakRateNlMinLabel.TabIndex = 7;
 			this.resultsAccLeakRateNlMinLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -799,7 +799,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriMaximumPressureLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsPriMaximumPressureLabel, "resultsPriMaximumPressureLabel");
 			this.resultsPriMaximumPressureLabel.Name = "resultsPriMaximumPressureLabel";
-			this.resultsPriMaximumPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriMaximumPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriMaximumPressureLabel.Offline = false;
 			this.resultsPriMaximumPressureLabel.TabIndex = 13;
 			this.resultsPriMaximumPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -817,7 +817,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccMaximumPressureLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsAccMaximumPressureLabel, "resultsAccMaximumPressureLabel");
 			this.resultsAccMaximumPressureLabel.Name = "resultsAccMaximumPressureLabel";
-			this.resultsAccMaximumPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccMaximumPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccMaximumPressureLabel.Offline = false;
 			this.resultsAccMaximumPressureLabel.TabIndex = 11;
 			this.resultsAccMaximumPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -835,7 +835,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriCompressedVolumeLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsPriCompressedVolumeLabel, "resultsPriCompressedVolumeLabel");
 			this.resultsPriCompressedVolumeLabel.Name = "resultsPriCompressedVolumeLabel";
-			this.resultsPriCompressedVolumeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriCompressedVolumeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriCompressedVolumeLabel.Offline = false;
 			this.resultsPriCompressedVolumeLabel.TabIndex = 23;
 			this.resultsPriCompressedVolumeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -853,7 +853,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccCompressedVolumeLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsAccCompressedVolumeLabel, "resultsAccCompressedVolumeLabel");
 			this.resultsAccCompressedVolumeLabel.Name = "resultsAccCompressedVolumeLabel";
-			this.resultsAccCompressedVolumeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccCompressedVolumeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccCompressedVolumeLabel.Offline = false;
 			this.resultsAccCompressedVolumeLabel.TabIndex = 21;
 			this.resultsAccCompressedVolumeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -871,7 +871,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriPercentOfStrokeLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsPriPercentOfStrokeLabel, "resultsPriPercentOfStrokeLabel");
 			this.resultsPriPercentOfStrokeLabel.Name = "resultsPriPercentOfStrokeLabel";
-			this.resultsPriPercentOfStrokeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriPercentOfStrokeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriPercentOfStrokeLabel.Offline = false;
 			this.resultsPriPercentOfStrokeLabel.TabIndex = 18;
 			this.resultsPriPercentOfStrokeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -889,7 +889,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccPercentOfStrokeLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsAccPercentOfStrokeLabel, "resultsAccPercentOfStrokeLabel");
 			this.resultsAccPercentOfStrokeLabel.Name = "resultsAccPercentOfStrokeLabel";
-			this.resultsAccPercentOfStrokeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccPercentOfStrokeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccPercentOfStrokeLabel.Offline = false;
 			this.resultsAccPercentOfStrokeLabel.TabIndex = 16;
 			this.resultsAccPercentOfStrokeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -907,7 +907,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriLeakRateLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsPriLeakRateLabel, "resultsPriLeakRateLabel");
 			this.resultsPriLeakRateLabel.Name = "resultsPriLeakRateLabel";
-			this.resultsPriLeakRateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriLeakRateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriLeakRateLabel.Offline = false;
 			this.resultsPriLeakRateLabel.TabIndex = 8;
 			this.resultsPriLeakRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -925,7 +925,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccLeakRateLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsAccLeakRateLabel, "resultsAccLeakRateLabel");
 			this.resultsAccLeakRateLabel.Name = "resultsAccLeakRateLabel";
-			this.resultsAccLeakRateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccLeakRateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccLeakRateLabel.Offline = false;
 			this.resultsAccLeakRateLabel.TabIndex = 6;
 			this.resultsAccLeakRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -943,7 +943,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsAccLabel, "resultsAccLabel");
 			this.resultsAccLabel.Name = "resultsAccLabel";
-			this.resultsAccLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccLabel.Offline = false;
 			this.resultsAccLabel.TabIndex = 0;
 			this.resultsAccLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -961,7 +961,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsPriLabel, "resultsPriLabel");
 			this.resultsPriLabel.Name = "resultsPriLabel";
-			this.resultsPriLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriLabel.Offline = false;
 			this.resultsPriLabel.TabIndex = 1;
 			this.resultsPriLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -979,7 +979,7 @@ namespace Talrelor.ACQUITY
 			this.resultsMaximumPressureLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsMaximumPressureLabel, "resultsMaximumPressureLabel");
 			this.resultsMaximumPressureLabel.Name = "resultsMaximumPressureLabel";
-			this.resultsMaximumPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsMaximumPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsMaximumPressureLabel.Offline = false;
 			this.resultsMaximumPressureLabel.TabIndex = 10;
 			this.resultsMaximumPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -997,7 +997,7 @@ namespace Talrelor.ACQUITY
 			this.resultsCompressedVolumeLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsCompressedVolumeLabel, "resultsCompressedVolumeLabel");
 			this.resultsCompressedVolumeLabel.Name = "resultsCompressedVolumeLabel";
-			this.resultsCompressedVolumeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsCompressedVolumeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsCompressedVolumeLabel.Offline = false;
 			this.resultsCompressedVolumeLabel.TabIndex = 20;
 			this.resultsCompressedVolumeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1015,7 +1015,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPercentOfStrokeLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsPercentOfStrokeLabel, "resultsPercentOfStrokeLabel");
 			this.resultsPercentOfStrokeLabel.Name = "resultsPercentOfStrokeLabel";
-			this.resultsPercentOfStrokeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPercentOfStrokeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPercentOfStrokeLabel.Offline = false;
 			this.resultsPercentOfStrokeLabel.TabIndex = 15;
 			this.resultsPercentOfStrokeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1033,7 +1033,7 @@ namespace Talrelor.ACQUITY
 			this.resultsLeakRateLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsLeakRateLabel, "resultsLeakRateLabel");
 			this.resultsLeakRateLabel.Name = "resultsLeakRateLabel";
-			this.resultsLeakRateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsLeakRateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsLeakRateLabel.Offline = false;
 			this.resultsLeakRateLabel.TabIndex = 5;
 			this.resultsLeakRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1052,7 +1052,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccExplanationLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.resultsAccExplanationLabel, "resultsAccExplanationLabel");
 			this.resultsAccExplanationLabel.Name = "resultsAccExplanationLabel";
-			this.resultsAccExplanationLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccExplanationLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccExplanationLabel.Offline = false;
 			this.resultsAccExplanationLabel.TabIndex = 3;
 			this.resultsAccExplanationLabel.WordWrap = true;
@@ -1069,7 +1069,7 @@ namespace Talrelor.ACQUITY
 			this.statusAccLeakRateLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.statusAccLeakRateLabel, "statusAccLeakRateLabel");
 			this.statusAccLeakRateLabel.Name = "statusAccLeakRateLabel";
-			this.statusAccLeakRateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusAccLeakRateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusAccLeakRateLabel.Offline = false;
 			this.statusAccLeakRateLabel.TabIndex = 3;
 			this.statusAccLeakRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1087,7 +1087,7 @@ namespace Talrelor.ACQUITY
 			this.statusAccPressureLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.statusAccPressureLabel, "statusAccPressureLabel");
 			this.statusAccPressureLabel.Name = "statusAccPressureLabel";
-			this.statusAccPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusAccPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusAccPressureLabel.Offline = false;
 			this.statusAccPressureLabel.TabIndex = 6;
 			this.statusAccPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1105,7 +1105,7 @@ namespace Talrelor.ACQUITY
 			this.statusPriLeakRateLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.statusPriLeakRateLabel, "statusPriLeakRateLabel");
 			this.statusPriLeakRateLabel.Name = "statusPriLeakRateLabel";
-			this.statusPriLeakRateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusPriLeakRateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusPriLeakRateLabel.Offline = false;
 			this.statusPriLeakRateLabel.TabIndex = 4;
 			this.statusPriLeakRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1123,7 +1123,7 @@ namespace Talrelor.ACQUITY
 			this.statusPriPressureLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.statusPriPressureLabel, "statusPriPressureLabel");
 			this.statusPriPressureLabel.Name = "statusPriPressureLabel";
-			this.statusPriPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusPriPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusPriPressureLabel.Offline = false;
 			this.statusPriPressureLabel.TabIndex = 7;
 			this.statusPriPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1141,7 +1141,7 @@ namespace Talrelor.ACQUITY
 			this.statusLeakRateLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.statusLeakRateLabel, "statusLeakRateLabel");
 			this.statusLeakRateLabel.Name = "statusLeakRateLabel";
-			this.statusLeakRateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusLeakRateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusLeakRateLabel.Offline = false;
 			this.statusLeakRateLabel.TabIndex = 2;
 			this.statusLeakRateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1159,7 +1159,7 @@ namespace Talrelor.ACQUITY
 			this.statusPressureLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.statusPressureLabel, "statusPressureLabel");
 			this.statusPressureLabel.Name = "statusPressureLabel";
-			this.statusPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusPressureLabel.Offline = false;
 			this.statusPressureLabel.TabIndex = 5;
 			this.statusPressureLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1177,7 +1177,7 @@ namespace Talrelor.ACQUITY
 			this.statusPriLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.statusPriLabel, "statusPriLabel");
 			this.statusPriLabel.Name = "statusPriLabel";
-			this.statusPriLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusPriLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusPriLabel.Offline = false;
 			this.statusPriLabel.TabIndex = 1;
 			this.statusPriLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1195,7 +1195,7 @@ namespace Talrelor.ACQUITY
 			this.statusAccLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.statusAccLabel, "statusAccLabel");
 			this.statusAccLabel.Name = "statusAccLabel";
-			this.statusAccLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusAccLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusAccLabel.Offline = false;
 			this.statusAccLabel.TabIndex = 0;
 			this.statusAccLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1214,7 +1214,7 @@ namespace Talrelor.ACQUITY
 			this.runTimeLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.runTimeLabel, "runTimeLabel");
 			this.runTimeLabel.Name = "runTimeLabel";
-			this.runTimeLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.runTimeLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.runTimeLabel.Offline = false;
 			this.runTimeLabel.TabIndex = 0;
 			this.runTimeLabel.WordWrap = false;
@@ -1328,7 +1328,7 @@ namespace Talrelor.ACQUITY
 			this.paramRetriesEndLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramRetriesEndLabel, "paramRetriesEndLabel");
 			this.paramRetriesEndLabel.Name = "paramRetriesEndLabel";
-			this.paramRetriesEndLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramRetriesEndLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramRetriesEndLabel.Offline = false;
 			this.paramRetriesEndLabel.TabIndex = 5;
 			this.paramRetriesEndLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1372,7 +1372,7 @@ namespace Talrelor.ACQUITY
 			this.paramRetriesBeginLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.paramRetriesBeginLabel, "paramRetriesBeginLabel");
 			this.paramRetriesBeginLabel.Name = "paramRetriesBeginLabel";
-			this.paramRetriesBeginLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.paramRetriesBeginLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.paramRetriesBeginLabel.Offline = false;
 			this.paramRetriesBeginLabel.TabIndex = 3;
 			this.paramRetriesBeginLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1422,7 +1422,7 @@ namespace Talrelor.ACQUITY
 			this.statusPreviousResultValueLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.statusPreviousResultValueLabel, "statusPreviousResultValueLabel");
 			this.statusPreviousResultValueLabel.Name = "statusPreviousResultValueLabel";
-			this.statusPreviousResultValueLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusPreviousResultValueLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusPreviousResultValueLabel.Offline = false;
 			this.statusPreviousResultValueLabel.TabIndex = 11;
 			this.statusPreviousResultValueLabel.WordWrap = false;
@@ -1440,7 +1440,7 @@ namespace Talrelor.ACQUITY
 			this.statusTestAttemptValueLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.statusTestAttemptValueLabel, "statusTestAttemptValueLabel");
 			this.statusTestAttemptValueLabel.Name = "statusTestAttemptValueLabel";
-			this.statusTestAttemptValueLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusTestAttemptValueLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusTestAttemptValueLabel.Offline = false;
 			this.statusTestAttemptValueLabel.TabIndex = 9;
 			this.statusTestAttemptValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1459,7 +1459,7 @@ namespace Talrelor.ACQUITY
 			this.statusPreviousResultLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.statusPreviousResultLabel, "statusPreviousResultLabel");
 			this.statusPreviousResultLabel.Name = "statusPreviousResultLabel";
-			this.statusPreviousResultLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusPreviousResultLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusPreviousResultLabel.Offline = false;
 			this.statusPreviousResultLabel.TabIndex = 10;
 			this.statusPreviousResultLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1478,7 +1478,7 @@ namespace Talrelor.ACQUITY
 			this.statusTestAttemptLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.statusTestAttemptLabel, "statusTestAttemptLabel");
 			this.statusTestAttemptLabel.Name = "statusTestAttemptLabel";
-			this.statusTestAttemptLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.statusTestAttemptLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.statusTestAttemptLabel.Offline = false;
 			this.statusTestAttemptLabel.TabIndex = 8;
 			this.statusTestAttemptLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1590,7 +1590,7 @@ namespace Talrelor.ACQUITY
 			this.resultsTestAttemptsLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsTestAttemptsLabel, "resultsTestAttemptsLabel");
 			this.resultsTestAttemptsLabel.Name = "resultsTestAttemptsLabel";
-			this.resultsTestAttemptsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsTestAttemptsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsTestAttemptsLabel.Offline = false;
 			this.resultsTestAttemptsLabel.TabIndex = 28;
 			this.resultsTestAttemptsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1608,7 +1608,7 @@ namespace Talrelor.ACQUITY
 			this.resultsTestAttemptsValueLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsTestAttemptsValueLabel, "resultsTestAttemptsValueLabel");
 			this.resultsTestAttemptsValueLabel.Name = "resultsTestAttemptsValueLabel";
-			this.resultsTestAttemptsValueLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsTestAttemptsValueLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsTestAttemptsValueLabel.Offline = false;
 			this.resultsTestAttemptsValueLabel.TabIndex = 29;
 			this.resultsTestAttemptsValueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1626,7 +1626,7 @@ namespace Talrelor.ACQUITY
 			this.resultsCompressionAttemptsLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsCompressionAttemptsLabel, "resultsCompressionAttemptsLabel");
 			this.resultsCompressionAttemptsLabel.Name = "resultsCompressionAttemptsLabel";
-			this.resultsCompressionAttemptsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsCompressionAttemptsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsCompressionAttemptsLabel.Offline = false;
 			this.resultsCompressionAttemptsLabel.TabIndex = 25;
 			this.resultsCompressionAttemptsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1644,7 +1644,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriCompressionAttemptsLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsPriCompressionAttemptsLabel, "resultsPriCompressionAttemptsLabel");
 			this.resultsPriCompressionAttemptsLabel.Name = "resultsPriCompressionAttemptsLabel";
-			this.resultsPriCompressionAttemptsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriCompressionAttemptsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriCompressionAttemptsLabel.Offline = false;
 			this.resultsPriCompressionAttemptsLabel.TabIndex = 27;
 			this.resultsPriCompressionAttemptsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1662,7 +1662,7 @@ namespace Talrelor.ACQUITY
 			this.resultsAccCompressionAttemptsLabel.ForeColor = System.Drawing.Color.Navy;
 			resources.ApplyResources(this.resultsAccCompressionAttemptsLabel, "resultsAccCompressionAttemptsLabel");
 			this.resultsAccCompressionAttemptsLabel.Name = "resultsAccCompressionAttemptsLabel";
-			this.resultsAccCompressionAttemptsLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsAccCompressionAttemptsLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsAccCompressionAttemptsLabel.Offline = false;
 			this.resultsAccCompressionAttemptsLabel.TabIndex = 26;
 			this.resultsAccCompressionAttemptsLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -1680,7 +1680,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriMaximumPressurePsiLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsPriMaximumPressurePsiLabel, "resultsPriMaximumPressurePsiLabel");
 			this.resultsPriMaximumPressurePsiLabel.Name = "resultsPriMaximumPressurePsiLabel";
-			this.resultsPriMaximumPressurePsiLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriMaximumPressurePsiLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriMaximumPressurePsiLabel.Offline = false;
 			this.resultsPriMaximumPressurePsiLabel.TabIndex = 14;
 			this.resultsPriMaximumPressurePsiLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1698,7 +1698,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriCompressedVolumeUlLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsPriCompressedVolumeUlLabel, "resultsPriCompressedVolumeUlLabel");
 			this.resultsPriCompressedVolumeUlLabel.Name = "resultsPriCompressedVolumeUlLabel";
-			this.resultsPriCompressedVolumeUlLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriCompressedVolumeUlLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriCompressedVolumeUlLabel.Offline = false;
 			this.resultsPriCompressedVolumeUlLabel.TabIndex = 24;
 			this.resultsPriCompressedVolumeUlLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1716,7 +1716,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriPercentOfStrokePercentLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsPriPercentOfStrokePercentLabel, "resultsPriPercentOfStrokePercentLabel");
 			this.resultsPriPercentOfStrokePercentLabel.Name = "resultsPriPercentOfStrokePercentLabel";
-			this.resultsPriPercentOfStrokePercentLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriPercentOfStrokePercentLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriPercentOfStrokePercentLabel.Offline = false;
 			this.resultsPriPercentOfStrokePercentLabel.TabIndex = 17;
 			this.resultsPriPercentOfStrokePercentLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1734,7 +1734,7 @@ namespace Talrelor.ACQUITY
 			this.resultsPriLeakRateNlMinLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsPriLeakRateNlMinLabel, "resultsPriLeakRateNlMinLabel");
 			this.resultsPriLeakRateNlMinLabel.Name = "resultsPriLeakRateNlMinLabel";
-			this.resultsPriLeakRateNlMinLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsPriLeakRateNlMinLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsPriLeakRateNlMinLabel.Offline = false;
 			this.resultsPriLeakRateNlMinLabel.TabIndex = 9;
 			this.resultsPriLeakRateNlMinLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1752,7 +1752,7 @@ namespace Talrelor.ACQUITY
 			this.resultsResultLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(80)), ((System.Byte)(95)), ((System.Byte)(110)));
 			resources.ApplyResources(this.resultsResultLabel, "resultsResultLabel");
 			this.resultsResultLabel.Name = "resultsResultLabel";
-			this.resultsResultLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.resultsResultLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.resultsResultLabel.Offline = false;
 			this.resultsResultLabel.TabIndex = 2;
 			this.resultsResultLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -1772,7 +1772,7 @@ namespace Talrelor.ACQUITY
 			this.functionStateLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
 			resources.ApplyResources(this.functionStateLabel, "functionStateLabel");
 			this.functionStateLabel.Name = "functionStateLabel";
-			this.functionStateLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Signed;
+			this.functionStateLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Signed;
 			this.functionStateLabel.Offline = false;
 			this.functionStateLabel.TabIndex = 2;
 			this.functionStateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

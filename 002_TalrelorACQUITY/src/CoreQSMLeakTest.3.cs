@@ -350,8 +350,8 @@ namespace Talrelor.ACQUITY
                 }
 
                 // set help filter
-                Talrelor.ACQUITY.AMTUtilities.DataMgmt.F1HelpFilter.GetHelpID(ref filename, ref keyword, ref chmfilename);
-                Talrelor.ACQUITY.AMTUtilities.DataMgmt.F1HelpFilter.SetDriverHelp(Identity.Info(), this, "HelpID_LeakTest");
+                Talrelor.ACQUITY.CommonForms.F1HelpFilter.GetHelpID(ref filename, ref keyword, ref chmfilename);
+                Talrelor.ACQUITY.CommonForms.F1HelpFilter.SetDriverHelp(Identity.Info(), this, "HelpID_LeakTest");
             }
             catch (System.Exception ex)
             {
@@ -364,7 +364,7 @@ namespace Talrelor.ACQUITY
         {
             try
             {
-                Talrelor.ACQUITY.AMTUtilities.DataMgmt.F1HelpFilter.SetPreviousHelpID(filename, keyword, chmfilename);
+                Talrelor.ACQUITY.CommonForms.F1HelpFilter.SetPreviousHelpID(filename, keyword, chmfilename);
             }
             catch (System.Exception ex)
             {

@@ -209,32 +209,32 @@ namespace Talrelor.ACQUITY
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QSMControlPanel));
-            this.caption = new Talrelor.ACQUITY.ConsoleLabel();
-            this.flowBox = new Talrelor.ACQUITY.ConsoleLabel();
-            this.solvent1 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.solvent4 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct1Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct2Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pumpPressureBox = new Talrelor.ACQUITY.ConsoleLabel();
-            this.stateText = new Talrelor.ACQUITY.ConsoleLabel();
+            this.caption = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.flowBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.solvent1 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.solvent4 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct1Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct2Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pumpPressureBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.stateText = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             this.stopFlowButton = new Crownwood.DotNetMagic.Controls.ButtonWithStyle();
             this.label2 = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.localizationFilter1 = new Microsoft.Samples.LocalizationFilter();
-            this.pct3Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pct4Box = new Talrelor.ACQUITY.ConsoleLabel();
-            this.statusLed = new Talrelor.ACQUITY.ConsoleStatusLED();
+            this.pct3Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pct4Box = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.statusLed = new Talrelor.ACQUITY.CommonForms.ConsoleStatusLED();
             this.alarmHelp = new System.Windows.Forms.PictureBox();
             this.parameters = new System.Windows.Forms.Panel();
-            this.consoleLabel2 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.consoleLabel1 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.flowLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.valveLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.pressureLabel = new Talrelor.ACQUITY.ConsoleLabel();
-            this.mixerBox = new Talrelor.ACQUITY.ConsoleLabel();
-            this.consoleLabel3 = new Talrelor.ACQUITY.ConsoleLabel();
-            this.deltaPressureBox = new Talrelor.ACQUITY.ConsoleLabel();
-            this.deltaPressureLabel = new Talrelor.ACQUITY.ConsoleLabel();
+            this.consoleLabel2 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.consoleLabel1 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.flowLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.valveLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.pressureLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.mixerBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.consoleLabel3 = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.deltaPressureBox = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
+            this.deltaPressureLabel = new Talrelor.ACQUITY.CommonForms.ConsoleLabel();
             ((System.ComponentModel.ISupportInitialize)(this.caption)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.flowBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.solvent1)).BeginInit();
@@ -262,8 +262,8 @@ namespace Talrelor.ACQUITY
             // caption
             // 
             this.caption.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.caption.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.caption.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SmallSansLabel;
+            this.caption.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.caption.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SmallSansLabel;
             this.caption.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.caption.DecimalPlaces = -1;
             this.caption.Exclusive = false;
@@ -272,7 +272,7 @@ namespace Talrelor.ACQUITY
             this.caption.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.caption, "caption");
             this.caption.Name = "caption";
-            this.caption.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.caption.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.caption.Offline = false;
             this.caption.TabIndex = 0;
             this.caption.WordWrap = false;
@@ -281,8 +281,8 @@ namespace Talrelor.ACQUITY
             // flowBox
             // 
             this.flowBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.flowBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.flowBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxText;
+            this.flowBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.flowBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxText;
             this.flowBox.Cursor = System.Windows.Forms.Cursors.Hand;
             this.flowBox.DecimalPlaces = 3;
             this.flowBox.Exclusive = false;
@@ -292,7 +292,7 @@ namespace Talrelor.ACQUITY
             resources.ApplyResources(this.flowBox, "flowBox");
             this.flowBox.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this.flowBox.Name = "flowBox";
-            this.flowBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.flowBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.flowBox.Offline = false;
             this.flowBox.TabIndex = 161;
             this.flowBox.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -302,8 +302,8 @@ namespace Talrelor.ACQUITY
             // solvent1
             // 
             this.solvent1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.solvent1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.solvent1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SolventText;
+            this.solvent1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.solvent1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SolventText;
             this.solvent1.Cursor = System.Windows.Forms.Cursors.Hand;
             this.solvent1.DecimalPlaces = -1;
             this.solvent1.Exclusive = false;
@@ -312,7 +312,7 @@ namespace Talrelor.ACQUITY
             this.solvent1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.solvent1, "solvent1");
             this.solvent1.Name = "solvent1";
-            this.solvent1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.solvent1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.solvent1.Offline = false;
             this.solvent1.TabIndex = 165;
             this.solvent1.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -322,8 +322,8 @@ namespace Talrelor.ACQUITY
             // solvent4
             // 
             this.solvent4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.solvent4.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.solvent4.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SolventText;
+            this.solvent4.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.solvent4.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SolventText;
             this.solvent4.Cursor = System.Windows.Forms.Cursors.Hand;
             this.solvent4.DecimalPlaces = -1;
             this.solvent4.Exclusive = false;
@@ -332,7 +332,7 @@ namespace Talrelor.ACQUITY
             this.solvent4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.solvent4, "solvent4");
             this.solvent4.Name = "solvent4";
-            this.solvent4.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.solvent4.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.solvent4.Offline = false;
             this.solvent4.TabIndex = 165;
             this.solvent4.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -342,8 +342,8 @@ namespace Talrelor.ACQUITY
             // pct1Box
             // 
             this.pct1Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct1Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.pct1Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxText;
+            this.pct1Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.pct1Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxText;
             this.pct1Box.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pct1Box.DecimalPlaces = 1;
             this.pct1Box.Exclusive = false;
@@ -353,7 +353,7 @@ namespace Talrelor.ACQUITY
             resources.ApplyResources(this.pct1Box, "pct1Box");
             this.pct1Box.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this.pct1Box.Name = "pct1Box";
-            this.pct1Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.pct1Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.pct1Box.Offline = false;
             this.pct1Box.TabIndex = 163;
             this.pct1Box.WordWrap = false;
@@ -362,8 +362,8 @@ namespace Talrelor.ACQUITY
             // pct2Box
             // 
             this.pct2Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct2Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.pct2Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxText;
+            this.pct2Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.pct2Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxText;
             this.pct2Box.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pct2Box.DecimalPlaces = 1;
             this.pct2Box.Exclusive = false;
@@ -373,7 +373,7 @@ namespace Talrelor.ACQUITY
             resources.ApplyResources(this.pct2Box, "pct2Box");
             this.pct2Box.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this.pct2Box.Name = "pct2Box";
-            this.pct2Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.pct2Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.pct2Box.Offline = false;
             this.pct2Box.TabIndex = 162;
             this.pct2Box.WordWrap = false;
@@ -382,8 +382,8 @@ namespace Talrelor.ACQUITY
             // pumpPressureBox
             // 
             this.pumpPressureBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pumpPressureBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.pumpPressureBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxReadOnlyText;
+            this.pumpPressureBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.pumpPressureBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxReadOnlyText;
             this.pumpPressureBox.DecimalPlaces = 0;
             this.pumpPressureBox.Exclusive = false;
             this.pumpPressureBox.Font = new System.Drawing.Font("Trebuchet MS", 8.25F);
@@ -392,7 +392,7 @@ namespace Talrelor.ACQUITY
             resources.ApplyResources(this.pumpPressureBox, "pumpPressureBox");
             this.pumpPressureBox.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this.pumpPressureBox.Name = "pumpPressureBox";
-            this.pumpPressureBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.pumpPressureBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.pumpPressureBox.Offline = false;
             this.pumpPressureBox.TabIndex = 170;
             this.pumpPressureBox.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -402,8 +402,8 @@ namespace Talrelor.ACQUITY
             // stateText
             // 
             this.stateText.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.stateText.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.stateText.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SmallReadOnlyTitle;
+            this.stateText.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.stateText.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SmallReadOnlyTitle;
             this.stateText.DecimalPlaces = -1;
             this.stateText.Exclusive = false;
             this.stateText.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -411,7 +411,7 @@ namespace Talrelor.ACQUITY
             this.stateText.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.stateText, "stateText");
             this.stateText.Name = "stateText";
-            this.stateText.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.stateText.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.stateText.Offline = false;
             this.stateText.TabIndex = 171;
             this.stateText.WordWrap = false;
@@ -443,8 +443,8 @@ namespace Talrelor.ACQUITY
             // pct3Box
             // 
             this.pct3Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct3Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.pct3Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxText;
+            this.pct3Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.pct3Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxText;
             this.pct3Box.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pct3Box.DecimalPlaces = 1;
             this.pct3Box.Exclusive = false;
@@ -454,7 +454,7 @@ namespace Talrelor.ACQUITY
             resources.ApplyResources(this.pct3Box, "pct3Box");
             this.pct3Box.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this.pct3Box.Name = "pct3Box";
-            this.pct3Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.pct3Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.pct3Box.Offline = false;
             this.pct3Box.TabIndex = 176;
             this.pct3Box.WordWrap = false;
@@ -463,8 +463,8 @@ namespace Talrelor.ACQUITY
             // pct4Box
             // 
             this.pct4Box.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pct4Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.pct4Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxText;
+            this.pct4Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.pct4Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxText;
             this.pct4Box.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pct4Box.DecimalPlaces = 1;
             this.pct4Box.Exclusive = false;
@@ -474,7 +474,7 @@ namespace Talrelor.ACQUITY
             resources.ApplyResources(this.pct4Box, "pct4Box");
             this.pct4Box.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
             this.pct4Box.Name = "pct4Box";
-            this.pct4Box.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.pct4Box.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.pct4Box.Offline = false;
             this.pct4Box.TabIndex = 175;
             this.pct4Box.WordWrap = false;
@@ -483,7 +483,7 @@ namespace Talrelor.ACQUITY
             // statusLed
             // 
             resources.ApplyResources(this.statusLed, "statusLed");
-            this.statusLed.Mode = Talrelor.ACQUITY.LED.Mode.Standby;
+            this.statusLed.Mode = Talrelor.ACQUITY.CommonForms.LED.Mode.Standby;
             this.statusLed.Name = "statusLed";
             this.statusLed.TabIndex = 181;
             this.statusLed.TabStop = false;
@@ -525,8 +525,8 @@ namespace Talrelor.ACQUITY
             // consoleLabel2
             // 
             this.consoleLabel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.consoleLabel2.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.consoleLabel2.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SolventText;
+            this.consoleLabel2.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.consoleLabel2.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SolventText;
             this.consoleLabel2.Cursor = System.Windows.Forms.Cursors.Hand;
             this.consoleLabel2.DecimalPlaces = -1;
             this.consoleLabel2.Exclusive = false;
@@ -535,7 +535,7 @@ namespace Talrelor.ACQUITY
             this.consoleLabel2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.consoleLabel2, "consoleLabel2");
             this.consoleLabel2.Name = "consoleLabel2";
-            this.consoleLabel2.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.consoleLabel2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.consoleLabel2.Offline = false;
             this.consoleLabel2.TabIndex = 165;
             this.consoleLabel2.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -545,8 +545,8 @@ namespace Talrelor.ACQUITY
             // consoleLabel1
             // 
             this.consoleLabel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.consoleLabel1.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.consoleLabel1.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SolventText;
+            this.consoleLabel1.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.consoleLabel1.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SolventText;
             this.consoleLabel1.Cursor = System.Windows.Forms.Cursors.Hand;
             this.consoleLabel1.DecimalPlaces = -1;
             this.consoleLabel1.Exclusive = false;
@@ -555,7 +555,7 @@ namespace Talrelor.ACQUITY
             this.consoleLabel1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.consoleLabel1, "consoleLabel1");
             this.consoleLabel1.Name = "consoleLabel1";
-            this.consoleLabel1.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.consoleLabel1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.consoleLabel1.Offline = false;
             this.consoleLabel1.TabIndex = 165;
             this.consoleLabel1.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -565,8 +565,8 @@ namespace Talrelor.ACQUITY
             // flowLabel
             // 
             this.flowLabel.BackColor = System.Drawing.Color.Transparent;
-            this.flowLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.flowLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SmallReadOnlyLabel;
+            this.flowLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.flowLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SmallReadOnlyLabel;
             this.flowLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.flowLabel.DecimalPlaces = -1;
             this.flowLabel.Exclusive = false;
@@ -575,7 +575,7 @@ namespace Talrelor.ACQUITY
             this.flowLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.flowLabel, "flowLabel");
             this.flowLabel.Name = "flowLabel";
-            this.flowLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.flowLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.flowLabel.Offline = false;
             this.flowLabel.TabIndex = 178;
             this.flowLabel.WordWrap = false;
@@ -583,8 +583,8 @@ namespace Talrelor.ACQUITY
             // valveLabel
             // 
             this.valveLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.valveLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.valveLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SolventText;
+            this.valveLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.valveLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SolventText;
             this.valveLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.valveLabel.DecimalPlaces = -1;
             this.valveLabel.Exclusive = false;
@@ -593,7 +593,7 @@ namespace Talrelor.ACQUITY
             this.valveLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.valveLabel, "valveLabel");
             this.valveLabel.Name = "valveLabel";
-            this.valveLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.valveLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.valveLabel.Offline = false;
             this.valveLabel.TabIndex = 179;
             this.valveLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -602,8 +602,8 @@ namespace Talrelor.ACQUITY
             // pressureLabel
             // 
             this.pressureLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.pressureLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.pressureLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SmallReadOnlyLabel;
+            this.pressureLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.pressureLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SmallReadOnlyLabel;
             this.pressureLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pressureLabel.DecimalPlaces = -1;
             this.pressureLabel.Exclusive = false;
@@ -612,7 +612,7 @@ namespace Talrelor.ACQUITY
             this.pressureLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.pressureLabel, "pressureLabel");
             this.pressureLabel.Name = "pressureLabel";
-            this.pressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.pressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.pressureLabel.Offline = false;
             this.pressureLabel.TabIndex = 177;
             this.pressureLabel.WordWrap = false;
@@ -620,8 +620,8 @@ namespace Talrelor.ACQUITY
             // mixerBox
             // 
             this.mixerBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.mixerBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.mixerBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxText;
+            this.mixerBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.mixerBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxText;
             this.mixerBox.Cursor = System.Windows.Forms.Cursors.Hand;
             this.mixerBox.DecimalPlaces = 3;
             this.mixerBox.Exclusive = false;
@@ -630,7 +630,7 @@ namespace Talrelor.ACQUITY
             this.mixerBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.mixerBox, "mixerBox");
             this.mixerBox.Name = "mixerBox";
-            this.mixerBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.mixerBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.mixerBox.Offline = false;
             this.mixerBox.TabIndex = 180;
             this.mixerBox.WordWrap = false;
@@ -639,8 +639,8 @@ namespace Talrelor.ACQUITY
             // consoleLabel3
             // 
             this.consoleLabel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.consoleLabel3.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.consoleLabel3.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SmallReadOnlyLabel;
+            this.consoleLabel3.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.consoleLabel3.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SmallReadOnlyLabel;
             this.consoleLabel3.Cursor = System.Windows.Forms.Cursors.Hand;
             this.consoleLabel3.DecimalPlaces = -1;
             this.consoleLabel3.Exclusive = false;
@@ -649,7 +649,7 @@ namespace Talrelor.ACQUITY
             this.consoleLabel3.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.consoleLabel3, "consoleLabel3");
             this.consoleLabel3.Name = "consoleLabel3";
-            this.consoleLabel3.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.consoleLabel3.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.consoleLabel3.Offline = false;
             this.consoleLabel3.TabIndex = 178;
             this.consoleLabel3.WordWrap = false;
@@ -657,8 +657,8 @@ namespace Talrelor.ACQUITY
             // deltaPressureBox
             // 
             this.deltaPressureBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.deltaPressureBox.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.deltaPressureBox.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.ConsoleBoxReadOnlyText;
+            this.deltaPressureBox.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.deltaPressureBox.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.ConsoleBoxReadOnlyText;
             this.deltaPressureBox.DecimalPlaces = 0;
             this.deltaPressureBox.Exclusive = false;
             this.deltaPressureBox.Font = new System.Drawing.Font("Trebuchet MS", 8.25F);
@@ -666,7 +666,7 @@ namespace Talrelor.ACQUITY
             this.deltaPressureBox.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.deltaPressureBox, "deltaPressureBox");
             this.deltaPressureBox.Name = "deltaPressureBox";
-            this.deltaPressureBox.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.deltaPressureBox.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.deltaPressureBox.Offline = false;
             this.deltaPressureBox.TabIndex = 184;
             this.deltaPressureBox.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -675,8 +675,8 @@ namespace Talrelor.ACQUITY
             // deltaPressureLabel
             // 
             this.deltaPressureLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.deltaPressureLabel.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.e_InvertedEmbossed;
-            this.deltaPressureLabel.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.SmallReadOnlyLabel;
+            this.deltaPressureLabel.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.e_InvertedEmbossed;
+            this.deltaPressureLabel.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.SmallReadOnlyLabel;
             this.deltaPressureLabel.DecimalPlaces = -1;
             this.deltaPressureLabel.Exclusive = false;
             this.deltaPressureLabel.Font = new System.Drawing.Font("Tahoma", 8.25F);
@@ -684,7 +684,7 @@ namespace Talrelor.ACQUITY
             this.deltaPressureLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.deltaPressureLabel, "deltaPressureLabel");
             this.deltaPressureLabel.Name = "deltaPressureLabel";
-            this.deltaPressureLabel.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.Numeric;
+            this.deltaPressureLabel.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Numeric;
             this.deltaPressureLabel.Offline = false;
             this.deltaPressureLabel.TabIndex = 183;
             this.deltaPressureLabel.WordWrap = false;

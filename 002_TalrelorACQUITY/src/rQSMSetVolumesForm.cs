@@ -219,8 +219,8 @@ namespace Talrelor.ACQUITY
             // mixer1Label
             // 
             this.mixer1Label.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.mixer1Label.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Transparent;
-            this.mixer1Label.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.PanelText;
+            this.mixer1Label.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Transparent;
+            this.mixer1Label.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.PanelText;
             this.mixer1Label.DecimalPlaces = -1;
             this.mixer1Label.Exclusive = false;
             this.mixer1Label.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -228,7 +228,7 @@ namespace Talrelor.ACQUITY
             this.mixer1Label.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.mixer1Label, "mixer1Label");
             this.mixer1Label.Name = "mixer1Label";
-            this.mixer1Label.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FormatOn;
+            this.mixer1Label.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FormatOn;
             this.mixer1Label.Offline = false;
             this.mixer1Label.TabIndex = 16;
             this.mixer1Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -237,8 +237,8 @@ namespace Talrelor.ACQUITY
             // mixer2Label
             // 
             this.mixer2Label.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.mixer2Label.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Transparent;
-            this.mixer2Label.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.PanelText;
+            this.mixer2Label.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Transparent;
+            this.mixer2Label.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.PanelText;
             this.mixer2Label.DecimalPlaces = -1;
             this.mixer2Label.Exclusive = false;
             this.mixer2Label.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -246,7 +246,7 @@ namespace Talrelor.ACQUITY
             this.mixer2Label.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.mixer2Label, "mixer2Label");
             this.mixer2Label.Name = "mixer2Label";
-            this.mixer2Label.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FormatOn;
+            this.mixer2Label.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FormatOn;
             this.mixer2Label.Offline = false;
             this.mixer2Label.TabIndex = 17;
             this.mixer2Label.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -255,8 +255,8 @@ namespace Talrelor.ACQUITY
             // mixer1Unit
             // 
             this.mixer1Unit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.mixer1Unit.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Transparent;
-            this.mixer1Unit.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.PanelNoTextLimit2;
+            this.mixer1Unit.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Transparent;
+            this.mixer1Unit.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.PanelNoTextLimit2;
             this.mixer1Unit.DecimalPlaces = -1;
             this.mixer1Unit.Exclusive = false;
             this.mixer1Unit.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -264,7 +264,7 @@ namespace Talrelor.ACQUITY
             this.mixer1Unit.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.mixer1Unit, "mixer1Unit");
             this.mixer1Unit.Name = "mixer1Unit";
-            this.mixer1Unit.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FormatOn;
+            this.mixer1Unit.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FormatOn;
             this.mixer1Unit.Offline = false;
             this.mixer1Unit.TabIndex = 20;
             this.mixer1Unit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -273,8 +273,8 @@ namespace Talrelor.ACQUITY
             // mixer2Unit
             // 
             this.mixer2Unit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(234)))), ((int)(((byte)(243)))));
-            this.mixer2Unit.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.Transparent;
-            this.mixer2Unit.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.PanelNoTextLimit2;
+            this.mixer2Unit.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.Transparent;
+            this.mixer2Unit.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.PanelNoTextLimit2;
             this.mixer2Unit.DecimalPlaces = -1;
             this.mixer2Unit.Exclusive = false;
             this.mixer2Unit.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -282,7 +282,7 @@ namespace Talrelor.ACQUITY
             this.mixer2Unit.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             resources.ApplyResources(this.mixer2Unit, "mixer2Unit");
             this.mixer2Unit.Name = "mixer2Unit";
-            this.mixer2Unit.NumericFormat = Talrelor.ACQUITY.ConsoleLabel.NumericFormatEnum.FormatOn;
+            this.mixer2Unit.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.FormatOn;
             this.mixer2Unit.Offline = false;
             this.mixer2Unit.TabIndex = 21;
             this.mixer2Unit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -292,14 +292,14 @@ namespace Talrelor.ACQUITY
             // 
             this.mixer1Box.BackColor = System.Drawing.Color.White;
             this.mixer1Box.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.mixer1Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.PanelInput;
-            this.mixer1Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.PanelNoTextLimit2;
+            this.mixer1Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.PanelInput;
+            this.mixer1Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.PanelNoTextLimit2;
             this.mixer1Box.DecimalPlaces = 0;
             this.mixer1Box.Exclusive = false;
             this.mixer1Box.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.mixer1Box.ForeColor = System.Drawing.Color.Navy;
             this.mixer1Box.HasError = false;
-            this.mixer1Box.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.IniKey;
+            this.mixer1Box.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.IniKey;
             this.mixer1Box.InvariantText = "760";
             resources.ApplyResources(this.mixer1Box, "mixer1Box");
             this.mixer1Box.Maximum = 5000F;
@@ -318,14 +318,14 @@ namespace Talrelor.ACQUITY
             // 
             this.mixer2Box.BackColor = System.Drawing.Color.White;
             this.mixer2Box.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.mixer2Box.ConsoleBackStyle = Talrelor.ACQUITY.BackgroundStyleType.PanelInput;
-            this.mixer2Box.ConsoleFontStyle = Talrelor.ACQUITY.FontStyleType.PanelNoTextLimit2;
+            this.mixer2Box.ConsoleBackStyle = Talrelor.ACQUITY.CommonForms.BackgroundStyleType.PanelInput;
+            this.mixer2Box.ConsoleFontStyle = Talrelor.ACQUITY.CommonForms.FontStyleType.PanelNoTextLimit2;
             this.mixer2Box.DecimalPlaces = 0;
             this.mixer2Box.Exclusive = false;
             this.mixer2Box.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.mixer2Box.ForeColor = System.Drawing.Color.Navy;
             this.mixer2Box.HasError = false;
-            this.mixer2Box.InitializationType = Talrelor.ACQUITY.ConsoleTextBox.InitializationTypeEnum.IniKey;
+            this.mixer2Box.InitializationType = Talrelor.ACQUITY.CommonForms.ConsoleTextBox.InitializationTypeEnum.IniKey;
             this.mixer2Box.InvariantText = "380";
             resources.ApplyResources(this.mixer2Box, "mixer2Box");
             this.mixer2Box.Maximum = 5000F;
