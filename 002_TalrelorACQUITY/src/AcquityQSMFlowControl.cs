@@ -1129,28 +1129,28 @@ namespace Talrelor.ACQUITY
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveAPosition"].InnerText);
                     if ((this.solventSelectA.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.A, (this.solventSelectA.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, (this.solventSelectA.SelectedIndex + 1));
                 }
 
                 if (this.hasSolventSelectionValveB)
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveBPosition"].InnerText);
                     if ((this.solventSelectB.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.B, (this.solventSelectB.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_B, (this.solventSelectB.SelectedIndex + 1));
                 }
 
                 if (this.hasSolventSelectionValveC)
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveCPosition"].InnerText);
                     if ((this.solventSelectC.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.C, (this.solventSelectC.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_C, (this.solventSelectC.SelectedIndex + 1));
                 }
 
                 if (this.hasSolventSelectionValveD)
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveDPosition"].InnerText);
                     if ((this.solventSelectD.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.D, (this.solventSelectD.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, (this.solventSelectD.SelectedIndex + 1));
                 }
             }
             return true;

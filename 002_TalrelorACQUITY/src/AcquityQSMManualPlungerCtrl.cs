@@ -380,9 +380,9 @@ namespace Talrelor.ACQUITY
 		{
 
 			if(left.Checked)
-				plunger = Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_A;
+				plunger = Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_PRIMARY;
 			else
-				plunger = Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_B;
+				plunger = Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_ACCUMULATOR;
 
 		}
 
@@ -392,14 +392,14 @@ namespace Talrelor.ACQUITY
 		
 		private void moveForward_Click(object sender, System.EventArgs e)
 		{
-			Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS myPlunger = Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_A;
+			Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS myPlunger = Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_PRIMARY;
 			GetSelectedHead(ref myPlunger);
 			iRemote.MovePlunger(myPlunger,Remote.ServerLibEnum.QSM_PLUNGER_DIRECTIONS.QSM_PLUNGER_DIRECTION_FORWARD);
 		}	
 		
 		private void moveBackward_Click(object sender, System.EventArgs e)
 		{
-            Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS myPlunger = Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_A;
+            Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_PLUNGERS myPlunger = Remote.ServerLibEnum.QSM_PLUNGERS.QSM_PLUNGER_PRIMARY;
 			GetSelectedHead(ref myPlunger);
 			iRemote.MovePlunger(myPlunger,Remote.ServerLibEnum.QSM_PLUNGER_DIRECTIONS.QSM_PLUNGER_DIRECTION_BACKWARD);
 		}

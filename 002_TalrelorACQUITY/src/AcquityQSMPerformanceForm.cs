@@ -12,7 +12,6 @@ using Talrelor.ACQUITY.Remote;
 using Talrelor.ACQUITY.Storage;
 using Talrelor.ACQUITY.Utilities;
 using Talrelor.ACQUITY.InstrumentDriver;
-using Talrelor.ACQUITY.IRemoterQSM;
 using Talrelor.ACQUITY.CommonForms;
 using Talrelor.ACQUITY.LogWriter;
 using Talrelor.ACQUITY.PlotControl;

@@ -328,7 +328,7 @@ namespace Talrelor.ACQUITY
 		private void noneCheckBox_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (noneCheckBox.Checked && (iRemoteQSM != null))
-				iRemoteQSM.SetGPV(ServerLibEnum.QSM_SOLVENTS.QSM_NO_GPV_SOLVENT);
+				iRemoteQSM.SetGPV(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_NONE);
 		}
 
 		private void closeButton_Click(object sender, System.EventArgs e)

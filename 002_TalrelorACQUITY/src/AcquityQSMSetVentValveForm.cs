@@ -253,17 +253,17 @@ namespace Talrelor.ACQUITY
             // checked, the value becomes ERROR: nothing is sent, but the dialog still closes with
             // OK.
             if (ventCheck.Checked)
-                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_VENT;
+                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_VENT_POSITION;
             else if (mixer1Check.Checked)
-                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_MIXER1;
+                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION;
             else if (mixer2Check.Checked)
-                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_MIXER2;
+                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION_2;
             else if (closeCheck.Checked)
-                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_CLOSE;
+                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_CLOSED_POSITION;
             else
-                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_ERROR;
+                ventValve = ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_UNKNOWN;
 
-            if (ventValve != ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_ERROR)
+            if (ventValve != ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_UNKNOWN)
                 iRemoteQSM.SetVentValvePosition(ventValve);
             DialogResult = DialogResult.OK;
             Close();

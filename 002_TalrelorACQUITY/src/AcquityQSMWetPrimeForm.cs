@@ -10,7 +10,7 @@ using Talrelor.ACQUITY;
 using Microsoft.Win32;
 using System.Xml;
 using Talrelor.ACQUITY.Remote;
-using Talrelor.ACQUITY.Remote.ServerLibEnum;
+using static Talrelor.ACQUITY.Remote.ServerLibEnum;
 
 namespace Talrelor.ACQUITY
 {
@@ -112,7 +112,7 @@ namespace Talrelor.ACQUITY
 		public float finalCPercent = 0;
 		public float finalDPercent = 0;
 		public QSM_SOLVENT_SELECTION_VALVE_POSITIONS finalDPosition = QSM_SOLVENT_SELECTION_VALVE_POSITIONS.SOLVENT_SELECTION_VALVE_POSITION_D1;
-        public QSM_VENT_VALVE_STATES mixerPosition = QSM_VENT_VALVE_STATES.VENT_VALVE_STATE_CLOSED;
+        public QSM_VENT_VALVE_STATES mixerPosition = QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION;
 		string helpFile = null;
 		IdentityInfo identityInfo = Identity.Info();
 
@@ -1827,7 +1827,7 @@ namespace Talrelor.ACQUITY
 					finalCPercent = Convert.ToSingle(key.GetValue("FinalCPercent", 0.0f));
 					finalDPercent = Convert.ToSingle(key.GetValue("FinalDPercent", 0.0f));
 					finalDPosition = (QSM_SOLVENT_SELECTION_VALVE_POSITIONS)(int)key.GetValue("FinalDPosition", (int)QSM_SOLVENT_SELECTION_VALVE_POSITIONS.SOLVENT_SELECTION_VALVE_POSITION_D1);
-                    mixerPosition = (QSM_VENT_VALVE_STATES)(int)key.GetValue("MixerPosition", (int)QSM_VENT_VALVE_STATES.VENT_VALVE_STATE_CLOSED);
+                    mixerPosition = (QSM_VENT_VALVE_STATES)(int)key.GetValue("MixerPosition", (int)QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
                 }
 			}
 			catch (Exception e)
@@ -1868,7 +1868,7 @@ namespace Talrelor.ACQUITY
 				dFinalTextBox.Value = finalDPercent;
 				if (dFinalDropDown.Items.Count > 0)
 					dFinalDropDown.SelectedIndex = (int)finalDPosition - 1;
-                mixerDropdown.SelectedIndex = mixerPosition == QSM_VENT_VALVE_STATES.VENT_VALVE_STATE_CLOSED ? 0 : 1;
+                mixerDropdown.SelectedIndex = mixerPosition == QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION ? 0 : 1;
 			}
 			catch (Exception e)
 			{
@@ -2057,7 +2057,7 @@ namespace Talrelor.ACQUITY
 					finalDPosition = 0;
 				}
 
-                mixerPosition = (mixerDropdown.SelectedIndex == 0 ? QSM_VENT_VALVE_STATES.VENT_VALVE_STATE_CLOSED : QSM_VENT_VALVE_STATES.VENT_VALVE_STATE_OPEN);
+                mixerPosition = (mixerDropdown.SelectedIndex == 0 ? QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION : QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION_2);
             }
 			catch (Exception e)
 			{

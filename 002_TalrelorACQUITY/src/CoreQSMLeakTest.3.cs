@@ -718,21 +718,21 @@ namespace Talrelor.ACQUITY
 
                     if (mixerIndex == 0)
                         paramEndPoint = needleCheckSelected ?
-                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_IncludeNeedle :
-                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN;
+                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_THRU_SM_NEEDLE_MIX1 :
+                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_MIX1;
                     else
                         // mixerIndex == 1
                         paramEndPoint = needleCheckSelected ?
-                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_IncludeNeedleMixers2 : // needle check for mixer2 was selected
-                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMNMixers2;
+                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_THRU_SM_NEEDLE_MIX2 : // needle check for mixer2 was selected
+                            ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_MIX2;
                 }
                 else
-                    paramEndPoint = ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENTVALVE;
+                    paramEndPoint = ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENT_VALVE;
 
                 int paramTestRetriesMax = (int)paramRetriesTextBox.Value;
 
                 // user must plug tube before needle check
-                if (paramEndPoint != ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENTVALVE)
+                if (paramEndPoint != ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENT_VALVE)
                 { 
                     DialogResult dlgResultNC = AcquityMessageBox.Show(Resources.GetString("LeakTest_AttentionPlug"),
                                                                       Resources.GetString("LeakTest_Attention"),
@@ -762,11 +762,11 @@ namespace Talrelor.ACQUITY
                 // initially started.
                 paramAccTargetPressure = paramPressureAccTextBox.Text;
                 paramPriTargetPressure = paramPressurePriValueLabel.Text;
-                this.paramSolvent = paramSolvent;
-                this.paramSSVPosition = (ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS)paramSSVPosition;
-                this.paramPrimeMinutes = paramPrimeMinutes;
-                this.paramEndPoint = paramEndPoint;
-                this.paramTestRetriesMax = paramTestRetriesMax;
+                CoreQSMLeakTest.paramSolvent = paramSolvent;
+                CoreQSMLeakTest.paramSSVPosition = (ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS)paramSSVPosition;
+                CoreQSMLeakTest.paramPrimeMinutes = paramPrimeMinutes;
+                CoreQSMLeakTest.paramEndPoint = paramEndPoint;
+                CoreQSMLeakTest.paramTestRetriesMax = paramTestRetriesMax;
 
                 return result;
             }

@@ -76,7 +76,7 @@ namespace Talrelor.ACQUITY
         private static ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS paramSSVPosition;
 
         /// <summary>The endpoint to use</summary>
-        private static ServerLibEnum.QSM_LEAK_TEST_END_POINTS paramEndPoint = ServerLibEnum.QSM_LEAK_TEST_END_POINTS.END_POINT_VENT_VALVE;
+        private static ServerLibEnum.QSM_LEAK_TEST_END_POINTS paramEndPoint = ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENT_VALVE;
 
         /// <summary>Results xml</summary>
         private string resultsXML;

@@ -13,7 +13,7 @@ using System.Text;
 
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.Remote;
-using Talrelor.ACQUITY.Remote.ServerLibEnum;
+using static Talrelor.ACQUITY.Remote.ServerLibEnum;
 using Talrelor.ACQUITYPlot;
 using Northwoods.Go;
 

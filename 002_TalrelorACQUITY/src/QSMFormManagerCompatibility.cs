@@ -228,10 +228,10 @@ namespace Talrelor.ACQUITY
                             // Percentages go in A, B, C, D order, followed by one valve-position
                             // command per solvent.
                             iRemoteQSM.SetFlow(p.finalFlowRate, p.finalPercentA, p.finalPercentB, p.finalPercentC, p.finalPercentD);
-                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.SOLVENT_A, p.solventSelectionValveAPosition);
-                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.SOLVENT_B, p.solventSelectionValveBPosition);
-                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.SOLVENT_C, p.solventSelectionValveCPosition);
-                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.SOLVENT_D, p.solventSelectionValveDPosition);
+                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, p.solventSelectionValveAPosition);
+                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_B, p.solventSelectionValveBPosition);
+                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_C, p.solventSelectionValveCPosition);
+                            iRemoteQSM.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, p.solventSelectionValveDPosition);
                         }
 
                         // Returns to NotStarted once the final settings have been sent, or skipped

@@ -114,10 +114,10 @@ namespace Talrelor.ACQUITY
 						{
 							iRemoteQSM.SetFlowAndValve(parms.finalFlowRate, parms.finalPercentA, parms.finalPercentB,
 								parms.finalPercentC, parms.finalPercentD, parms.mixerPosition);
-							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.SOLVENT_A, parms.solventSelectionValveAPosition);
-							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.SOLVENT_B, parms.solventSelectionValveBPosition);
-							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.SOLVENT_C, parms.solventSelectionValveCPosition);
-							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.SOLVENT_D, parms.solventSelectionValveDPosition);
+							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, parms.solventSelectionValveAPosition);
+							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_B, parms.solventSelectionValveBPosition);
+							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_C, parms.solventSelectionValveCPosition);
+							iRemoteQSM.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, parms.solventSelectionValveDPosition);
 						}
 						SetState(StState.Idle);
 					}
