@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using Talrelor.DALLENOR;
-using Talrelor.DALLENOR.Remote;
+using Talrelor.ACQUITY;
+using Talrelor.ACQUITY.Remote;
 
-namespace Talrelor.DALLENOR
+namespace Talrelor.ACQUITY
 {
     public class CachedRemoteQSMAdapter : CachedRemoteAdapter2, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IPumpBase3, IPumpBase2, IPumpBase, IInstrumentInterfaces, ILeakDetector
     {
