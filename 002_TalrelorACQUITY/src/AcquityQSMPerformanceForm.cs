@@ -16,6 +16,7 @@ using Talrelor.ACQUITY.CommonForms;
 using Talrelor.ACQUITY.LogWriter;
 using Talrelor.ACQUITY.PlotControl;
 using System.Drawing.Drawing2D;
+using RealtimeThread = Talrelor.ACQUITY.AcquityQSMRealtimeThread;
 
 namespace Talrelor.ACQUITY
 {

@@ -15,6 +15,7 @@ using Talrelor.ACQUITY.Remote;
 using Talrelor.ACQUITY.Instruments.Utilities;
 using Microsoft.Samples;
 using System.Diagnostics.CodeAnalysis;
+using RealtimeThread = Talrelor.ACQUITY.AcquityQSMRealtimeThread;
 
 namespace Talrelor.ACQUITY {
 //----------------------------------------------------------------------------

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Xml;
+using RealtimeThread = Talrelor.ACQUITY.AcquityQSMRealtimeThread;
 
 
 namespace Talrelor.ACQUITY

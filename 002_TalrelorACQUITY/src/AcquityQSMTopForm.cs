@@ -11,6 +11,7 @@ using MC;
 using Talrelor.ACQUITY.AcquityPlot;
 using Talrelor.ACQUITY.MS.Sedonia;
 using Talrelor.ACQUITY.Plot;
+using RealtimeThread = Talrelor.ACQUITY.AcquityQSMRealtimeThread;
 
 
 namespace Talrelor.ACQUITY

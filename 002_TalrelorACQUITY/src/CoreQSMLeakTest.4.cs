@@ -16,72 +16,12 @@ using AcquityPlot = Talrelor.ACQUITY.AcquityPlot;
 namespace Talrelor.ACQUITY 
 {
 	#region Class CoreQSMLeakTest enclosing code
-	[System.Runtime.InteropServices.ComVisible(false)]
-    public class CoreQSMLeakTest : DiagDialogBaseClass
+    public partial class CoreQSMLeakTest : DiagDialogBaseClass
     {
-        /// <summary>The Tab Control</summary>
-        private ConsoleTabControl tabControl;
-
-        /// <summary>The Results tab</summary>
-        private Crownwood.DotNetMagic.Controls.TabPage resultsTab;
-
-        /// <summary>
-        /// A numeric text box where the user may specify the desired test pressure
-        /// </summary>
-        private ConsoleTextBox paramPressureAccTextBox;
-
-        /// <summary>
-        /// A numeric text box where the user may specify the desired number of retries
-        ///	to achieve the desired pressure
-        /// </summary>
-        private ConsoleTextBox paramRetriesTextBox;
-
-        /// <summary>
-        /// A plot to display the pressure.
-        /// </summary>
-        private StatusPlot QSMLeakTestPlot;
-
-        /// <summary>Human readable explanation of the test results</summary>
-        private ConsoleLabel resultsAccExplanationLabel;
-
-        /// <summary>Human readable explanation of the test results</summary>
-        private ConsoleLabel resultsPriExplanationLabel;
-
-        private ConsoleLabel resultsAccLeakRateLabel;
-
-        private ConsoleLabel resultsPriLeakRateLabel;
-
-        private ConsoleLabel resultsAccMaximumPressureLabel;
-
-        private ConsoleLabel resultsPriMaximumPressureLabel;
-
-        private ConsoleLabel resultsAccPercentOfStrokeLabel;
-
-        private ConsoleLabel resultsPriPercentOfStrokeLabel;
-
-        private ConsoleLabel resultsAccCompressedVolumeLabel;
-
-        private ConsoleLabel resultsPriCompressedVolumeLabel;
-
-        private ConsoleLabel resultsAccCompressionAttemptsLabel;
-
-        private ConsoleLabel resultsPriCompressionAttemptsLabel;
-        /// <summary>Label showing the test attempts</summary>
-        private ConsoleLabel resultsTestAttemptsValueLabel;
-
-        /// <summary>The 'Print' button</summary>
-        private ConsoleButton resultsPrintButton;
-
-        /// <summary>Stores the valve position of the selected solvent key</summary>
-        private static ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS paramSSVPosition;
-
         /// <summary>The endpoint to use</summary>
         private static ServerLibEnum.QSM_LEAK_TEST_END_POINTS paramEndPoint = ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENT_VALVE;
 
-        /// <summary>Results xml</summary>
-        private string resultsXML;
 
-        private IRemoteQSM iRemoteQSM;
 
         /// <summary>
         /// Display test results

@@ -23,6 +23,7 @@ using Talrelor.ACQUITY.Utilities;
 using Talrelor.ACQUITY.SolventLibrary;
 
 using INSTRUMENTIFCLib;
+using RealtimeThread = Talrelor.ACQUITY.AcquityQSMRealtimeThread;
 namespace Talrelor.ACQUITY
 {
     [Guid("75DAC972-DA8B-44BA-A845-BD4C9E786667")]

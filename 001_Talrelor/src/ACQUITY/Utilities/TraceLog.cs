@@ -33,6 +33,11 @@ namespace Talrelor.ACQUITY.Utilities
             }
         }
 
+        public static void WriteException(Exception excp)
+        {
+            WriteException(excp, excp.Source);
+        }
+
         public static void WriteException(Exception excp, string source)
         {
             Write(TraceLevel.Error, excp.ToString(), source);
