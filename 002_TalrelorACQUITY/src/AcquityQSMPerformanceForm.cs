@@ -9,9 +9,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 
 using Talrelor.ACQUITY.Remote;
-using Talrelor.ACQUITY.Storage;
 using Talrelor.ACQUITY.Utilities;
-using Talrelor.ACQUITY.InstrumentDriver;
 using Talrelor.ACQUITY.CommonForms;
 using Talrelor.ACQUITY.LogWriter;
 using Talrelor.ACQUITY.PlotControl;

@@ -6,10 +6,7 @@ using System.Xml;
 using CommonControl = Talrelor.ACQUITY.CommonForms;
 using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY.Remote;
-using GeneralRoutine;
-using MC;
 using Talrelor.ACQUITY.AcquityPlot;
-using Talrelor.ACQUITY.MS.Sedonia;
 using Talrelor.ACQUITY.Plot;
 using RealtimeThread = Talrelor.ACQUITY.AcquityQSMRealtimeThread;
 

@@ -9,8 +9,6 @@
 using System.Drawing;
 using System.Reflection;
 using System.Drawing.Imaging;
-using Talrelor.Datachannel.Registry;
-using Talrelor.Acquity.Diagnostics;
 
 namespace Talrelor.ACQUITY
 {

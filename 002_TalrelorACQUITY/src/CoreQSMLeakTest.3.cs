@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Crownwood.DotNetMagic.Controls;
 using Talrelor.ACQUITY.AcquityPlot;
-using Talrelor.ACQUITY.AMTUtilities.DataMgmt;
 using Talrelor.ACQUITY.Remote;
 
 

@@ -22,6 +22,11 @@ namespace Talrelor.ACQUITY.AMTUtilities
             Size = new SizeF(PortSize, PortSize);
         }
 
+        public GoObject GoObject
+        {
+            get { return this; }
+        }
+
         public int Spot
         {
             get { return spot; }
