@@ -1081,12 +1081,12 @@ namespace Talrelor.ACQUITY
                 if (this.iRemote is Remote.IRemoteAMT)
                 {
                     Remote.IRemoteAMT iRemoteAMT = (Remote.IRemoteAMT)this.iRemote;
-                    if (iRemoteAMT.IsAutomationEnabled(Remote.AutomationFunction.LiquidDelivery)) //  Only way to go from PurgeClean to SSV is with Prime/Flush - behind the scenes
+                    if (iRemoteAMT.IsAutomationEnabled(Talrelor.ACQUITY.Remote.AutomationFunction.LiquidDelivery)) //  Only way to go from PurgeClean to SSV is with Prime/Flush - behind the scenes
                     {
                         if (CheckUserPreference("InteractiveFlushSSV", true))
                         {
                             appliedToSSV = true;                        
-                            iRemoteAMT.OnRunFunction(Remote.AutomationFunction.LiquidDelivery, false, this.Xml);
+                            iRemoteAMT.OnRunFunction(Talrelor.ACQUITY.Remote.AutomationFunction.LiquidDelivery, false, this.Xml);
                         }
                     }
                 }
@@ -1129,28 +1129,28 @@ namespace Talrelor.ACQUITY
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveAPosition"].InnerText);
                     if ((this.solventSelectA.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, (this.solventSelectA.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, (this.solventSelectA.SelectedIndex + 1));
                 }
 
                 if (this.hasSolventSelectionValveB)
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveBPosition"].InnerText);
                     if ((this.solventSelectB.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_B, (this.solventSelectB.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_B, (this.solventSelectB.SelectedIndex + 1));
                 }
 
                 if (this.hasSolventSelectionValveC)
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveCPosition"].InnerText);
                     if ((this.solventSelectC.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_C, (this.solventSelectC.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_C, (this.solventSelectC.SelectedIndex + 1));
                 }
 
                 if (this.hasSolventSelectionValveD)
                 {
                     int currentPos = System.Convert.ToInt32(xmlnode_root1["SolventSelectionValveDPosition"].InnerText);
                     if ((this.solventSelectD.SelectedIndex + 1) != currentPos)
-                        this.iRemote.SetSolventSelectionValvePosition(Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, (this.solventSelectD.SelectedIndex + 1));
+                        this.iRemote.SetSolventSelectionValvePosition(Talrelor.ACQUITY.Remote.ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, (this.solventSelectD.SelectedIndex + 1));
                 }
             }
             return true;

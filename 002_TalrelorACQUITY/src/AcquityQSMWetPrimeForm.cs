@@ -104,14 +104,14 @@ namespace Talrelor.ACQUITY
 		public float primeBPercent = 0;
 		public float primeCPercent = 0;
 		public float primeDPercent = 0;
-		public QSM_SOLVENT_SELECTION_VALVE_POSITIONS primeDPosition = QSM_SOLVENT_SELECTION_VALVE_POSITIONS.SOLVENT_SELECTION_VALVE_POSITION_D1;
+		public QSM_SOLVENT_SELECTION_VALVE_POSITIONS primeDPosition = QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_FIRST;
 		public float primeDuration = 2;
 		public float finalFlowRate = 0.5f;
 		public float finalAPercent = 100;
 		public float finalBPercent = 0;
 		public float finalCPercent = 0;
 		public float finalDPercent = 0;
-		public QSM_SOLVENT_SELECTION_VALVE_POSITIONS finalDPosition = QSM_SOLVENT_SELECTION_VALVE_POSITIONS.SOLVENT_SELECTION_VALVE_POSITION_D1;
+		public QSM_SOLVENT_SELECTION_VALVE_POSITIONS finalDPosition = QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_FIRST;
         public QSM_VENT_VALVE_STATES mixerPosition = QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION;
 		string helpFile = null;
 		IdentityInfo identityInfo = Identity.Info();
@@ -1818,7 +1818,7 @@ namespace Talrelor.ACQUITY
 					primeBPercent = Convert.ToSingle(key.GetValue("PrimeBPercent", 0.0f));
 					primeCPercent = Convert.ToSingle(key.GetValue("PrimeCPercent", 0.0f));
 					primeDPercent = Convert.ToSingle(key.GetValue("PrimeDPercent", 0.0f));
-					primeDPosition = (QSM_SOLVENT_SELECTION_VALVE_POSITIONS)(int)key.GetValue("PrimeDPosition", (int)QSM_SOLVENT_SELECTION_VALVE_POSITIONS.SOLVENT_SELECTION_VALVE_POSITION_D1);
+					primeDPosition = (QSM_SOLVENT_SELECTION_VALVE_POSITIONS)(int)key.GetValue("PrimeDPosition", (int)QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_FIRST);
 					primeDuration = Convert.ToSingle(key.GetValue("PrimeDuration", 2.0f));
 
 					finalFlowRate = Convert.ToSingle(key.GetValue("FinalFlowRate", 0.5f));
@@ -1826,7 +1826,7 @@ namespace Talrelor.ACQUITY
 					finalBPercent = Convert.ToSingle(key.GetValue("FinalBPercent", 0.0f));
 					finalCPercent = Convert.ToSingle(key.GetValue("FinalCPercent", 0.0f));
 					finalDPercent = Convert.ToSingle(key.GetValue("FinalDPercent", 0.0f));
-					finalDPosition = (QSM_SOLVENT_SELECTION_VALVE_POSITIONS)(int)key.GetValue("FinalDPosition", (int)QSM_SOLVENT_SELECTION_VALVE_POSITIONS.SOLVENT_SELECTION_VALVE_POSITION_D1);
+					finalDPosition = (QSM_SOLVENT_SELECTION_VALVE_POSITIONS)(int)key.GetValue("FinalDPosition", (int)QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_FIRST);
                     mixerPosition = (QSM_VENT_VALVE_STATES)(int)key.GetValue("MixerPosition", (int)QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
                 }
 			}

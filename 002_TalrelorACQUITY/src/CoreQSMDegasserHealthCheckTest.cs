@@ -1174,7 +1174,7 @@ namespace Talrelor.ACQUITY
 				DisplayResults(resultsRoot);
 
 				//log the diagnostics message for fuse failure after displaying the results
-				LogWriter logWriter = new LogWriter(Globals.Remote.RemoteSystem.GetContext());
+				LogWriter.LogWriter logWriter = new LogWriter.LogWriter(Globals.Remote.RemoteSystem.GetContext());
 				logWriter.Diagnostic(FunctionNameToLog, InstrIdentifier, resultsXml);
 			}
 			//If the prime was not sent because the start button was clicked and

@@ -143,7 +143,7 @@ namespace Talrelor.ACQUITY
 
                 this.statusLEDResource = new ConsoleStatusLED();
 
-                Utilities.DemandLoad();
+                Utilities.Utilities.DemandLoad();
                 Resources.Initialize(this.GetType().Assembly);
 
                 AcquityResources.SetCulture();
@@ -1136,7 +1136,7 @@ namespace Talrelor.ACQUITY
                     string pressure = nodeStatusXml["Pressure"].InnerText;
                     Globals.ResetPressureUnits();
                     pumpPressureBox.Text = Globals.LocalizePressure(pressure);
-                    pressureLabel.Text = Talrelor.ACQUITY.Utilities.Globals.PressureUnits;
+                    pressureLabel.Text = Talrelor.ACQUITY.Globals.PressureUnits;
                     mixerBox.Text = nodeStatusXml["VentValveState"].InnerText;
                     deltaPressureBox.Text = Globals.LocalizePressure(nodeStatusXml["PressureRippleDelta"].InnerText);
                     deltaPressureLabel.Text = "\u2206 " + Globals.PressureUnits;

@@ -261,7 +261,7 @@ namespace Talrelor.ACQUITY
 
 				Stream stream = this.GetType().Assembly.GetManifestResourceStream("Talrelor.ACQUITY.Images.QSM.jpg");
 				node.Icon = new GoImage();
-				Image palette = Image.FromStream(stream);
+				Image palette = System.Drawing.Image.FromStream(stream);
 				((GoImage)node.Icon).Image = node.SetOpacity(palette, 30f);	// Fade the image so the text is legible
 				node.Label.SetSpotLocation(GoObject.BottomLeft, node.Icon, GoObject.TopLeft);
 				node.Label.Movable = false;
@@ -304,15 +304,15 @@ namespace Talrelor.ACQUITY
 			if (bottleImg[0] == null)
 			{
 				Stream stream = GetType().Assembly.GetManifestResourceStream("Talrelor.ACQUITY.Images.BottleYellow.gif");
-				bottleImg[0] = Image.FromStream(stream);
+				bottleImg[0] = System.Drawing.Image.FromStream(stream);
 				stream = GetType().Assembly.GetManifestResourceStream("Talrelor.ACQUITY.Images.BottleBlue.gif");
-				bottleImg[1] = Image.FromStream(stream);
+				bottleImg[1] = System.Drawing.Image.FromStream(stream);
 				stream = GetType().Assembly.GetManifestResourceStream("Talrelor.ACQUITY.Images.BottleRed.gif");
-				bottleImg[2] = Image.FromStream(stream);
+				bottleImg[2] = System.Drawing.Image.FromStream(stream);
 				stream = GetType().Assembly.GetManifestResourceStream("Talrelor.ACQUITY.Images.BottleGreen.gif");
-				bottleImg[3] = Image.FromStream(stream);
+				bottleImg[3] = System.Drawing.Image.FromStream(stream);
 				stream = GetType().Assembly.GetManifestResourceStream("Talrelor.ACQUITY.Images.BottleGhost.gif");
-				bottleGhostImg = Image.FromStream(stream);
+				bottleGhostImg = System.Drawing.Image.FromStream(stream);
 			}
 			node.Icon = new GoImage();
 			((GoImage)node.Icon).Image = bottleImg[index];

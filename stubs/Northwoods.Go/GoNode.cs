@@ -65,7 +65,7 @@ namespace Northwoods.Go
         private readonly List<IGoPort> ports;
         private int index = -1;
 
-        internal GoNodePortEnumerator(List<IGoPort> ports)
+        public GoNodePortEnumerator(List<IGoPort> ports)
         {
             this.ports = ports;
         }

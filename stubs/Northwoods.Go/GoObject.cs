@@ -59,6 +59,16 @@ namespace Northwoods.Go
             set { Bounds = new RectangleF(Bounds.Location, value); }
         }
 
+        public float Width
+        {
+            get { return Bounds.Width; }
+        }
+
+        public float Height
+        {
+            get { return Bounds.Height; }
+        }
+
         public bool Visible
         {
             get { return visible; }

@@ -24,6 +24,22 @@ namespace Talrelor.ACQUITY
             }
         }
 
+        /// <summary>
+        /// Loads a library of the console by its short name; where it is not installed, the
+        /// program's own assembly stands in, so that lookups in it fall back to the program's strings.
+        /// </summary>
+        public static System.Reflection.Assembly LoadWithPartialName(string assemblyName)
+        {
+            try
+            {
+                return System.Reflection.Assembly.Load(assemblyName);
+            }
+            catch (System.IO.IOException)
+            {
+                return typeof(AcquitySettings).Assembly;
+            }
+        }
+
         public static string BinDirectory
         {
             get { return AppDomain.CurrentDomain.BaseDirectory; }

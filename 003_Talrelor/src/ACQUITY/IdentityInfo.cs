@@ -31,6 +31,7 @@ namespace Talrelor.ACQUITY
         public string EditorExtName { get { return Entry("EditorExtName"); } }
         public string CoreResources { get { return Entry("CoreResources"); } }
         public string Resources { get { return Entry("Resources"); } }
+        public string HelpSubFile { get { return Entry("HelpSubFile"); } }
 
         public string GetCustomString(string name)
         {

@@ -35,39 +35,6 @@ namespace Talrelor.ACQUITY
     }
 
     /// <summary>
-    /// A system toolbar button's handler for one instrument role: the handler, the parameter
-    /// control the system dialog shows for it (or null) and the instrument.
-    /// </summary>
-    public class RoleDelegate
-    {
-        private readonly ConsoleToolBar.ToolButtonDelegate handler;
-        private readonly IParameterControl control;
-        private readonly IInstrumentBase2 instrument;
-
-        public RoleDelegate(ConsoleToolBar.ToolButtonDelegate handler, IParameterControl control, IInstrumentBase2 instrument)
-        {
-            this.handler = handler;
-            this.control = control;
-            this.instrument = instrument;
-        }
-
-        public ConsoleToolBar.ToolButtonDelegate Handler
-        {
-            get { return handler; }
-        }
-
-        public IParameterControl Control
-        {
-            get { return control; }
-        }
-
-        public IInstrumentBase2 Instrument
-        {
-            get { return instrument; }
-        }
-    }
-
-    /// <summary>
     /// One option of an instrument's system shutdown, as the shutdown dialog shows and returns it.
     /// </summary>
     public class ShutdownOption

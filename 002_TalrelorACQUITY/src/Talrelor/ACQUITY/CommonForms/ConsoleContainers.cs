@@ -73,8 +73,19 @@ namespace Talrelor.ACQUITY.CommonForms
 	/// <summary>
 	/// Console tab control.
 	/// </summary>
-	public class ConsoleTabControl : TabControl
+	public class ConsoleTabControl : Crownwood.DotNetMagic.Controls.TabControl, IConsoleControl
 	{
+		private readonly ConsoleWidget widget;
+
+		public ConsoleTabControl()
+		{
+			this.widget = new ConsoleWidget(this);
+		}
+
+		public BackgroundStyleType ConsoleBackStyle { get { return this.widget.BackStyle; } set { this.widget.BackStyle = value; } }
+		public FontStyleType ConsoleFontStyle { get { return this.widget.FontStyle; } set { this.widget.FontStyle = value; } }
+		public bool Offline { get { return this.widget.Offline; } set { this.widget.Offline = value; } }
+		public bool Exclusive { get; set; }
 	}
 
 	/// <summary>
