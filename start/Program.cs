@@ -1,0 +1,121 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Crownwood.DotNetMagic.Menus;
+using Talrelor.ACQUITY;
+using Talrelor.ACQUITY.CommonForms;
+
+namespace QSMConsole
+{
+    /// <summary>
+    /// The console shell's part, and no more: an MDI main form with the navigator, the system
+    /// toolbar and menu, and the instrument's dashboard controls, over the console plug-in.
+    /// </summary>
+    public class MainForm : Form, IParentForm
+    {
+        public readonly ConsoleTreeView Navigator = new ConsoleTreeView();
+        public readonly SystemToolBar ToolBar = new SystemToolBar(new Size(48, 48), new ConsoleToolBar.ToolButton[0]);
+        public readonly MenuControl Menu = Globals.CreateMenu();
+        public readonly MessageLog Log = new MessageLog();
+        public readonly IFormManager FormManager;
+        private readonly Timer timer = new Timer();
+
+        public MainForm(string instrumentId, string consoleArguments)
+        {
+            Text = "Console";
+            IsMdiContainer = true;
+            Size = new Size(1280, 900);
+            Globals.theParentForm = this;
+            Globals.CreateRemoteSystem(consoleArguments);
+
+            // The licensed automation form manager only where its licence check passes.
+            FormManager = Globals.IsAMTSupportedAndLicensed ? new QSMFormManagerAMT() : new rQSMFormManager();
+            Globals.TopFormList[instrumentId] = FormManager;
+            ((IConsoleArguments)FormManager).ConsoleArguments = consoleArguments;
+            FormManager.Initialize(instrumentId, this, delegate { }, delegate { });
+            ((IStartupFormManager)FormManager).Log = Log;
+
+            Panel left = new Panel { Dock = DockStyle.Left, Width = 260, AutoScroll = true };
+            FlowLayoutPanel dashboard = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
+            Navigator.Dock = DockStyle.Top;
+            Navigator.Height = 120;
+            Navigator.Nodes.Add(FormManager.GetSubSystemNavigatorNode(instrumentId));
+            Navigator.ExpandAll();
+            FormManager.RegisterCallbacks(Navigator);
+            left.Controls.Add(dashboard);
+            left.Controls.Add(Navigator);
+
+            ToolBar.Dock = DockStyle.Right;
+            FormManager.SetSystemToolBar(ToolBar);
+            Menu.MenuCommands.Add(new MenuCommand("System"));
+            FormManager.SetSystemMenu(Menu);
+
+            FormManager.LoadForms();
+            Panel bottom = new Panel { Dock = DockStyle.Bottom, Height = 130 };
+            AddDashboard(bottom, FormManager.ControlPanel, DockStyle.Fill);
+            AddDashboard(dashboard, FormManager.Image, DockStyle.None);
+            AddDashboard(dashboard, FormManager.StatusControl, DockStyle.None);
+            foreach (ICounterControl counter in FormManager.CounterControls ?? new ICounterControl[0])
+                AddDashboard(dashboard, counter as Control, DockStyle.None);
+            foreach (LeakDetectorUserControl detector in ((ILeakDetectors)FormManager).LeakDetControls ?? new LeakDetectorUserControl[0])
+                AddDashboard(dashboard, detector, DockStyle.None);
+            foreach (string formName in FormManager.AdditionalForms)
+                AddDashboard(dashboard, AdditionalFormManager(formName, instrumentId).Image, DockStyle.None);
+
+            Controls.Add(bottom);
+            Controls.Add(left);
+            Controls.Add(ToolBar);
+            Controls.Add(Menu);
+            FormManager.ShowForm(FormManager.TopFormNodeName);
+
+            timer.Interval = 1000;
+            timer.Tick += delegate { FormManager.UpdateSystemGui(); };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// The form manager of an additional navigator form, by the class the plug-in's identity names for it.
+        /// </summary>
+        private static IFormManager AdditionalFormManager(string formName, string instrumentId)
+        {
+            string className = Identity.Info().GetXmlTypeEntityBySibling("FormName", formName, "Class");
+            IFormManager manager = (IFormManager)Activator.CreateInstance(typeof(QSMFormManager).Assembly.GetType("Talrelor.ACQUITY." + className), true);
+            manager.Initialize(instrumentId, null, null, null);
+            return manager;
+        }
+
+        private static void AddDashboard(Control parent, Control control, DockStyle dock)
+        {
+            if (control == null)
+                return;
+            control.Dock = dock;
+            parent.Controls.Add(control);
+        }
+
+        public bool FreezePainting { get; set; }
+
+        public void SetFormCaption(string caption)
+        {
+            Text = "Console - " + caption;
+        }
+
+        public void SetSchematicSize()
+        {
+        }
+    }
+
+    public static class Program
+    {
+        /// <summary>
+        /// QSMConsole.exe [instrument id, default QSM#A12345] [service]
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            string instrumentId = args.Length > 0 ? args[0] : "QSM#A12345";
+            string consoleArguments = string.Join(" ", args);
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm(instrumentId, consoleArguments));
+        }
+    }
+}
