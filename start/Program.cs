@@ -66,10 +66,16 @@ namespace QSMConsole
             Controls.Add(left);
             Controls.Add(ToolBar);
             Controls.Add(Menu);
-            FormManager.ShowForm(FormManager.TopFormNodeName);
+            Shown += delegate { FormManager.ShowForm(FormManager.TopFormNodeName); };
 
             timer.Interval = 1000;
-            timer.Tick += delegate { FormManager.UpdateSystemGui(); };
+            timer.Tick += delegate
+            {
+                FormManager.UpdateSystemGui();
+                IStatusControl status = FormManager.StatusControl as IStatusControl;
+                if (status != null)
+                    status.UpdateControl();
+            };
             timer.Start();
         }
 

@@ -28,9 +28,13 @@ namespace Talrelor.QSM.Tests
             }
             Assert.IsType<AcquityQSMTopForm>(main.ActiveMdiChild);
 
-            // Live status: the instrument is online and its status reaches the console.
+            // Live status: a flow commanded on the instrument shows on the top form.
             Assert.True(ConsoleHost.PumpUntil(() => fm.Instrument.IsOnLine, 5000));
-            Assert.Contains("<Flow>", ((Talrelor.ACQUITY.Remote.IRemoteQSM)fm.Instrument).PumpStatusXml);
+            ((Talrelor.ACQUITY.Remote.IRemoteQSM)fm.Instrument).SetFlow(0.7f, 60, 20, 10, 10);
+            Control flowBox = ConsoleHost.Control<Control>(main.ActiveMdiChild, "flowBox");
+            Assert.True(ConsoleHost.PumpUntil(() => flowBox.Text == "0.700", 5000));
+            Assert.Equal("60.0", ConsoleHost.Control<Control>(main.ActiveMdiChild, "pct1Box").Text);
+            ((Talrelor.ACQUITY.Remote.IRemoteQSM)fm.Instrument).StopPump();
         }
     }
 }

@@ -607,6 +607,7 @@ namespace Talrelor.ACQUITY
         iParentForm.FreezePainting = true;
         AcquityQSMTopForm.Show();
         AcquityQSMTopForm.BringToFront();
+        AcquityQSMTopForm.Activate();
         iParentForm.FreezePainting = false;
         iParentForm.SetFormCaption(PrefixRoleName(TopFormNodeName));
       }
@@ -622,6 +623,7 @@ namespace Talrelor.ACQUITY
         iParentForm.FreezePainting = true;
         AcquityQSMSchematicForm.Show();
         AcquityQSMSchematicForm.BringToFront();
+        AcquityQSMSchematicForm.Activate();
         iParentForm.FreezePainting = false;
         iParentForm.SetFormCaption(PrefixRoleName(TopFormNodeName) + " " + Resources.GetString("InteractiveDisplayName"));
         iParentForm.SetSchematicSize();
@@ -638,6 +640,7 @@ namespace Talrelor.ACQUITY
         iParentForm.FreezePainting = true;
         AcquityQSMPerformanceForm.Show();
         AcquityQSMPerformanceForm.BringToFront();
+        AcquityQSMPerformanceForm.Activate();
         iParentForm.FreezePainting = false;
         iParentForm.SetFormCaption(PrefixRoleName(TopFormNodeName) + " " + Resources.GetString("PerformanceName"));
         iParentForm.SetSchematicSize();

@@ -214,8 +214,8 @@ namespace Talrelor.ACQUITY.CommonForms
 
 	/// <summary>
 	/// Style, offline state and tool tip of one console control. Styles set while the designer
-	/// code initializes the control are only recorded, so the designer's own colours and fonts
-	/// stay; set later, they restyle the control.
+	/// code initializes the control are recorded, and the font style (font and text colour) is
+	/// applied when the initialization ends; set later, they restyle the control.
 	/// </summary>
 	internal sealed class ConsoleWidget
 	{
@@ -226,7 +226,18 @@ namespace Talrelor.ACQUITY.CommonForms
 		private FontStyleType fontStyle = FontStyleType.None;
 		private bool offline = false;
 
-		internal bool Initializing = false;
+		private bool initializing = false;
+
+		internal bool Initializing
+		{
+			get { return this.initializing; }
+			set
+			{
+				this.initializing = value;
+				if (!value && this.fontStyle != FontStyleType.None)
+					ConsoleStyles.ChangeFont(this.control, this.fontStyle);
+			}
+		}
 
 		internal ConsoleWidget(Control control)
 		{
