@@ -13,7 +13,8 @@ using Talrelor.ACQUITY.Utilities;
 
 namespace Talrelor.ACQUITY
 {
-    public class RemoterQSM : RemoteCommon, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IRemoteQSM2, IRemoteQSM3, IInstrumentInterfaces, IEditorManager, IPumpBase3, IPumpBase2, IPumpBase, ICommand, ILeakDetector, IRemoterQSM
+    public class RemoterQSM : RemoteCommon, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IRemoteQSM2, IRemoteQSM3, IInstrumentInterfaces, IEditorManager, IPumpBase3, IPumpBase2, IPumpBase, ICommand, ILeakDetector, IRemoterQSM,
+        IAutomationBase
     {
         protected String AcquityQSMID;
         protected ServerLibClass serverLib = null;
@@ -1626,6 +1627,25 @@ namespace Talrelor.ACQUITY
             }
         }
 
+
+        #endregion
+        #region IAutomationBase Members
+
+        // The solvent lines A-D with the number of bottles each line's selection valve chooses from.
+        public AutomationSolvent[] Solvents
+        {
+            get
+            {
+                AutomationSolvent[] solvents = new AutomationSolvent[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    string label = ((char)('A' + i)).ToString();
+                    XmlNode count = configXmlDoc.DocumentElement == null ? null : configXmlDoc.DocumentElement["SolventSelectionValve" + label + "PositionCount"];
+                    solvents[i] = new AutomationSolvent(label, AcquityQSMID, count == null ? 1 : Convert.ToInt32(count.InnerText));
+                }
+                return solvents;
+            }
+        }
 
         #endregion
         #region IRemoteQSM2 Members
