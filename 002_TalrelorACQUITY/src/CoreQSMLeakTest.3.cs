@@ -677,28 +677,28 @@ namespace Talrelor.ACQUITY
                 if (paramSolventARadioButton.Checked)
                 {
                     paramSolvent = ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A;
-                    if (paramSolventADropDown.Visible == true)
+                    if (paramSolventADropDown.Items.Count > 0)
                         paramSSVPosition = paramSolventADropDown.SelectedIndex + 1;
 
                 }
                 else if (paramSolventBRadioButton.Checked)
                 {
                     paramSolvent = ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_B;
-                    if (paramSolventBDropDown.Visible == true)
+                    if (paramSolventBDropDown.Items.Count > 0)
                         paramSSVPosition = paramSolventBDropDown.SelectedIndex + 1;
 
                 }
                 else if (paramSolventCRadioButton.Checked)
                 {
                     paramSolvent = ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_C;
-                    if (paramSolventCDropDown.Visible == true)
+                    if (paramSolventCDropDown.Items.Count > 0)
                         paramSSVPosition = paramSolventCDropDown.SelectedIndex + 1;
 
                 }
                 else if (paramSolventDRadioButton.Checked)
                 {
                     paramSolvent = ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D;
-                    if (paramSolventDDropDown.Visible == true)
+                    if (paramSolventDDropDown.Items.Count > 0)
                         paramSSVPosition = paramSolventDDropDown.SelectedIndex + 1;
                 }
 
