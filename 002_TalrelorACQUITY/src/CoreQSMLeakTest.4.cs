@@ -223,7 +223,7 @@ namespace Talrelor.ACQUITY
                 PrimaryPressure, Globals.PressureUnits);
             // Solvent key
             string valveNumberOfSelectedSource = string.Empty;
-            if ((int)paramSSVPosition != 0) valveNumberOfSelectedSource = paramSSVPosition.ToString();
+            if ((int)paramSSVPosition != 0) valveNumberOfSelectedSource = ((int)paramSSVPosition).ToString();
             int solventKey;
             solventKey = (int)Convert.ToDouble(root["ParamSolvent"].InnerText);
             if (solventKey == 0)
