@@ -14,7 +14,7 @@ namespace QSMConsole
     public class MainForm : Form, IParentForm
     {
         public readonly ConsoleTreeView Navigator = new ConsoleTreeView();
-        public readonly SystemToolBar ToolBar = new SystemToolBar(new Size(48, 48), new ConsoleToolBar.ToolButton[0]);
+        public readonly SystemToolBar ToolBar = new SystemToolBar(new Size(48, 48), new ConsoleToolBar.ToolButton[] { ConsoleToolBar.ToolButton.SetFlow, ConsoleToolBar.ToolButton.StopFlow });
         public readonly MenuControl Menu = Globals.CreateMenu();
         public readonly MessageLog Log = new MessageLog();
         public readonly IFormManager FormManager;
