@@ -28,6 +28,11 @@ namespace Talrelor.QSM.Tests
             }
             Assert.IsType<AcquityQSMTopForm>(main.ActiveMdiChild);
 
+            // The form manager, the remote system asked by id or by type, and the adapter reach one instrument.
+            Assert.Same(Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId), Globals.Remote.GetRemoteInterface(Identity.Info().InstrumentType));
+            Assert.Same(fm.Instrument, Globals.GetRemoteInstrument<CachedRemoteQSMAdapter>(ConsoleHost.InstrumentId));
+            Assert.Same(fm.Instrument, Globals.GetRemoteInstrument<CachedRemoteQSMAdapter>(Identity.Info().InstrumentType));
+
             // Live status: a flow commanded on the instrument shows on the top form.
             Assert.True(ConsoleHost.PumpUntil(() => fm.Instrument.IsOnLine, 5000));
             ((Talrelor.ACQUITY.Remote.IRemoteQSM)fm.Instrument).SetFlow(0.7f, 60, 20, 10, 10);
