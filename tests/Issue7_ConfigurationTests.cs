@@ -1,0 +1,209 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using Crownwood.DotNetMagic.Menus;
+using Talrelor.ACQUITY;
+using Talrelor.ACQUITY.CommonForms;
+using Talrelor.ACQUITY.Remote;
+using Xunit;
+
+namespace Talrelor.QSM.Tests
+{
+    /// <summary>
+    /// The top form's Configure menu: automatic prime, no-flow shutdown, mixer volumes,
+    /// auto-complete and module information, through the adapter and RemoterQSM to the stand-in.
+    /// </summary>
+    public class Issue7_ConfigurationTests
+    {
+        private static IRemoteQSM Instrument
+        {
+            get { return (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument; }
+        }
+
+        /// <summary>A string of the console's tables, looked up as its Resources class does.</summary>
+        private static string Text(string key)
+        {
+            ResourceManager rm = null;
+            return AcquityResources.GetString(key, "Talrelor.QSM", typeof(AcquityQSMTopForm).Assembly, ref rm);
+        }
+
+        /// <summary>
+        /// Chooses Configure > item in the top form's menu and answers the dialog it opens. On a
+        /// desktop the window manager activates the dialog (its Activated handler reads the
+        /// instrument's values); Xvfb has no window manager, so the test activates it.
+        /// </summary>
+        private static void Configure<T>(string itemKey, Action<T> answer) where T : Form
+        {
+            QSMConsole.MainForm main = ConsoleHost.Main;
+            main.FormManager.ShowForm(main.FormManager.TopFormNodeName);
+            Assert.True(ConsoleHost.PumpUntil(() => Instrument.IsAvailable, 5000));
+            MenuControl menu = ConsoleHost.Find<AcquityQSMTopForm>().Controls.OfType<MenuControl>().First();
+            ToolStripMenuItem configure = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == Text("TopForm_MenuConfigure"));
+            configure.ShowDropDown();
+            ToolStripMenuItem item = configure.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text(itemKey));
+            configure.HideDropDown();
+            Assert.True(item.Enabled);
+            bool answered = false;
+            ConsoleHost.Answer<T>(() => item.PerformClick(), dlg =>
+            {
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { EventArgs.Empty });
+                answered = true;
+                answer(dlg);
+            });
+            Assert.True(answered);
+        }
+
+        private static string Box(Form dlg, string name)
+        {
+            return ConsoleHost.Control<ConsoleTextBox>(dlg, name).Text;
+        }
+
+        private static void Enter(Form dlg, string name, string text)
+        {
+            ConsoleHost.Control<ConsoleTextBox>(dlg, name).Text = text;
+        }
+
+        private static void Click(Form dlg, string button)
+        {
+            ConsoleHost.Control<Button>(dlg, button).PerformClick();
+            ConsoleHost.Pump(100);
+        }
+
+        [Fact]
+        public void AutomaticPrimeIsSentAndShownAgain()
+        {
+            Configure<AcquityQSMAutoPrimeConfigForm>("TopForm_MenuAutomaticPrime", dlg =>
+            {
+                ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked = true;
+                Enter(dlg, "flowEditBox", "1.5");
+                Enter(dlg, "durationOfPrimeEditBox", "3");
+                Click(dlg, "okButton");
+            });
+            float flow, time;
+            Assert.True(Instrument.GetAutomaticPrimeConfiguration(out flow, out time));
+            Assert.Equal(new float[] { 1.5f, 3f }, new float[] { flow, time });
+
+            string shown = null;
+            Configure<AcquityQSMAutoPrimeConfigForm>("TopForm_MenuAutomaticPrime", dlg =>
+            {
+                shown = ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked + " " + Box(dlg, "flowEditBox") + "/" + Box(dlg, "durationOfPrimeEditBox");
+                Click(dlg, "cancelButton");
+            });
+            Assert.Equal("True 1.5/3", shown);
+        }
+
+        [Fact]
+        public void NoFlowShutdownIsSentAndShownAgainAndOffIsZero()
+        {
+            int minutes;
+            foreach (string entry in new string[] { "120", Text("EditBoxOffText") })
+            {
+                Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
+                {
+                    Enter(dlg, "minutesEditBox", entry);
+                    Click(dlg, "okButton");
+                });
+                Assert.True(Instrument.GetNoFlowShutdownConfiguration(out minutes));
+                Assert.Equal(entry == "120" ? 120 : 0, minutes);
+
+                string shown = null;
+                Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
+                {
+                    shown = Box(dlg, "minutesEditBox");
+                    Click(dlg, "cancelButton");
+                });
+                Assert.Equal(entry, shown);
+            }
+        }
+
+        [Fact]
+        public void MixerVolumesAreSentAndShownAgain()
+        {
+            Configure<rQSMSetVolumesForm>("rQSMTopForm_MenuVolumes", dlg =>
+            {
+                Enter(dlg, "mixer1Box", "700");
+                Enter(dlg, "mixer2Box", "350");
+                Click(dlg, "okButton");
+            });
+            string shown = null;
+            Configure<rQSMSetVolumesForm>("rQSMTopForm_MenuVolumes", dlg =>
+            {
+                shown = Box(dlg, "mixer1Box") + "/" + Box(dlg, "mixer2Box");
+                Click(dlg, "cancelButton");
+            });
+            Assert.Equal("700/350", shown);
+        }
+
+        [Fact]
+        public void AutoCompleteIsSetAndModuleInformationShowsTheConfiguration()
+        {
+            foreach (int choice in new int[] { 1, 0 })
+            {
+                Configure<AutoComplete>("TopForm_MenuAutoComplete", dlg =>
+                {
+                    dlg.Controls.OfType<RadioButton>().ElementAt(choice).Checked = true;
+                    ((Button)dlg.AcceptButton).PerformClick();
+                });
+                Assert.Equal((AutoComplete.AutoCompleteComposition)choice, AutoComplete.AutoCompleteMode);
+            }
+
+            string caption = null, serial = null, texts = null;
+            Configure<ModuleInformation>("TopForm_MenuViewModuleInfo", dlg =>
+            {
+                caption = dlg.Text;
+                serial = Box(dlg, "serialNumberBox");
+                texts = string.Join("|", dlg.Controls.OfType<Label>().Select(l => l.Text));
+                Click(dlg, "cancelButton");
+            });
+            Assert.Equal(Text("AcquityQSM_ModuleInformationCaption"), caption);
+            Assert.Equal(ConsoleHost.InstrumentId.Substring(ConsoleHost.InstrumentId.IndexOf('#') + 1), serial);
+            Assert.Contains("|1.70|", texts);
+        }
+
+        [Fact]
+        public void InvalidEntriesKeepTheDialogsOpenAndSendNothing()
+        {
+            System.Collections.Generic.List<bool> stayedOpen = new System.Collections.Generic.List<bool>();
+            float flow, time;
+            Instrument.GetAutomaticPrimeConfiguration(out flow, out time);
+            Configure<AcquityQSMAutoPrimeConfigForm>("TopForm_MenuAutomaticPrime", dlg =>
+            {
+                ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked = true;
+                Enter(dlg, "flowEditBox", "0.5");
+                Enter(dlg, "durationOfPrimeEditBox", "");
+                Click(dlg, "okButton");
+                stayedOpen.Add(dlg.Visible);
+                Click(dlg, "cancelButton");
+            });
+            float flowAfter, timeAfter;
+            Instrument.GetAutomaticPrimeConfiguration(out flowAfter, out timeAfter);
+            Assert.Equal(new float[] { flow, time }, new float[] { flowAfter, timeAfter });
+
+            int minutes, minutesAfter;
+            Instrument.GetNoFlowShutdownConfiguration(out minutes);
+            Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
+            {
+                Enter(dlg, "minutesEditBox", "2");
+                Click(dlg, "okButton");
+                stayedOpen.Add(dlg.Visible);
+                Click(dlg, "cancelButton");
+            });
+            Instrument.GetNoFlowShutdownConfiguration(out minutesAfter);
+            Assert.Equal(minutes, minutesAfter);
+
+            string config = Instrument.ConfigurationXml;
+            Configure<rQSMSetVolumesForm>("rQSMTopForm_MenuVolumes", dlg =>
+            {
+                Enter(dlg, "mixer1Box", "700");
+                Enter(dlg, "mixer2Box", "x");
+                Click(dlg, "okButton");
+                stayedOpen.Add(dlg.Visible);
+                Click(dlg, "cancelButton");
+            });
+            Assert.Equal(config, Instrument.ConfigurationXml);
+            Assert.Equal(new bool[] { true, true, true }, stayedOpen);
+        }
+    }
+}
