@@ -65,10 +65,26 @@ namespace Talrelor.QSM.Tests
             ConsoleHost.Control<ConsoleTextBox>(dlg, name).Text = text;
         }
 
+        /// <summary>Clicks the dialog's own button of that name, else one in its toolbar.</summary>
         private static void Click(Form dlg, string button)
         {
-            ConsoleHost.Control<Button>(dlg, button).PerformClick();
+            (dlg.Controls[button] as Button ?? ConsoleHost.Control<Button>(dlg, button)).PerformClick();
             ConsoleHost.Pump(100);
+        }
+
+        /// <summary>
+        /// Clicks OK on an invalid entry and notes whether the dialog stayed open (began no
+        /// closing), then cancels it.
+        /// </summary>
+        private static void RefusedOk(Form dlg, System.Collections.Generic.List<bool> stayedOpen)
+        {
+            bool closing = false;
+            FormClosingEventHandler onClosing = delegate { closing = true; };
+            dlg.FormClosing += onClosing;
+            Click(dlg, "okButton");
+            dlg.FormClosing -= onClosing;
+            stayedOpen.Add(!closing && dlg.Visible);
+            Click(dlg, "cancelButton");
         }
 
         [Fact]
@@ -173,9 +189,7 @@ namespace Talrelor.QSM.Tests
                 ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked = true;
                 Enter(dlg, "flowEditBox", "0.5");
                 Enter(dlg, "durationOfPrimeEditBox", "");
-                Click(dlg, "okButton");
-                stayedOpen.Add(dlg.Visible);
-                Click(dlg, "cancelButton");
+                RefusedOk(dlg, stayedOpen);
             });
             float flowAfter, timeAfter;
             Instrument.GetAutomaticPrimeConfiguration(out flowAfter, out timeAfter);
@@ -186,9 +200,7 @@ namespace Talrelor.QSM.Tests
             Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
             {
                 Enter(dlg, "minutesEditBox", "2");
-                Click(dlg, "okButton");
-                stayedOpen.Add(dlg.Visible);
-                Click(dlg, "cancelButton");
+                RefusedOk(dlg, stayedOpen);
             });
             Instrument.GetNoFlowShutdownConfiguration(out minutesAfter);
             Assert.Equal(minutes, minutesAfter);
@@ -198,9 +210,7 @@ namespace Talrelor.QSM.Tests
             {
                 Enter(dlg, "mixer1Box", "700");
                 Enter(dlg, "mixer2Box", "x");
-                Click(dlg, "okButton");
-                stayedOpen.Add(dlg.Visible);
-                Click(dlg, "cancelButton");
+                RefusedOk(dlg, stayedOpen);
             });
             Assert.Equal(config, Instrument.ConfigurationXml);
             Assert.Equal(new bool[] { true, true, true }, stayedOpen);

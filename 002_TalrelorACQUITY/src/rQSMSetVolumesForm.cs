@@ -196,7 +196,6 @@ namespace Talrelor.ACQUITY
             // okButton
             // 
             this.okButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okButton.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(204)))));
             resources.ApplyResources(this.okButton, "okButton");
             this.okButton.Name = "okButton";
@@ -434,8 +433,8 @@ namespace Talrelor.ACQUITY
             // Do not do the command if any error presented
             this.DialogResult = ValidateSetVolume();
 
-            // The OK button has already set the form's result to OK before this handler runs.
-            // Overriding it with None keeps a modal dialog open while an entry is invalid.
+            // The OK button leaves the form's result to this handler: a result of OK set by the
+            // button would already close the modal dialog, while None keeps it open on an invalid entry.
             if (this.DialogResult == DialogResult.OK)
             {
                 // Invariant culture is used so the stored text parses the same whatever the
