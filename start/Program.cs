@@ -42,6 +42,8 @@ namespace QSMConsole
             Navigator.Nodes.Add(FormManager.GetSubSystemNavigatorNode(instrumentId));
             Navigator.ExpandAll();
             FormManager.RegisterCallbacks(Navigator);
+            // The shell activates the form a node brings to the front (Mono raises Activated only on a form's first show).
+            Navigator.AfterSelect += delegate { BeginInvoke((MethodInvoker)delegate { if (ActiveMdiChild != null) ActiveMdiChild.Activate(); }); };
             left.Controls.Add(dashboard);
             left.Controls.Add(Navigator);
 
