@@ -68,7 +68,7 @@ namespace Talrelor.ACQUITY.CommonForms
 		/// </summary>
 		public ConsoleToolBar(Size size, ToolButton[] toolButtons)
 		{
-			this.Dock = DockStyle.Right;
+			this.Dock = DockStyle.None;
 			this.AutoSize = false;
 			this.Wrappable = true;
 			this.Appearance = ToolBarAppearance.Flat;
