@@ -62,6 +62,8 @@ namespace Talrelor.QSM.Tests
         {
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
             IRemoteSystem system = Globals.Remote.RemoteSystem;
+            // The toolbar with the take-control button is not covered by the schematic.
+            Assert.False(form.ToolBar.Bounds.IntersectsWith(ConsoleHost.Control<Control>(form, "schematicPanel").Bounds));
             try
             {
                 Click(form, "ActivateSchematic_Click");
@@ -136,14 +138,17 @@ namespace Talrelor.QSM.Tests
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "ventValve") == mixer, 5000));
 
             // OK: the dialog shows the current position; the other one chosen reaches the device.
-            bool preselected = false;
+            bool preselected = false, shown = false;
             ConsoleHost.Answer<AcquityQSMSetVentValveForm>(() => Click(form, "ventValve_Click"), dialog =>
             {
                 preselected = ConsoleHost.Control<RadioButton>(dialog, "mixer1Check").Checked;
                 ConsoleHost.Control<RadioButton>(dialog, "ventCheck").Checked = true;
-                ConsoleHost.Control<Button>(dialog, "okButton").PerformClick();
+                Button ok = ConsoleHost.Control<Button>(dialog, "okButton");
+                shown = ok.Parent.ClientRectangle.Contains(ok.Bounds);
+                ok.PerformClick();
             });
             Assert.True(preselected);
+            Assert.True(shown);
             Assert.True(ConsoleHost.PumpUntil(() => Status("VentValveState") != mixer, 3000));
             string vent = Status("VentValveState");
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "ventValve") == vent, 5000));
