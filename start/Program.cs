@@ -54,8 +54,10 @@ namespace QSMConsole
             Panel bottom = new Panel { Dock = DockStyle.Bottom, Height = 130 };
             AddDashboard(bottom, FormManager.ControlPanel, DockStyle.Fill);
             AddDashboard(dashboard, FormManager.Image, DockStyle.None);
-            AddDashboard(dashboard, FormManager.StatusControl, DockStyle.None);
-            foreach (ICounterControl counter in FormManager.CounterControls ?? new ICounterControl[0])
+            UserControl status = FormManager.StatusControl;
+            ICounterControl[] counters = FormManager.CounterControls ?? new ICounterControl[0];
+            AddDashboard(dashboard, status, DockStyle.None);
+            foreach (ICounterControl counter in counters)
                 AddDashboard(dashboard, counter as Control, DockStyle.None);
             foreach (LeakDetectorUserControl detector in ((ILeakDetectors)FormManager).LeakDetControls ?? new LeakDetectorUserControl[0])
                 AddDashboard(dashboard, detector, DockStyle.None);
@@ -69,7 +71,14 @@ namespace QSMConsole
             FormManager.ShowForm(FormManager.TopFormNodeName);
 
             timer.Interval = 1000;
-            timer.Tick += delegate { FormManager.UpdateSystemGui(); };
+            timer.Tick += delegate
+            {
+                FormManager.UpdateSystemGui();
+                if (status is IStatusControl)
+                    ((IStatusControl)status).UpdateControl();
+                foreach (ICounterControl counter in counters)
+                    counter.UpdateControl();
+            };
             timer.Start();
         }
 
