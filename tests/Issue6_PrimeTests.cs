@@ -64,15 +64,17 @@ namespace Talrelor.QSM.Tests
             return found;
         }
 
-        /// <summary>The control panel's popup command of that text, updated as before it shows.</summary>
-        private static void ChoosePopup(string text)
+        /// <summary>Chooses the control panel's popup command of that text, updated as before it shows; returns whether it showed checked.</summary>
+        private static bool ChoosePopup(string text)
         {
             Control panel = Find<QSMControlPanel>(ConsoleHost.Main);
             PopupMenu popup = (PopupMenu)panel.GetType().GetField("popup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
             MenuCommand command = popup.MenuCommands.First(c => c.Text == text);
             typeof(MenuCommand).GetMethod("RaiseUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, null);
             Assert.True(command.Enabled);
+            bool isChecked = command.Checked;
             typeof(MenuCommand).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, null);
+            return isChecked;
         }
 
         private static T Find<T>(Control parent) where T : Control
@@ -215,7 +217,7 @@ namespace Talrelor.QSM.Tests
             ConsoleHost.Answer<ConsoleForm>(sysSeal.PerformClick, box => ConsoleHost.Control<Button>(box, "Yes").PerformClick());
             Assert.True(ConsoleHost.PumpUntil(() => Status("SealWashPumpState") == sealPriming, 3000));
             ConsoleHost.Pump(1500);
-            ChoosePopup(Text("TopForm_MenuPrimeSealWash"));
+            Assert.True(ChoosePopup(Text("TopForm_MenuPrimeSealWash")));
             Assert.True(ConsoleHost.PumpUntil(() => Status("SealWashPumpState") != sealPriming, 3000));
 
             // Wash plungers from the top form's Maintain menu and from the control panel.
