@@ -128,10 +128,11 @@ namespace Talrelor.QSM.Tests
                 ConsoleHost.Control<Button>(dlg, "startButton").PerformClick();
             });
 
-            // The device primes line A first; the top form shows the prime running.
-            Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000));
+            // The device primes line A first; the start's control panel shows the prime running.
+            Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000), "device priming");
             Assert.Equal("100.0", Status("CompositionA"));
-            Assert.True(ConsoleHost.PumpUntil(() => top.Controls.Find("stateText", true)[0].Text.Contains(Enum("tFunction", "FunctionPrime_1002")), 5000));
+            Control panelState = Find<QSMControlPanel>(ConsoleHost.Main).Controls.Find("stateText", true)[0];
+            Assert.True(ConsoleHost.PumpUntil(() => panelState.Text.Contains(Enum("tFunction", "FunctionPrime_1002")), 5000), "control panel shows the prime");
             Reset();
 
             // The system menu's prime form comes back with the settings stored.
