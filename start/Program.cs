@@ -44,6 +44,8 @@ namespace QSMConsole
             FormManager.RegisterCallbacks(Navigator);
             // The shell activates the form a node brings to the front (Mono raises Activated only on a form's first show).
             Navigator.AfterSelect += delegate { BeginInvoke((MethodInvoker)delegate { if (ActiveMdiChild != null) ActiveMdiChild.Activate(); }); };
+            // Likewise when the main window is active again, e.g. after a dialog closed.
+            Activated += delegate { if (ActiveMdiChild != null) ActiveMdiChild.Activate(); };
             left.Controls.Add(dashboard);
             left.Controls.Add(Navigator);
 

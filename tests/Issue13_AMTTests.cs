@@ -32,13 +32,13 @@ namespace Talrelor.QSM.Tests
             pump.SetFlow(0.5f, 0, 0, 0, 100);
             pump.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, 3);
             pump.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
-            amt.AutomationStatusXml = ((IInstrumentBase)pump).StatusXml;
+            amt.AutomationStatusXml = Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId).StatusXml;
             Assert.True(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.D3 - 1][0].Flowing);
             Assert.False(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.A - 1][0].Flowing);
             Assert.True(amt.HasFlow);
 
             pump.StopPump();
-            amt.AutomationStatusXml = ((IInstrumentBase)pump).StatusXml;
+            amt.AutomationStatusXml = Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId).StatusXml;
             Assert.False(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.D3 - 1][0].Flowing);
         }
 

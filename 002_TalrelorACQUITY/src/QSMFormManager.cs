@@ -607,7 +607,6 @@ namespace Talrelor.ACQUITY
         iParentForm.FreezePainting = true;
         AcquityQSMTopForm.Show();
         AcquityQSMTopForm.BringToFront();
-        AcquityQSMTopForm.Activate();
         iParentForm.FreezePainting = false;
         iParentForm.SetFormCaption(PrefixRoleName(TopFormNodeName));
       }
@@ -623,7 +622,6 @@ namespace Talrelor.ACQUITY
         iParentForm.FreezePainting = true;
         AcquityQSMSchematicForm.Show();
         AcquityQSMSchematicForm.BringToFront();
-        AcquityQSMSchematicForm.Activate();
         iParentForm.FreezePainting = false;
         iParentForm.SetFormCaption(PrefixRoleName(TopFormNodeName) + " " + Resources.GetString("InteractiveDisplayName"));
         iParentForm.SetSchematicSize();
@@ -640,7 +638,6 @@ namespace Talrelor.ACQUITY
         iParentForm.FreezePainting = true;
         AcquityQSMPerformanceForm.Show();
         AcquityQSMPerformanceForm.BringToFront();
-        AcquityQSMPerformanceForm.Activate();
         iParentForm.FreezePainting = false;
         iParentForm.SetFormCaption(PrefixRoleName(TopFormNodeName) + " " + Resources.GetString("PerformanceName"));
         iParentForm.SetSchematicSize();
