@@ -38,6 +38,7 @@ namespace Talrelor.QSM.Tests
             Assert.True(amt.HasFlow);
 
             pump.StopPump();
+            pump.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, 1);
             amt.AutomationStatusXml = Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId).StatusXml;
             Assert.False(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.D3 - 1][0].Flowing);
         }

@@ -82,8 +82,8 @@ namespace Talrelor.ACQUITY
                     group.TabIndex = this.formerParents.Count;
 
                     this.formerParents[sensor] = new KeyValuePair<Control, Point>(sensor.Parent, sensor.Location);
-                    sensor.Location = new Point(spacing, 2 * spacing);
                     group.Controls.Add(sensor);
+                    sensor.Location = new Point(spacing, 2 * spacing);
                     this.Controls.Add(group);
 
                     width = Math.Max(width, group.Width + 2 * spacing);
