@@ -17,6 +17,7 @@ namespace QSMConsole
         public readonly SystemToolBar ToolBar = new SystemToolBar(new Size(48, 48), new ConsoleToolBar.ToolButton[] { ConsoleToolBar.ToolButton.SetFlow, ConsoleToolBar.ToolButton.StopFlow });
         public readonly MenuControl Menu = Globals.CreateMenu();
         public readonly MessageLog Log = new MessageLog();
+        public readonly ListBox LogView = new ListBox { Dock = DockStyle.Bottom, Height = 100, HorizontalScrollbar = true };
         public readonly IFormManager FormManager;
         private readonly Timer timer = new Timer();
 
@@ -27,6 +28,7 @@ namespace QSMConsole
             Size = new Size(1280, 900);
             Globals.theParentForm = this;
             Globals.CreateRemoteSystem(consoleArguments);
+            Globals.isServiceMode = Array.IndexOf(consoleArguments.Split(' '), "service") >= 0;
 
             // The licensed automation form manager only where its licence check passes.
             FormManager = Globals.IsAMTSupportedAndLicensed ? new QSMFormManagerAMT() : new rQSMFormManager();
@@ -34,6 +36,7 @@ namespace QSMConsole
             ((IConsoleArguments)FormManager).ConsoleArguments = consoleArguments;
             FormManager.Initialize(instrumentId, this, delegate { }, delegate { });
             ((IStartupFormManager)FormManager).Log = Log;
+            Log.Posted += delegate (string line) { BeginInvoke((MethodInvoker)delegate { LogView.Items.Add(line); }); };
 
             Panel left = new Panel { Dock = DockStyle.Left, Width = 260, AutoScroll = true };
             FlowLayoutPanel dashboard = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
@@ -43,6 +46,7 @@ namespace QSMConsole
             Navigator.ExpandAll();
             FormManager.RegisterCallbacks(Navigator);
             left.Controls.Add(dashboard);
+            left.Controls.Add(LogView);
             left.Controls.Add(Navigator);
 
             ToolBar.Dock = DockStyle.Right;
