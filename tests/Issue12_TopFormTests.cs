@@ -1,0 +1,301 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using System.Xml;
+using Crownwood.DotNetMagic.Menus;
+using Talrelor.ACQUITY;
+using Talrelor.ACQUITY.CommonForms;
+using Talrelor.ACQUITY.Remote;
+using Talrelor.ACQUITY.SolventLibrary;
+using Xunit;
+
+namespace Talrelor.QSM.Tests
+{
+    /// <summary>
+    /// The top form from the start: its pressure plot (live trace, freeze/thaw, zoom, save) and
+    /// its menu commands (reset, module information, solvent library, log entry, reset NVRAM).
+    /// </summary>
+    public class Issue12_TopFormTests
+    {
+        private static ResourceManager strings;
+
+        private static string S(string key) => AcquityResources.GetString(key, "Talrelor.QSM", typeof(QSMFormManager).Assembly, ref strings);
+
+        private static IRemoteQSM Instrument => (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument;
+
+        private static RemoterQSM Remoter => (RemoterQSM)Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId);
+
+        private static string Status(string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(Remoter.PumpStatusXml);
+            return doc.DocumentElement[name].InnerText;
+        }
+
+        private static AcquityQSMTopForm Top()
+        {
+            QSMConsole.MainForm main = ConsoleHost.Main;
+            Assert.True(ConsoleHost.PumpUntil(() => Instrument.IsOnLine, 5000));
+            main.Navigator.SelectedNode = main.Navigator.Nodes[0];
+            ConsoleHost.Pump(300);
+            return main.MdiChildren.OfType<AcquityQSMTopForm>().First();
+        }
+
+        /// <summary>Opens a menu of the top form as the user does; its item, or null where it is not shown.</summary>
+        private static ToolStripMenuItem Item(string menuKey, string itemKey)
+        {
+            MenuControl menu = Top().Controls.OfType<MenuControl>().First();
+            ToolStripMenuItem top = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == S(menuKey));
+            top.ShowDropDown();
+            Application.DoEvents();
+            ToolStripMenuItem item = top.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == S(itemKey) && i.Available);
+            top.HideDropDown();
+            return item;
+        }
+
+        private static void Click(string menuKey, string itemKey)
+        {
+            ToolStripMenuItem item = Item(menuKey, itemKey);
+            Assert.True(item != null && item.Enabled, itemKey);
+            item.PerformClick();
+        }
+
+        private static ToolBarButton Button(ConsoleToolBar.ToolButton button)
+        {
+            return Top().Controls.OfType<ConsoleToolBar>().First().Buttons.Cast<ToolBarButton>().First(b => button.Equals(b.Tag));
+        }
+
+        private static void ClickButton(ConsoleToolBar.ToolButton button)
+        {
+            ToolBar toolBar = Top().Controls.OfType<ConsoleToolBar>().First();
+            typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toolBar, new object[] { new ToolBarButtonClickEventArgs(Button(button)) });
+        }
+
+        private static void Mouse(Control control, string on, Point at)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+        }
+
+        /// <summary>
+        /// Runs open, which shows a common dialog (its form on Mono is a CommonDialog.DialogForm), and
+        /// answer on that form once it shows.
+        /// </summary>
+        private static void AnswerCommonDialog(Action open, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>Troubleshoot > Save plot file, as a text file; returns its sample lines.</summary>
+        private static string[] SavePlot(string path)
+        {
+            File.Delete(path);
+            AnswerCommonDialog(() => Click("TopForm_MenuTroubleshoot", "TopForm_SavePlotFile"), d =>
+            {
+                d.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
+                d.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            });
+            Assert.True(File.Exists(path));
+            return File.ReadAllLines(path).Where(l => l.Length > 0 && char.IsDigit(l[0])).ToArray();
+        }
+
+        [Fact]
+        public void PlotTracesThePressureFreezesThawsZoomsAndSavesTheTrace()
+        {
+            AcquityQSMTopForm top = Top();
+            StatusPlot plot = ConsoleHost.Control<StatusPlot>(top, "QSMPlot");
+            string path = Path.Combine(Path.GetTempPath(), "issue12-plot.txt");
+            Instrument.SetFlow(1.0f, 100, 0, 0, 0);
+            try
+            {
+                Assert.True(ConsoleHost.PumpUntil(() => float.Parse(Status("Pressure"), System.Globalization.CultureInfo.InvariantCulture) > 0, 5000));
+                ConsoleHost.Pump(1500);
+                string[] trace = SavePlot(path);
+                Assert.NotEmpty(trace);
+                Assert.Contains(trace, l => double.Parse(l.Split('\t')[1], System.Globalization.CultureInfo.InvariantCulture) > 0);
+
+                // Freeze (toolbar): no more samples; thaw: the trace goes on.
+                ClickButton(ConsoleToolBar.ToolButton.GraphFreezeThaw);
+                Assert.False(plot.EnableUpdates);
+                int frozen = SavePlot(path).Length;
+                ConsoleHost.Pump(1000);
+                Assert.Equal(frozen, SavePlot(path).Length);
+                ClickButton(ConsoleToolBar.ToolButton.GraphFreezeThaw);
+                ConsoleHost.Pump(1000);
+                Assert.True(SavePlot(path).Length > frozen);
+
+                // A rectangle dragged on the plot zooms into it; the toolbar's zoom buttons go back.
+                Assert.False(Button(ConsoleToolBar.ToolButton.GraphZoomOut).Enabled);
+                Point from = new Point(plot.Width / 2, plot.Height / 3);
+                Point to = new Point(from.X + 60, from.Y + 40);
+                Mouse(plot, "OnMouseDown", from);
+                Mouse(plot, "OnMouseMove", to);
+                Mouse(plot, "OnMouseUp", to);
+                Assert.Equal(1, plot.ZoomDepth);
+                Assert.True(Button(ConsoleToolBar.ToolButton.GraphZoomOut).Enabled);
+                ClickButton(ConsoleToolBar.ToolButton.GraphZoomOut);
+                Assert.Equal(0, plot.ZoomDepth);
+                Assert.False(Button(ConsoleToolBar.ToolButton.GraphZoomWindow).Enabled);
+            }
+            finally
+            {
+                plot.EnableUpdates = true;
+                Instrument.StopPump();
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// Runs open and answers each message box it shows: the first with first, the others
+        /// with OK. Returns the messages' texts.
+        /// </summary>
+        private static string[] Messages(Action open, DialogResult first)
+        {
+            System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType() == typeof(ConsoleForm) && f.Visible && f.DialogResult == DialogResult.None);
+                if (box == null)
+                    return;
+                texts.Add(string.Join(" ", Descendants(box).OfType<Label>().Select(l => l.Text)));
+                box.DialogResult = texts.Count == 1 ? first : DialogResult.OK;
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts.ToArray();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c))
+                    yield return d;
+            }
+        }
+
+        [Fact]
+        public void MenuCommandsReachTheInstrumentAndShowWhatTheyName()
+        {
+            Top();
+            // Control > Reset resets the pump: its flow stops.
+            Instrument.SetFlow(0.5f, 100, 0, 0, 0);
+            Assert.True(ConsoleHost.PumpUntil(() => Status("TargetFlowRate") == "0.500", 3000));
+            Click("TopForm_MenuControl", "rQSMTopForm_MenuReset");
+            Assert.True(ConsoleHost.PumpUntil(() => Status("TargetFlowRate") == "0.000", 3000));
+
+            // Configure > Module information: the instrument's serial number, firmware, checksum, server version.
+            string shown = null;
+            ConsoleHost.Answer<ModuleInformation>(() => Click("TopForm_MenuConfigure", "TopForm_MenuViewModuleInfo"), d =>
+            {
+                shown = string.Join(" ", Descendants(d).Where(c => c.Name.StartsWith("serialNumberBox") || c.Name.StartsWith("valueLabel")).Select(c => c.Text));
+                d.DialogResult = DialogResult.Cancel;
+            });
+            XmlDocument config = new XmlDocument();
+            config.LoadXml(Remoter.PumpConfig);
+            XmlElement root = config.DocumentElement;
+            Assert.StartsWith(string.Join(" ", root["SerialNumber"].InnerText, root["FirmwareVersion"].InnerText, root["Checksum"].InnerText), shown);
+            Assert.EndsWith(" " + AcquityQSMGlobals.Compat(ConsoleHost.InstrumentId).ServerVersion, shown);
+            Assert.Equal("H100", root["SerialNumber"].InnerText);
+
+            // Maintain > Create log entry: the entry shows in the console's message log.
+            ConsoleHost.Answer<AddLogEntry>(() => Click("TopForm_MenuMaintain", "TopForm_CreateLogEntry"), d =>
+            {
+                ConsoleHost.Control<Control>(d, "entryBox").Text = "Seals replaced";
+                ConsoleHost.Control<Button>(d, "okButton").PerformClick();
+            });
+            Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Main.LogView.Items.Contains(ConsoleHost.InstrumentId + ": Seals replaced"), 2000));
+
+            // Configure > Solvents: a solvent added to the library is listed the next time.
+            string name = "Issue12 methanol";
+            ConsoleHost.Answer<SolventLibraryForm>(() => Click("TopForm_MenuConfigure", "MenuSolventLibrary"), d =>
+            {
+                d.Controls.OfType<DataGridView>().First().Rows.Add(name, false);
+                d.AcceptButton.PerformClick();
+            });
+            bool listed = false;
+            ConsoleHost.Answer<SolventLibraryForm>(() => Click("TopForm_MenuConfigure", "MenuSolventLibrary"), d =>
+            {
+                DataGridView grid = d.Controls.OfType<DataGridView>().First();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => name.Equals(r.Cells[0].Value));
+                listed = row != null;
+                if (listed)
+                    grid.Rows.Remove(row);
+                d.AcceptButton.PerformClick();
+            });
+            Assert.True(listed);
+
+            // Troubleshoot > Reset NVRAM, in service mode: Yes on the warning resets it, then the power-cycle message.
+            Globals.isServiceMode = true;
+            try
+            {
+                Instrument.SetLitersPumped(5f);
+                Assert.True(ConsoleHost.PumpUntil(() => Status("LitersPumped") == "5.000", 3000));
+                string[] texts = Messages(() => Click("TopForm_MenuTroubleshoot", "Menu_ResetNVRam"), DialogResult.Yes);
+                Assert.Equal(new string[] { S("ResetNVRam_Warning"), S("ResetNVRam_CyclePower") }, texts);
+                Assert.True(ConsoleHost.PumpUntil(() => Status("LitersPumped") == "0.000", 3000));
+            }
+            finally
+            {
+                Globals.isServiceMode = false;
+            }
+        }
+
+        [Fact]
+        public void ExclusiveDisablesServiceModeOffHidesAndNoOnTheWarningSendsNothing()
+        {
+            Top();
+            // Out of service mode Reset NVRAM is not shown.
+            Assert.Null(Item("TopForm_MenuTroubleshoot", "Menu_ResetNVRam"));
+
+            Globals.isServiceMode = true;
+            try
+            {
+                // No on the warning: nothing reaches the instrument, no power-cycle message.
+                Instrument.SetLitersPumped(5f);
+                Assert.True(ConsoleHost.PumpUntil(() => Status("LitersPumped") == "5.000", 3000));
+                Assert.Single(Messages(() => Click("TopForm_MenuTroubleshoot", "Menu_ResetNVRam"), DialogResult.No));
+                ConsoleHost.Pump(500);
+                Assert.Equal("5.000", Status("LitersPumped"));
+
+                // While another party holds the instrument, Reset and Reset NVRAM are disabled.
+                sbyte granted;
+                Instrument.RequestExclusive(out granted);
+                try
+                {
+                    Assert.True(ConsoleHost.PumpUntil(() => Instrument.IsExclusive, 5000));
+                    Assert.False(Item("TopForm_MenuControl", "rQSMTopForm_MenuReset").Enabled);
+                    Assert.False(Item("TopForm_MenuTroubleshoot", "Menu_ResetNVRam").Enabled);
+                }
+                finally
+                {
+                    Instrument.ReleaseExclusive();
+                }
+                Assert.True(ConsoleHost.PumpUntil(() => !Instrument.IsExclusive, 5000));
+            }
+            finally
+            {
+                Globals.isServiceMode = false;
+                Instrument.SetLitersPumped(0f);
+            }
+        }
+    }
+}
