@@ -81,15 +81,15 @@ namespace Talrelor.QSM.Tests
         }
 
         /// <summary>
-        /// Runs open, which shows a common dialog (its form on Mono is a CommonDialog.DialogForm), and
-        /// answer on that form once it shows.
+        /// Runs open, which shows a dialog form of the named type (a common dialog's form on Mono is
+        /// a DialogForm), and answer on that form once it shows.
         /// </summary>
-        private static void AnswerCommonDialog(Action open, Action<Form> answer)
+        private static void AnswerDialog(string typeName, Action open, Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == typeName && f.Visible);
                 if (dialog != null)
                 {
                     timer.Stop();
@@ -105,7 +105,7 @@ namespace Talrelor.QSM.Tests
         private static string[] SavePlot(string path)
         {
             File.Delete(path);
-            AnswerCommonDialog(() => Click("TopForm_MenuTroubleshoot", "TopForm_SavePlotFile"), d =>
+            AnswerDialog("DialogForm", () => Click("TopForm_MenuTroubleshoot", "TopForm_SavePlotFile"), d =>
             {
                 d.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;
                 d.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
@@ -151,10 +151,22 @@ namespace Talrelor.QSM.Tests
                 ClickButton(ConsoleToolBar.ToolButton.GraphZoomOut);
                 Assert.Equal(0, plot.ZoomDepth);
                 Assert.False(Button(ConsoleToolBar.ToolButton.GraphZoomWindow).Enabled);
+
+                // Configure > Plot properties sets the time window; Troubleshoot > Print plot shows the print dialog.
+                AnswerDialog("PlotPropertiesForm", () => Click("TopForm_MenuConfigure", "TopForm_MenuPlotProperties"), d =>
+                {
+                    d.Controls.OfType<NumericUpDown>().First().Value = 5;
+                    ((Button)d.AcceptButton).PerformClick();
+                });
+                Assert.Equal(5, plot.WindowMinutes);
+                bool printDialog = false;
+                AnswerDialog("DialogForm", () => Click("TopForm_MenuTroubleshoot", "TopForm_PrintPlot"), d => { printDialog = true; d.DialogResult = DialogResult.Cancel; });
+                Assert.True(printDialog);
             }
             finally
             {
                 plot.EnableUpdates = true;
+                plot.WindowMinutes = 10;
                 Instrument.StopPump();
                 File.Delete(path);
             }
