@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -75,9 +77,11 @@ namespace Talrelor.QSM.Tests
             typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toolBar, new object[] { new ToolBarButtonClickEventArgs(Button(button)) });
         }
 
-        private static void Mouse(Control control, string on, Point at)
+        /// <summary>Drags the left mouse button from one point to another on a control.</summary>
+        private static void Drag(Control control, Point from, Point to)
         {
-            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            foreach (object[] step in new object[][] { new object[] { "OnMouseDown", from }, new object[] { "OnMouseMove", to }, new object[] { "OnMouseUp", to } })
+                typeof(Control).GetMethod((string)step[0], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, ((Point)step[1]).X, ((Point)step[1]).Y, 0) });
         }
 
         /// <summary>
@@ -97,8 +101,7 @@ namespace Talrelor.QSM.Tests
                 }
             };
             timer.Start();
-            try { open(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            try { open(); } finally { timer.Dispose(); }
         }
 
         /// <summary>Troubleshoot > Save plot file, as a text file; returns its sample lines.</summary>
@@ -123,11 +126,11 @@ namespace Talrelor.QSM.Tests
             Instrument.SetFlow(1.0f, 100, 0, 0, 0);
             try
             {
-                Assert.True(ConsoleHost.PumpUntil(() => float.Parse(Status("Pressure"), System.Globalization.CultureInfo.InvariantCulture) > 0, 5000));
+                Assert.True(ConsoleHost.PumpUntil(() => float.Parse(Status("Pressure"), CultureInfo.InvariantCulture) > 0, 5000));
                 ConsoleHost.Pump(1500);
                 string[] trace = SavePlot(path);
                 Assert.NotEmpty(trace);
-                Assert.Contains(trace, l => double.Parse(l.Split('\t')[1], System.Globalization.CultureInfo.InvariantCulture) > 0);
+                Assert.Contains(trace, l => double.Parse(l.Split('\t')[1], CultureInfo.InvariantCulture) > 0);
 
                 // Freeze (toolbar): no more samples; thaw: the trace goes on.
                 ClickButton(ConsoleToolBar.ToolButton.GraphFreezeThaw);
@@ -141,11 +144,7 @@ namespace Talrelor.QSM.Tests
 
                 // A rectangle dragged on the plot zooms into it; the toolbar's zoom buttons go back.
                 Assert.False(Button(ConsoleToolBar.ToolButton.GraphZoomOut).Enabled);
-                Point from = new Point(plot.Width / 2, plot.Height / 3);
-                Point to = new Point(from.X + 60, from.Y + 40);
-                Mouse(plot, "OnMouseDown", from);
-                Mouse(plot, "OnMouseMove", to);
-                Mouse(plot, "OnMouseUp", to);
+                Drag(plot, new Point(plot.Width / 2, plot.Height / 3), new Point(plot.Width / 2 + 60, plot.Height / 3 + 40));
                 Assert.Equal(1, plot.ZoomDepth);
                 Assert.True(Button(ConsoleToolBar.ToolButton.GraphZoomOut).Enabled);
                 ClickButton(ConsoleToolBar.ToolButton.GraphZoomOut);
@@ -178,7 +177,7 @@ namespace Talrelor.QSM.Tests
         /// </summary>
         private static string[] Messages(Action open, DialogResult first)
         {
-            System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+            List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
             {
@@ -189,12 +188,11 @@ namespace Talrelor.QSM.Tests
                 box.DialogResult = texts.Count == 1 ? first : DialogResult.OK;
             };
             timer.Start();
-            try { open(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            try { open(); } finally { timer.Dispose(); }
             return texts.ToArray();
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        private static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
@@ -214,11 +212,15 @@ namespace Talrelor.QSM.Tests
             Click("TopForm_MenuControl", "rQSMTopForm_MenuReset");
             Assert.True(ConsoleHost.PumpUntil(() => Status("TargetFlowRate") == "0.000", 3000));
 
-            // Configure > Module information: the instrument's serial number, firmware, checksum, server version.
-            string shown = null;
+            // Configure > Module information: the instrument's serial number, firmware, checksum, server
+            // version (the client version is the installed server program's, which is not here).
+            string shown = null, help = null;
             ConsoleHost.Answer<ModuleInformation>(() => Click("TopForm_MenuConfigure", "TopForm_MenuViewModuleInfo"), d =>
             {
                 shown = string.Join(" ", Descendants(d).Where(c => c.Name.StartsWith("serialNumberBox") || c.Name.StartsWith("valueLabel")).Select(c => c.Text));
+                string file = null, keyword = null, chm = null;
+                F1HelpFilter.GetHelpID(ref file, ref keyword, ref chm);
+                help = file + " " + keyword;
                 d.DialogResult = DialogResult.Cancel;
             });
             XmlDocument config = new XmlDocument();
@@ -227,6 +229,7 @@ namespace Talrelor.QSM.Tests
             Assert.StartsWith(string.Join(" ", root["SerialNumber"].InnerText, root["FirmwareVersion"].InnerText, root["Checksum"].InnerText), shown);
             Assert.EndsWith(" " + AcquityQSMGlobals.Compat(ConsoleHost.InstrumentId).ServerVersion, shown);
             Assert.Equal("H100", root["SerialNumber"].InnerText);
+            Assert.Equal(Identity.Info().FilenameRoot + ".chm HelpID_ModuleInformation", help);   // F1 help while it shows
 
             // Maintain > Create log entry: the entry shows in the console's message log.
             ConsoleHost.Answer<AddLogEntry>(() => Click("TopForm_MenuMaintain", "TopForm_CreateLogEntry"), d =>
