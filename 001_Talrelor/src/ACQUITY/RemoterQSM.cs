@@ -13,7 +13,7 @@ using Talrelor.ACQUITY.Utilities;
 
 namespace Talrelor.ACQUITY
 {
-    public class RemoterQSM : RemoteCommon, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IRemoteQSM2, IRemoteQSM3, IInstrumentInterfaces, IEditorManager, IPumpBase3, IPumpBase2, IPumpBase, ICommand, ILeakDetector, IRemoterQSM
+    public class RemoterQSM : RemoteCommon, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IRemoteQSM2, IRemoteQSM3, IInstrumentInterfaces, IEditorManager, IPumpBase3, IPumpBase2, IPumpBase, ICommand, ILeakDetector, IRemoterQSM, IRemoteStartup
     {
         protected String AcquityQSMID;
         protected ServerLibClass serverLib = null;
@@ -1799,6 +1799,24 @@ namespace Talrelor.ACQUITY
                 retVal = false;
             }
             return retVal;
+        }
+
+        #endregion
+        #region IRemoteStartup Members
+
+        public void StoreSettings(bool isAMT, bool isShutdown, string xml)
+        {
+            if (isShutdown)
+                new QSMRemoteShutdownSettings(AcquityQSMID, isAMT, xml).Store();
+            else
+                new QSMRemoteStartupSettings(AcquityQSMID, isAMT, xml).Store();
+        }
+
+        public string RestoreSettings(bool isAMT, bool isShutdown)
+        {
+            if (isShutdown)
+                return new QSMRemoteShutdownSettings(AcquityQSMID, isAMT).Restore();
+            return new QSMRemoteStartupSettings(AcquityQSMID, isAMT).Restore();
         }
 
         #endregion

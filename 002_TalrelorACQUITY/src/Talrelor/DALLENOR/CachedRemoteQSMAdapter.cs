@@ -4,7 +4,7 @@ using Talrelor.ACQUITY.Remote;
 
 namespace Talrelor.ACQUITY
 {
-    public class CachedRemoteQSMAdapter : CachedRemoteAdapter2, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IPumpBase3, IPumpBase2, IPumpBase, IInstrumentInterfaces, ILeakDetector
+    public class CachedRemoteQSMAdapter : CachedRemoteAdapter2, IRemoteQSM, IInstrumentBase3, IInstrumentBase2, IInstrumentBase, IPumpBase3, IPumpBase2, IPumpBase, IInstrumentInterfaces, ILeakDetector, IRemoteStartup
     {
         protected override void OnInitialize(IInstrumentBase iRemote)
         {
@@ -463,6 +463,16 @@ namespace Talrelor.ACQUITY
         public bool StopPump()
         {
             return this.iRemoteQSM.StopPump();
+        }
+
+        public void StoreSettings(bool isAMT, bool isShutdown, string xml)
+        {
+            (this.iRemoteQSM as IRemoteStartup).StoreSettings(isAMT, isShutdown, xml);
+        }
+
+        public string RestoreSettings(bool isAMT, bool isShutdown)
+        {
+            return (this.iRemoteQSM as IRemoteStartup).RestoreSettings(isAMT, isShutdown);
         }
 
         public bool SupportsSystemLeakTest()
