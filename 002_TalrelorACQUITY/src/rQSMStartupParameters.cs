@@ -90,7 +90,7 @@ namespace Talrelor.ACQUITY
 				flowRamp = Convert.ToSingle(rootElement["FlowRamp"].InnerText, 
 					CultureInfo.InvariantCulture.NumberFormat);
 				maxPressure = Convert.ToInt32(rootElement["MaxPressure"].InnerText);
-				mixerPosition = (rootElement[mixerName].InnerText == "0") ? 0 : 1;
+				mixerPosition = Convert.ToInt32(rootElement[mixerName].InnerText);
 			}
 			catch (Exception)
 			{

@@ -24,7 +24,7 @@ namespace Talrelor.ACQUITY
 		}
 		public override void SetDefaults()
 		{
-			parameters = new rQSMStartupParameters(defaults);
+			parameters.Set(defaults.ToString());
 		}
 		public override void SetNanoDefaults()
 		{
