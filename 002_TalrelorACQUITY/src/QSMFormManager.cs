@@ -775,7 +775,7 @@ namespace Talrelor.ACQUITY
           XmlDocument doc = new XmlDocument();
           doc.XmlResolver = null;
           doc.LoadXml(value);
-          XmlNode node = doc.SelectSingleNode(iRemoteQSM.Name);
+          XmlNode node = doc.SelectSingleNode(XmlConvert.EncodeLocalName(iRemoteQSM.Name));
           if (node == null)
             node = doc.SelectSingleNode(iRemoteQSM.InstrumentType);
           if (node != null)

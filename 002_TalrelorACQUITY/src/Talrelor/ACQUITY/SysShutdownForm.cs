@@ -4,7 +4,7 @@
  * them as the options' stored values say. OK writes the choices back into the options, stores them
  * with PersistShutdownSettings when the dialog was made to store, and carries them out now when it
  * was made to shut down: the form manager gets Set("Shutdown", xml), xml holding one element per
- * instrument (named after the option's configId) with one child per option, e.g.
+ * instrument (named after the option's configId, encoded as an XML name) with one child per option, e.g.
  * "<QSM><StopFlow>true</StopFlow></QSM>".
  */
 using System;
@@ -170,7 +170,7 @@ namespace Talrelor.ACQUITY
                 if (!instruments.TryGetValue(option.configId, out doc))
                 {
                     doc = new XmlDocument();
-                    doc.AppendChild(doc.CreateElement(option.configId));
+                    doc.AppendChild(doc.CreateElement(XmlConvert.EncodeLocalName(option.configId)));
                     instruments.Add(option.configId, doc);
                 }
                 XmlElement setting = doc.CreateElement(option.name);
