@@ -467,6 +467,9 @@ namespace Talrelor.ACQUITY
                 return false;
             }
 
+            // A Stop flow given before this run must not abort it.
+            Globals.stoppedFlow = false;
+
             // start up thread to monitor pump
             try
             {
