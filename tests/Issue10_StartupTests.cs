@@ -1,4 +1,5 @@
 using System.Linq;
+using Crownwood.DotNetMagic.Menus;
 using System.Windows.Forms;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
@@ -81,7 +82,10 @@ namespace Talrelor.QSM.Tests
             Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(top, "flowBox").Text.StartsWith("0.4")
                 && ConsoleHost.Control<Control>(top, "pct1Box").Text.StartsWith("60"), 5000));
 
-            // Reopened, the dialog shows the settings kept through RemoterQSM.
+            // Reopened, the dialog shows the settings kept through RemoterQSM, not what its controls last held.
+            Assert.Contains("<FinalFlowRate>0.400</FinalFlowRate>", ((IRemoteStartup)Remote).RestoreSettings(false, false));
+            EquilControl.Flow = "1";
+            ((IStartupFormManager)FormManager).PrimeControl.Controls.OfType<CheckBox>().First(b => b.Name == "primeA1").Checked = false;
             string flow = null;
             bool a1 = false, b1 = false, c1 = true;
             ConsoleHost.Answer<SysStartupForm>(SystemMenuItem("TopForm_MenuSysStartup").PerformClick, dlg =>
@@ -95,6 +99,87 @@ namespace Talrelor.QSM.Tests
             Assert.Equal(0.4f, float.Parse(flow, System.Globalization.NumberFormatInfo.InvariantInfo));
             Assert.True(a1 && b1 && !c1);
             Remote.ResetPump();
+        }
+
+        [Fact]
+        public void ValidateRefusesBadCompositionAndShutdownItemIsRefusedByLicence()
+        {
+            Assert.False(Globals.IsAMTSupportedAndLicensed);
+            Assert.False(((MenuCommand)SystemMenuItem("TopForm_MenuSysShutdown").Tag).Visible);
+
+            EquilControl.Flow = "0.4";
+            EquilControl.Pct1 = "60";
+            EquilControl.Pct2 = "60";
+            EquilControl.Pct3 = "0";
+            EquilControl.Pct4 = "0";
+            bool valid = true;
+            string msg;
+            ConsoleHost.Answer<ConsoleForm>(() => valid = ((IStartupFormManager)FormManager).Validate(out msg), box => box.Close());
+            Assert.False(valid);
+        }
+
+        [Fact]
+        public void ShutdownWithStopFlowStopsThePumpAndKeepsTheChoice()
+        {
+            Remote.SetFlow(0.3f, 100, 0, 0, 0);
+            Assert.True(ConsoleHost.PumpUntil(() => Status("Flow") == "0.300", 5000));
+            ConsoleHost.Answer<SysShutdownForm>(() =>
+            {
+                using (SysShutdownForm form = new SysShutdownForm(true, true))
+                    form.ShowDialog();
+            }, dlg =>
+            {
+                ConsoleHost.Control<CheckBox>(dlg, "StopFlowCheckBox").Checked = true;
+                ConsoleHost.Answer<ConsoleForm>(ConsoleHost.Control<Button>(dlg, "okButton").PerformClick, box => box.Close());
+            });
+            Assert.True(ConsoleHost.PumpUntil(() => Status("Flow") == "0.000", 5000));
+
+            IStartupShutdownFormManager shutdown = (IStartupShutdownFormManager)FormManager;
+            ShutdownOption stopFlow = (ShutdownOption)shutdown.ShutdownOptions[0];
+            stopFlow.value = "false";
+            shutdown.PersistShutdownSettings(false, false);
+            Assert.Equal("true", stopFlow.value);
+        }
+
+        [Fact]
+        public void RunnersKeepTheirSettingsAfterDefaultsAndAStopFlowDoesNotAbortTheNext()
+        {
+            // R model: the settings file through rCompatQSMStartupSettings, edited after Defaults.
+            IStartup runner = (IStartup)((IStartupFormManager2)FormManager).CompatStartupFormManager;
+            ((IStartupFormManager)runner).Log = new MessageLog();
+            AcquityQSMFlowControl flow = (AcquityQSMFlowControl)((IStartupFormManager)runner).EquilControl;
+            runner.RestoreSettings();
+            runner.DefaultSettings();
+            flow.Flow = "0.7";
+            runner.StoreSettings();
+            rCompatQSMStartupSettings stored = new rCompatQSMStartupSettings(ConsoleHost.InstrumentId, false);
+            stored.Restore();
+            Assert.Equal(0.7f, stored.Parameters.finalFlowRate);
+            flow.Flow = "1";
+            runner.RestoreSettings();
+            Assert.Equal("0.700", flow.Flow);
+            rQSMStartupParameters mixer = new rQSMStartupParameters();
+            mixer.mixerPosition = 6;
+            Assert.Equal(6, new rQSMStartupParameters(mixer.ToString()).mixerPosition);
+
+            // The other model: the registry through CompatQSMStartupSettings.
+            QSMFormManagerCompatibility compat = new QSMFormManagerCompatibility(null, ConsoleHost.InstrumentId);
+            compat.Log = new MessageLog();
+            compat.RestoreSettings();
+            foreach (CheckBox box in compat.PrimeControl.Controls.OfType<CheckBox>())
+                box.Checked = false;
+            ((AcquityQSMFlowControl)compat.EquilControl).Flow = "0.6";
+            compat.StoreSettings();
+            QSMFormManagerCompatibility next = new QSMFormManagerCompatibility(null, ConsoleHost.InstrumentId);
+            next.Log = new MessageLog();
+            next.RestoreSettings();
+            Assert.Equal("0.600", ((AcquityQSMFlowControl)next.EquilControl).Flow);
+
+            // A Stop flow given before the run does not abort it: it reaches its interactive stage.
+            AcquityQSMGlobals.StopFlow_Click(null, System.EventArgs.Empty);
+            Assert.True(next.RunStartup());
+            Assert.True(ConsoleHost.PumpUntil(() => next.StartupState == StState.Interactive, 8000));
+            next.InterruptStartup();
         }
     }
 }
