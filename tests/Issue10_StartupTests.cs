@@ -131,6 +131,8 @@ namespace Talrelor.QSM.Tests
             {
                 ConsoleHost.Control<CheckBox>(dlg, "StopFlowCheckBox").Checked = true;
                 ConsoleHost.Answer<ConsoleForm>(ConsoleHost.Control<Button>(dlg, "okButton").PerformClick, box => box.Close());
+                if (dlg.Visible)
+                    dlg.Close();
             });
             Assert.True(ConsoleHost.PumpUntil(() => Status("Flow") == "0.000", 5000));
 
