@@ -33,7 +33,8 @@ namespace Talrelor.QSM.Tests
         private static string Status(string name)
         {
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-            doc.LoadXml(Remote.PumpStatusXml);
+            // Read from RemoterQSM itself (the startup runner's instrument), not the adapter's cached copy.
+            doc.LoadXml(((IRemoteQSM)((IFormManager)((IStartupFormManager2)FormManager).CompatStartupFormManager).Instrument).PumpStatusXml);
             return doc.DocumentElement[name].InnerText;
         }
 
