@@ -47,6 +47,8 @@ namespace Talrelor.QSM.Tests
         public void SystemStartupPrimesLinesThenSetsFinalFlowAndKeepsSettings()
         {
             Remote.ResetPump();
+            Remote.SetGPV(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_NONE);
+            Remote.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
             // A Stop flow before the startup must not make it abort.
             AcquityQSMGlobals.StopFlow_Click(null, System.EventArgs.Empty);
 
