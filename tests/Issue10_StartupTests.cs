@@ -21,6 +21,8 @@ namespace Talrelor.QSM.Tests
         private static ToolStripMenuItem SystemMenuItem(string key)
         {
             ToolStripMenuItem system = (ToolStripMenuItem)ConsoleHost.Main.Menu.Items[0];
+            system.ShowDropDown();   // the menu updates its items as it opens
+            system.HideDropDown();
             return system.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text(key));
         }
 

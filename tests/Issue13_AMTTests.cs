@@ -29,6 +29,7 @@ namespace Talrelor.QSM.Tests
             Assert.Equal(10, module.Nodes.Count);   // the pump and nine bottles
 
             IRemoteQSM pump = (IRemoteQSM)main.FormManager.Instrument;
+            pump.ResetPump();   // ends what earlier tests left running
             pump.SetFlow(0.5f, 0, 0, 0, 100);
             pump.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, 3);
             pump.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
