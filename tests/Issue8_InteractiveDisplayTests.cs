@@ -167,9 +167,19 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void DetailPopupsShowStatusValues()
         {
+            FieldInfo info = typeof(AcquityQSMSchematicForm).GetField("info", BindingFlags.Instance | BindingFlags.NonPublic);
+            // Before the first status a pop-up has nothing to show and does not fail.
+            using (AcquityQSMTopForm top = new AcquityQSMTopForm(Remote))
+            using (AcquityQSMSchematicForm fresh = new AcquityQSMSchematicForm(Remote, top))
+            {
+                Click(fresh, "pressureLeftDetail_Click");
+                Click(fresh, "pressureRightDetail_Click");
+                Click(fresh, "ledPanelDetail_Click");
+                Assert.Null(info.GetValue(fresh));
+            }
+
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "ventValve") != "", 5000));
-            FieldInfo info = typeof(AcquityQSMSchematicForm).GetField("info", BindingFlags.Instance | BindingFlags.NonPublic);
             Click(form, "pressureLeftDetail_Click");
             Assert.Contains(Globals.LocalizePressure(Status("PrimaryPressureTransducerOffset"), 3), ((Form)info.GetValue(form)).Controls[0].Text);
             Click(form, "ledPanelDetail_Click");
