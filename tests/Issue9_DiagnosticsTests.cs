@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
@@ -97,9 +98,11 @@ namespace Talrelor.QSM.Tests
                 Assert.Equal("2", root["ParamSSVPosition"].InnerText);
                 Assert.Equal("1", root["AdditionalTestAtempt"].InnerText);
 
-                // Report text and Print (the print dialog is cancelled).
+                // Report text with the parameters, and Print (the print dialog is cancelled).
                 string report = CoreQSMLeakTest.XmlToText(results);
-                Assert.Contains(S("LeakTest_ReportSolventD"), report);
+                Assert.Contains(string.Format(S("LeakTest_ReportAccumulatorPressure"), "6000", Globals.PressureUnits), report);
+                Assert.Contains(string.Format(S("LeakTest_ReportSolventD"), "2"), report);
+                Assert.Contains(string.Format(S("LeakTest_ReportAdditionalTestAttempts"), "1"), report);
                 Assert.Contains(S("LeakTest_ReportEndPointVentValve"), report);
                 ConsoleHost.Answer<Form>(() => ConsoleHost.Control<ConsoleButton>(dlg, "resultsPrintButton").PerformClick(),
                     f => { printShown = !(f is ConsoleForm); f.Close(); });
@@ -181,21 +184,41 @@ namespace Talrelor.QSM.Tests
         }
 
         [Fact]
-        public void DegasserCheckRunsOnTheChosenLinesAndShowsItsResult()
+        public void DegasserCheckResetsAPumpInErrorThenRunsAndShowsItsResult()
         {
-            InDialog<CoreQSMDegasserHealthCheckTest>(() => ClickMaintain("TopForm_MenuDegasserTest"), dlg =>
+            // Over the high pressure limit the pump stops in Error.
+            Instrument.SetHighPressureLimit(500f);
+            Instrument.SetFlow(1.0F, 100, 0, 0, 0);
+            try
             {
-                ConsoleHost.Pump(1200);
-                ConsoleHost.Control<CheckBox>(dlg, "primeD").Checked = true;
-                ConsoleHost.Control<ComboBox>(dlg, "ssvPosition").SelectedIndex = 1;
-                ConsoleHost.Control<ConsoleTextBox>(dlg, "minutesEditBox").Text = "1";
-                ConsoleHost.Control<Button>(dlg, "startStopButton").PerformClick();
-                Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionDegasserHealthCheck_1007"), 3000));
+                Assert.True(ConsoleHost.PumpUntil(() => Xml(Instrument.PumpStatusXml)["State"].InnerText == AcquityResources.GetICSEnumeration("QSM", "tSystemState", "SystemStateError_5"), 3000));
+                InDialog<CoreQSMDegasserHealthCheckTest>(() => ClickMaintain("TopForm_MenuDegasserTest"), dlg =>
+                {
+                    ConsoleHost.Pump(1200);
+                    ConsoleHost.Control<CheckBox>(dlg, "primeD").Checked = true;
+                    ConsoleHost.Control<ComboBox>(dlg, "ssvPosition").SelectedIndex = 1;
+                    ConsoleHost.Control<ConsoleTextBox>(dlg, "minutesEditBox").Text = "1";
+                    ConsoleHost.Control<Button>(dlg, "startStopButton").PerformClick();
+                    // Start resets the pump first, and starts the check once it is idle.
+                    Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionDegasserHealthCheck_1007"), 5000));
 
-                Control result = ConsoleHost.Control<Control>(dlg, "result");
-                Assert.True(ConsoleHost.PumpUntil(() => result.Text == S("DegasserHealthCheck_ResultPassed"), 20000));
-                dlg.Close();
-            });
+                    Control result = ConsoleHost.Control<Control>(dlg, "result");
+                    Assert.True(ConsoleHost.PumpUntil(() => result.Text == S("DegasserHealthCheck_ResultPassed"), 20000));
+
+                    // A failed result shows its reason.
+                    typeof(CoreQSMDegasserHealthCheckTest).GetMethod("DisplayResults", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(dlg, new object[] { Xml("<DegasserHealthCheckResults><Result>22</Result><OffendingValue>-1</OffendingValue></DegasserHealthCheckResults>") });
+                    Assert.Equal(S("DegasserHealthCheck_ResultFailed"), result.Text);
+                    Assert.Equal(AcquityResources.GetICSEnumeration("QSM", "tLedAlarmType", "LedAlarmTypeDegasserVacuumError_22"),
+                        ConsoleHost.Control<Control>(dlg, "resultDetails").Text);
+                    dlg.Close();
+                });
+            }
+            finally
+            {
+                Instrument.SetHighPressureLimit(15000f);
+                Instrument.ResetPump();
+            }
         }
 
         [Fact]

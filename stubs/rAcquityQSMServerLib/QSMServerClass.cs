@@ -5,7 +5,8 @@
 // degasser vacuum...) are plain values derived from what was commanded. Status texts come from
 // the program's enumeration file QSMEnumerations.xml, embedded in this assembly. Status is pushed
 // through InstrumentStatusServer.StatusDetail after each state change and every 500 ms while a
-// function runs (and once when it ends).
+// function runs (and once when it ends). A flow whose pressure would pass the high pressure limit
+// stops the flow and puts the pump in Error; it starts no function until it is reset.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -50,6 +51,7 @@ namespace rAcquityQSMServerLib
         private int ventValve = 1;           // system (mixer 1)
         private int sealWash;                // 0 off, 2 priming
         private bool exclusive;
+        private bool faulted;                // over the high pressure limit: flow stopped, state Error until reset
         private string exclusiveOwner;
         private int role;
         private uint clockTime;
@@ -269,7 +271,7 @@ namespace rAcquityQSMServerLib
             });
         }
 
-        public void ResetInstrument() { Command(() => { AbortFunction(); SetCommandedFlow(0f); sealWash = 0; }); }
+        public void ResetInstrument() { Command(() => { AbortFunction(); SetCommandedFlow(0f); sealWash = 0; faulted = false; }); }
 
         public void ResetNVRam() { Command(() => SetDefaults()); }
 
@@ -333,6 +335,7 @@ namespace rAcquityQSMServerLib
         private void StartFunction(int fn, double seconds)
         {
             AbortFunction();
+            if (faulted) return;    // an instrument in Error runs nothing until it is reset
             function = fn;
             functionStart = DateTime.UtcNow;
             functionEnd = functionStart.AddSeconds(seconds);
@@ -402,7 +405,7 @@ namespace rAcquityQSMServerLib
             StartTimer();
         }
 
-        private _InstrStatus Status { get { return function == FnNone ? _InstrStatus.InstrStatus_IDLE : _InstrStatus.InstrStatus_RUNNING; } }
+        private _InstrStatus Status { get { return faulted ? _InstrStatus.InstrStatus_ERROR : function == FnNone ? _InstrStatus.InstrStatus_IDLE : _InstrStatus.InstrStatus_RUNNING; } }
 
         private double Elapsed { get { return (DateTime.UtcNow - functionStart).TotalSeconds; } }
 
@@ -473,7 +476,7 @@ namespace rAcquityQSMServerLib
             float acc = leakTest ? leakTarget : pressure;
             float pri = leakTest ? Math.Max(0f, leakTarget - PrimaryBelowAccumulatorPsi) : pressure;
             StringBuilder sb = new StringBuilder("<QSMStatus>");
-            E(sb, "State", Text("tSystemState", function == FnNone ? 1 : 4));
+            E(sb, "State", Text("tSystemState", faulted ? 5 : function == FnNone ? 1 : 4));
             E(sb, "Function", Text("tFunction", function));
             E(sb, "FunctionText", Text("tFunction", function));
             E(sb, "FunctionTextID", Text("tFunctionTextID", FunctionTextId));
@@ -671,6 +674,7 @@ namespace rAcquityQSMServerLib
             {
                 Update();
                 change();
+                if (EffectiveFlow() * PsiPerMlPerMin > highPressureLimit) { faulted = true; SetCommandedFlow(0f); }
                 id = instrumentId; state = Status.ToString(); xml = BuildStatus(); seq = ++statusSeq;
             }
             Push(id, state, xml, seq);
