@@ -12,7 +12,7 @@ namespace Talrelor.QSM.Tests
 {
     /// <summary>
     /// The dashboard controls the start shows outside the forms: control panel, large status
-    /// control, liters-pumped counter, leak detector, instrument image.
+    /// control, liters-pumped counter, leak detector, instrument and bottle images.
     /// </summary>
     public class Issue11_DashboardTests
     {
@@ -102,6 +102,26 @@ namespace Talrelor.QSM.Tests
         }
 
         [Fact]
+        public void ControlPanelShowsOfflineWhileTheServerDoesNotFindTheInstrument()
+        {
+            QSMControlPanel panel = Find<QSMControlPanel>(ConsoleHost.Main);
+            ConsoleLabel flowBox = ConsoleHost.Control<ConsoleLabel>(panel, "flowBox");
+            Remote.ResetPump();
+            ConsoleHost.Pump(700);
+            Assert.True(ConsoleHost.PumpUntil(() => !flowBox.Offline, 4000));
+
+            // The instrument server reports the instrument not found.
+            typeof(INSTRUMENTIFCLib.InstrumentStatusServer).GetMethod("Raise", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { ConsoleHost.InstrumentId, "InstrStatus_NOTFOUND", Remote.PumpStatusXml });
+            Assert.True(ConsoleHost.PumpUntil(() => flowBox.Offline, 4000));
+
+            // Its next status brings it back.
+            Remote.SetFlow(0.2f, 100, 0, 0, 0);
+            Assert.True(ConsoleHost.PumpUntil(() => !flowBox.Offline && flowBox.Text == "0.200", 4000));
+            Remote.StopPump();
+        }
+
+        [Fact]
         public void StatusControlUpdatesAndOpensTheFlowForm()
         {
             AcquityQSMStatusControlLarge status = Find<AcquityQSMStatusControlLarge>(ConsoleHost.Main);
@@ -123,6 +143,11 @@ namespace Talrelor.QSM.Tests
             AcquityQSMLitersPumpedCounterControl counter = Find<AcquityQSMLitersPumpedCounterControl>(ConsoleHost.Main);
             Remote.SetLitersPumped(1.5f);
             Assert.True(ConsoleHost.PumpUntil(() => counter.CounterValue == 1.5, 4000));
+
+            // It rises while the pump flows (1 mL takes 12 s at 5 mL/min).
+            Remote.SetFlow(5f, 100, 0, 0, 0);
+            Assert.True(ConsoleHost.PumpUntil(() => counter.CounterValue > 1.5, 20000));
+            Remote.StopPump();
 
             // Its click sets the warning threshold.
             Control display = counter.Controls.OfType<Talrelor.Controls.CounterControl>().First();
@@ -167,8 +192,13 @@ namespace Talrelor.QSM.Tests
         }
 
         [Fact]
-        public void InstrumentImageShowsLedsFromStatus()
+        public void InstrumentImagesShowLedsAndSolventLabelsFromStatus()
         {
+            // The bottle image (the additional form's picture) labels its bottles with the solvent names of the status.
+            Control bottles = Find<CoreQSMBottleInstrumentImage>(ConsoleHost.Main);
+            Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(bottles, "solventLabel1").Text == Status("SolventNameA")
+                && ConsoleHost.Control<Control>(bottles, "solventLabel2").Text == Status("SolventNameB"), 4000));
+
             QSMInstrumentImage image = Find<QSMInstrumentImage>(ConsoleHost.Main);
             PictureBox statusLed = ConsoleHost.Control<PictureBox>(image, "ledPictureBox2");
 

@@ -348,6 +348,8 @@ namespace Talrelor.ACQUITY
             doc.LoadXml(xml);
             XmlNode root = doc.DocumentElement;
             instrumentImage.UpdateLedStates(new string[] { ledState, root["LedState"].InnerText });
+            CoreQSMBottleFormManager.SetBottleLabels(root["SolventNameA"].InnerText, root["SolventNameB"].InnerText,
+              root["SolventNameC"].InnerText, root["SolventNameD"].InnerText);
           }
         }
       }

@@ -5,7 +5,7 @@
 // degasser vacuum...) are plain values derived from what was commanded. Status texts come from
 // the program's enumeration file QSMEnumerations.xml, embedded in this assembly. Status is pushed
 // through InstrumentStatusServer.StatusDetail after each state change and every 500 ms while a
-// function runs (and once when it ends). A flow whose pressure would pass the high pressure limit
+// function runs or the pump flows (and once when it ends). A flow whose pressure would pass the high pressure limit
 // stops the flow and puts the pump in Error; it starts no function until it is reset.
 using System;
 using System.Collections.Generic;
@@ -511,7 +511,7 @@ namespace rAcquityQSMServerLib
             E(sb, "DegasserState", Text("tDegasserState", 1));
             E(sb, "DegasserPressure", "0.00");
             E(sb, "DegasserHealthCheckStatus", Text("tDegasserHealthCheckState", 1));
-            for (int i = 0; i < 4; i++) E(sb, "SolventName" + (char)('A' + i), "");
+            for (int i = 0; i < 4; i++) E(sb, "SolventName" + (char)('A' + i), ((char)('A' + i)).ToString());   // unnamed lines go by their letter
             E(sb, "LitersPumped", N(litersPumped, "F3"));
             E(sb, "LitersPumpedThreshold", N(litersPumpedThreshold, "F3"));
             E(sb, "AccumulatorLeakRate", "0.000");
@@ -675,6 +675,7 @@ namespace rAcquityQSMServerLib
                 Update();
                 change();
                 if (EffectiveFlow() * PsiPerMlPerMin > highPressureLimit) { faulted = true; SetCommandedFlow(0f); }
+                if (flow > 0f) StartTimer();
                 id = instrumentId; state = Status.ToString(); xml = BuildStatus(); seq = ++statusSeq;
             }
             Push(id, state, xml, seq);
@@ -705,9 +706,9 @@ namespace rAcquityQSMServerLib
             lock (sync)
             {
                 Update();
-                bool push = pushPending || function != FnNone;
+                bool push = pushPending || function != FnNone || flow > 0f;
                 pushPending = false;
-                if (function == FnNone)
+                if (function == FnNone && flow == 0f)
                     timer.Change(Timeout.Infinite, Timeout.Infinite);
                 if (!push) return;
                 id = instrumentId; state = Status.ToString(); xml = BuildStatus(); seq = ++statusSeq;
