@@ -94,6 +94,13 @@ namespace Talrelor.QSM.Tests
             ConsoleHost.Answer<ConsoleForm>(() => Choose(panel, "TopForm_MenuPrimeSealWash"), box => Answer(ConsoleHost.Control<Button>(box, "Yes")));
             Assert.Equal(priming, Status("SealWashPumpState"));
 
+            // System startup and Wet prime open their dialogs.
+            string opened = null;
+            ConsoleHost.Answer<SysStartupForm>(() => Choose(panel, "TopForm_MenuSysStartup"), f => { opened = f.GetType().Name; f.Close(); });
+            Assert.Equal(typeof(SysStartupForm).Name, opened);
+            ConsoleHost.Answer<AcquityQSMWetPrimeForm>(() => Choose(panel, "TopForm_MenuWetPrime"), f => { opened = f.GetType().Name; f.Close(); });
+            Assert.Equal(typeof(AcquityQSMWetPrimeForm).Name, opened);
+
             // Wash plungers runs its function; Reset ends it.
             Choose(panel, "TopForm_MenuWashPlungers");
             Assert.NotEqual(Text("tSystemState", "SystemStateIdle_1"), Status("State"));
