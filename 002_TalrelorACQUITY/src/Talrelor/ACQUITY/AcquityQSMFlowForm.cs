@@ -37,9 +37,6 @@ namespace Talrelor.ACQUITY
             SolventSelectD
         }
 
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
 
         private AcquityQSMFlowControl flowControl;
         private ConsolePanel buttonPanel;
@@ -68,23 +65,11 @@ namespace Talrelor.ACQUITY
             this.flowControl.Dock = DockStyle.Fill;
             this.flowControl.TabIndex = 0;
 
-            this.okButton = new ConsoleButton();
-            this.okButton.Name = "okButton";
-            this.okButton.Text = "OK";
-            this.okButton.Size = new Size(buttonWidth, buttonHeight);
-            this.okButton.TabIndex = 0;
-            this.okButton.Click += new EventHandler(this.okButton_Click);
-
-            this.cancelButton = new ConsoleButton();
-            this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Text = "Cancel";
-            this.cancelButton.Size = new Size(buttonWidth, buttonHeight);
-            this.cancelButton.DialogResult = DialogResult.Cancel;
-            this.cancelButton.TabIndex = 1;
-
             int width = Math.Max(controlSize.Width, 2 * buttonWidth + 3 * spacing);
-            this.cancelButton.Location = new Point(width - spacing - buttonWidth, spacing);
-            this.okButton.Location = new Point(this.cancelButton.Left - spacing - buttonWidth, spacing);
+            this.cancelButton = NewButton("cancelButton", "Cancel", width - spacing - buttonWidth, spacing, 1);
+            this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.okButton = NewButton("okButton", "OK", this.cancelButton.Left - spacing - buttonWidth, spacing, 0);
+            this.okButton.Click += new EventHandler(this.okButton_Click);
 
             this.buttonPanel = new ConsolePanel();
             this.buttonPanel.Name = "buttonPanel";
@@ -100,12 +85,7 @@ namespace Talrelor.ACQUITY
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(width, controlSize.Height + this.buttonPanel.Height);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "AcquityQSMFlowForm";
             this.Text = Resources.GetString("TopForm_MenuSetFlow");
             if (iRemoteQSM != null)

@@ -18,9 +18,6 @@ namespace Talrelor.ACQUITY
     /// </summary>
     public class AddLogEntry : ConsoleForm
     {
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
         private const int entryWidth = 360;
         private const int entryHeight = 120;
 
@@ -60,20 +57,9 @@ namespace Talrelor.ACQUITY
             int width = entryWidth + 2 * spacing;
             int buttonTop = this.entryBox.Bottom + spacing;
 
-            this.cancelButton = new ConsoleButton();
-            this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Text = "Cancel";
+            this.cancelButton = NewButton("cancelButton", "Cancel", width - spacing - buttonWidth, buttonTop, 2);
             this.cancelButton.DialogResult = DialogResult.Cancel;
-            this.cancelButton.Location = new Point(width - spacing - buttonWidth, buttonTop);
-            this.cancelButton.Size = new Size(buttonWidth, buttonHeight);
-            this.cancelButton.TabIndex = 2;
-
-            this.okButton = new ConsoleButton();
-            this.okButton.Name = "okButton";
-            this.okButton.Text = "OK";
-            this.okButton.Location = new Point(this.cancelButton.Left - spacing - buttonWidth, buttonTop);
-            this.okButton.Size = new Size(buttonWidth, buttonHeight);
-            this.okButton.TabIndex = 1;
+            this.okButton = NewButton("okButton", "OK", this.cancelButton.Left - spacing - buttonWidth, buttonTop, 1);
             this.okButton.Enabled = false;
             this.okButton.Click += new EventHandler(this.okButton_Click);
 
@@ -82,12 +68,7 @@ namespace Talrelor.ACQUITY
             // No AcceptButton: Enter starts a new line of the entry.
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(width, buttonTop + buttonHeight + spacing);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "AddLogEntry";
             this.Text = "Log Entry";
 

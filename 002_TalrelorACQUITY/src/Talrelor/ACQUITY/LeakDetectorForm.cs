@@ -20,9 +20,6 @@ namespace Talrelor.ACQUITY
     /// </summary>
     public class LeakDetectorForm : ConsoleForm
     {
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
         private const int minimumWidth = 280;
 
         // Each borrowed sensor control with the parent and location it had before.
@@ -102,24 +99,14 @@ namespace Talrelor.ACQUITY
                 top = noneLabel.Bottom + spacing;
             }
 
-            this.closeButton = new ConsoleButton();
-            this.closeButton.Name = "closeButton";
-            this.closeButton.Text = "Close";
+            this.closeButton = NewButton("closeButton", "Close", width - spacing - buttonWidth, top + spacing, this.formerParents.Count);
             this.closeButton.DialogResult = DialogResult.Cancel;
-            this.closeButton.Location = new Point(width - spacing - buttonWidth, top + spacing);
-            this.closeButton.Size = new Size(buttonWidth, buttonHeight);
-            this.closeButton.TabIndex = this.formerParents.Count;
             this.Controls.Add(this.closeButton);
 
             this.AcceptButton = this.closeButton;
             this.CancelButton = this.closeButton;
             this.ClientSize = new Size(width, this.closeButton.Bottom + spacing);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "LeakDetectorForm";
             this.Text = "Leak Detectors";
 

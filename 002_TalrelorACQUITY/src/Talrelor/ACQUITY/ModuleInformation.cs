@@ -19,9 +19,6 @@ namespace Talrelor.ACQUITY
     /// </summary>
     public class ModuleInformation : ConsoleForm
     {
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
         private const int captionWidth = 120;
         private const int valueWidth = 180;
 
@@ -62,20 +59,9 @@ namespace Talrelor.ACQUITY
             int width = captionWidth + valueWidth + 3 * spacing;
             int buttonTop = top + spacing;
 
-            this.cancelButton = new ConsoleButton();
-            this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Text = "Cancel";
+            this.cancelButton = NewButton("cancelButton", "Cancel", width - spacing - buttonWidth, buttonTop, 2);
             this.cancelButton.DialogResult = DialogResult.Cancel;
-            this.cancelButton.Location = new Point(width - spacing - buttonWidth, buttonTop);
-            this.cancelButton.Size = new Size(buttonWidth, buttonHeight);
-            this.cancelButton.TabIndex = 2;
-
-            this.okButton = new ConsoleButton();
-            this.okButton.Name = "okButton";
-            this.okButton.Text = "OK";
-            this.okButton.Location = new Point(this.cancelButton.Left - spacing - buttonWidth, buttonTop);
-            this.okButton.Size = new Size(buttonWidth, buttonHeight);
-            this.okButton.TabIndex = 1;
+            this.okButton = NewButton("okButton", "OK", this.cancelButton.Left - spacing - buttonWidth, buttonTop, 1);
             this.okButton.Click += new EventHandler(this.okButton_Click);
 
             this.Controls.Add(this.okButton);
@@ -84,12 +70,7 @@ namespace Talrelor.ACQUITY
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(width, buttonTop + buttonHeight + spacing);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "ModuleInformation";
             this.Text = Resources.GetString("AcquityQSM_ModuleInformationCaption");
 

@@ -19,9 +19,6 @@ namespace Talrelor.ACQUITY
     /// </summary>
     public class SetMaintenanceLevelForm : ConsoleForm
     {
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
         private const int width = 3 * buttonWidth + 4 * spacing;
 
         private IdentityInfo identityInfo;
@@ -97,26 +94,10 @@ namespace Talrelor.ACQUITY
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(width, buttonTop + buttonHeight + spacing);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "SetMaintenanceLevelForm";
 
             this.ResumeLayout(false);
-        }
-
-        private static ConsoleButton NewButton(string name, string text, int left, int top, int tabIndex)
-        {
-            ConsoleButton button = new ConsoleButton();
-            button.Name = name;
-            button.Text = text;
-            button.Location = new Point(left, top);
-            button.Size = new Size(buttonWidth, buttonHeight);
-            button.TabIndex = tabIndex;
-            return button;
         }
 
         /// <summary>

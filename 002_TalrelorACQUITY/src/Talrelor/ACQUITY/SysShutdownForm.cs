@@ -23,9 +23,6 @@ namespace Talrelor.ACQUITY
     /// </summary>
     public class SysShutdownForm : ConsoleForm
     {
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
         private const int optionWidth = 300;
 
         private IStartupShutdownFormManager formManager = null;
@@ -87,20 +84,9 @@ namespace Talrelor.ACQUITY
             int width = optionWidth + 2 * spacing;
             int buttonTop = top + spacing;
 
-            this.cancelButton = new ConsoleButton();
-            this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Text = "Cancel";
+            this.cancelButton = NewButton("cancelButton", "Cancel", width - spacing - buttonWidth, buttonTop, optionBoxes.Count + 1);
             this.cancelButton.DialogResult = DialogResult.Cancel;
-            this.cancelButton.Location = new Point(width - spacing - buttonWidth, buttonTop);
-            this.cancelButton.Size = new Size(buttonWidth, buttonHeight);
-            this.cancelButton.TabIndex = optionBoxes.Count + 1;
-
-            this.okButton = new ConsoleButton();
-            this.okButton.Name = "okButton";
-            this.okButton.Text = "OK";
-            this.okButton.Location = new Point(this.cancelButton.Left - spacing - buttonWidth, buttonTop);
-            this.okButton.Size = new Size(buttonWidth, buttonHeight);
-            this.okButton.TabIndex = optionBoxes.Count;
+            this.okButton = NewButton("okButton", "OK", this.cancelButton.Left - spacing - buttonWidth, buttonTop, optionBoxes.Count);
             this.okButton.Enabled = formManager != null;
             this.okButton.Click += new EventHandler(this.okButton_Click);
 
@@ -110,12 +96,7 @@ namespace Talrelor.ACQUITY
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(width, buttonTop + buttonHeight + spacing);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "SysShutdownForm";
             this.Text = Resources.GetString("TopForm_MenuSysShutdown");
 

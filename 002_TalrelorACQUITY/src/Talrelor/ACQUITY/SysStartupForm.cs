@@ -22,9 +22,6 @@ namespace Talrelor.ACQUITY
     /// </summary>
     public class SysStartupForm : ConsoleForm
     {
-        private const int buttonWidth = 75;
-        private const int buttonHeight = 23;
-        private const int spacing = 8;
 
         private IStartupFormManager formManager = null;
         private IStartup runner = null;
@@ -151,12 +148,7 @@ namespace Talrelor.ACQUITY
 
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(width, buttonTop + buttonHeight + spacing);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            SetDialogStyle();
             this.Name = "SysStartupForm";
             this.Text = Resources.GetString("TopForm_MenuSysStartup");
             IFormManager instrumentManager = formManager as IFormManager;
@@ -164,16 +156,6 @@ namespace Talrelor.ACQUITY
                 this.Text += " - " + instrumentManager.Instrument.Name;
 
             this.ResumeLayout(false);
-        }
-
-        private static ConsoleButton NewButton(string name, string text, int left, int top)
-        {
-            ConsoleButton button = new ConsoleButton();
-            button.Name = name;
-            button.Text = text;
-            button.Location = new Point(left, top);
-            button.Size = new Size(buttonWidth, buttonHeight);
-            return button;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Talrelor.ACQUITY.CommonForms
@@ -11,6 +12,11 @@ namespace Talrelor.ACQUITY.CommonForms
 	/// </summary>
 	public class ConsoleForm : Form, ISupportInitialize
 	{
+		// A dialog button's size, and the space between a dialog's controls.
+		protected const int buttonWidth = 75;
+		protected const int buttonHeight = 23;
+		protected const int spacing = 8;
+
 		private bool offline = false;
 		private bool exclusive = false;
 		private readonly List<string> offlineSystems = new List<string>();
@@ -89,6 +95,35 @@ namespace Talrelor.ACQUITY.CommonForms
 				foreach (IConsoleControl child in ConsoleControls(control.Controls))
 					yield return child;
 			}
+		}
+
+		/// <summary>
+		/// A dialog button of the dialogs' button size at the given place; a tab index below 0
+		/// leaves it to the order the button is added in.
+		/// </summary>
+		protected static ConsoleButton NewButton(string name, string text, int left, int top, int tabIndex = -1)
+		{
+			ConsoleButton button = new ConsoleButton();
+			button.Name = name;
+			button.Text = text;
+			button.Location = new Point(left, top);
+			button.Size = new Size(buttonWidth, buttonHeight);
+			if (tabIndex >= 0)
+				button.TabIndex = tabIndex;
+			return button;
+		}
+
+		/// <summary>
+		/// Makes the form a fixed-size dialog centred on its parent, without icon or taskbar entry.
+		/// </summary>
+		protected void SetDialogStyle()
+		{
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.CenterParent;
 		}
 
 		// The designer code brackets the form's initialization; the form has nothing to defer.
