@@ -683,12 +683,13 @@ namespace rAcquityQSMServerLib
 
         private void Push(string id, string state, string xml, long seq)
         {
+            // Raised under the lock, so that an older status never arrives after a newer one.
             lock (pushSync)
             {
                 if (seq <= lastPushedSeq) return;   // a newer status was already pushed
                 lastPushedSeq = seq;
+                InstrumentStatusServer.Raise(id, state, xml);
             }
-            InstrumentStatusServer.Raise(id, state, xml);
         }
 
         private void StartTimer()
