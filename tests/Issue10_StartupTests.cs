@@ -83,6 +83,8 @@ namespace Talrelor.QSM.Tests
             Assert.True(primedA && primedB && advanced);
             Assert.True(ConsoleHost.PumpUntil(() => "0.400 60.0 40.0 0.0 0.0" == string.Join(" ",
                 new[] { "Flow", "CompositionA", "CompositionB", "CompositionC", "CompositionD" }.Select(Status)), 5000));
+            // The user looks at the top form through the navigator (another test may have left another form in front).
+            ConsoleHost.Main.Navigator.SelectedNode = ConsoleHost.Main.Navigator.Nodes[0];
             AcquityQSMTopForm top = ConsoleHost.Find<AcquityQSMTopForm>();
             Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(top, "flowBox").Text.StartsWith("0.4")
                 && ConsoleHost.Control<Control>(top, "pct1Box").Text.StartsWith("60"), 5000));
