@@ -1,7 +1,14 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
+using Crownwood.DotNetMagic.Menus;
 using QSMConsole;
+using Talrelor.ACQUITY;
+using Talrelor.ACQUITY.Remote;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +36,76 @@ namespace Talrelor.QSM.Tests
                 }
                 return main;
             }
+        }
+
+        /// <summary>The console's instrument: the adapter over RemoterQSM.</summary>
+        public static IRemoteQSM Instrument
+        {
+            get { return (IRemoteQSM)Main.FormManager.Instrument; }
+        }
+
+        /// <summary>The RemoterQSM behind the console's adapter.</summary>
+        public static RemoterQSM Remoter
+        {
+            get { return (RemoterQSM)Globals.Remote.GetRemoteInterface(InstrumentId); }
+        }
+
+        /// <summary>One value of an instrument's status.</summary>
+        public static string Status(IRemoteQSM instrument, string name)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(instrument.PumpStatusXml);
+            return doc.DocumentElement[name].InnerText;
+        }
+
+        private static ResourceManager strings;
+
+        /// <summary>A string of the console's string table, as its menus and messages show it.</summary>
+        public static string Text(string key)
+        {
+            return AcquityResources.GetString(key, "Talrelor.QSM", typeof(QSMFormManager).Assembly, ref strings);
+        }
+
+        /// <summary>The text of an instrument enumeration value.</summary>
+        public static string Enum(string type, string id)
+        {
+            return AcquityResources.GetICSEnumeration(Identity.Info().FilenameRoot, type, id);
+        }
+
+        /// <summary>Shows the top form through the navigator, as the user does, once the instrument is online.</summary>
+        public static AcquityQSMTopForm TopForm()
+        {
+            Assert.True(PumpUntil(() => Instrument.IsOnLine, 5000));
+            Main.Navigator.SelectedNode = Main.Navigator.Nodes[0];
+            Pump(300);
+            return Main.MdiChildren.OfType<AcquityQSMTopForm>().First();
+        }
+
+        /// <summary>Opens a menu bar's menu of that text; its shown item of that text, or null.</summary>
+        public static ToolStripMenuItem MenuItem(MenuStrip menu, string top, string item)
+        {
+            ToolStripMenuItem parent = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == top);
+            parent.ShowDropDown();   // the menu updates its items as it opens
+            Application.DoEvents();
+            ToolStripMenuItem found = parent.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == item && i.Available);
+            parent.HideDropDown();
+            return found;
+        }
+
+        /// <summary>
+        /// Chooses the control panel's popup command of that text as the menu does: Update, then
+        /// Click; returns whether it showed checked.
+        /// </summary>
+        public static bool ChoosePopup(string text)
+        {
+            QSMControlPanel panel = Find<QSMControlPanel>(Main);
+            PopupMenu popup = (PopupMenu)typeof(QSMControlPanel).GetField("popup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+            MenuCommand command = popup.MenuCommands.First(c => c.Text == text);
+            typeof(MenuCommand).GetMethod("RaiseUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, null);
+            Assert.True(command.Enabled);
+            bool isChecked = command.Checked;
+            typeof(MenuCommand).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, null);
+            return isChecked;
         }
 
         /// <summary>Runs the UI's messages and timers for a while.</summary>
@@ -88,6 +165,18 @@ namespace Talrelor.QSM.Tests
             for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 if (Application.OpenForms[i] is T)
                     return (T)Application.OpenForms[i];
+            return null;
+        }
+
+        /// <summary>Finds the first control of a type below a parent.</summary>
+        public static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null)
+                    return found;
+            }
             return null;
         }
 

@@ -16,28 +16,18 @@ namespace Talrelor.QSM.Tests
     {
         private static IFormManager FormManager { get { return ConsoleHost.Main.FormManager; } }
 
-        private static IRemoteQSM Remote { get { return (IRemoteQSM)FormManager.Instrument; } }
-
         private static ToolStripMenuItem SystemMenuItem(string key)
         {
             ToolStripMenuItem system = (ToolStripMenuItem)ConsoleHost.Main.Menu.Items[0];
             system.ShowDropDown();   // the menu updates its items as it opens
             system.HideDropDown();
-            return system.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text(key));
+            return system.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == ConsoleHost.Text(key));
         }
 
-        private static string Text(string key)
-        {
-            System.Type resources = typeof(SysStartupForm).Assembly.GetType("Talrelor.ACQUITY.Resources");
-            return (string)resources.GetMethod("GetString", new[] { typeof(string) }).Invoke(null, new object[] { key });
-        }
-
+        /// <summary>Read from RemoterQSM itself (the startup runner's instrument), not the adapter's cached copy.</summary>
         private static string Status(string name)
         {
-            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-            // Read from RemoterQSM itself (the startup runner's instrument), not the adapter's cached copy.
-            doc.LoadXml(((IRemoteQSM)((IFormManager)((IStartupFormManager2)FormManager).CompatStartupFormManager).Instrument).PumpStatusXml);
-            return doc.DocumentElement[name].InnerText;
+            return ConsoleHost.Status((IRemoteQSM)((IFormManager)((IStartupFormManager2)FormManager).CompatStartupFormManager).Instrument, name);
         }
 
         private static AcquityQSMFlowControl EquilControl
@@ -48,9 +38,9 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void SystemStartupPrimesLinesThenSetsFinalFlowAndKeepsSettings()
         {
-            Remote.ResetPump();
-            Remote.SetGPV(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_NONE);
-            Remote.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
+            ConsoleHost.Instrument.ResetPump();
+            ConsoleHost.Instrument.SetGPV(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_NONE);
+            ConsoleHost.Instrument.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
             // A Stop flow before the startup must not make it abort.
             AcquityQSMGlobals.StopFlow_Click(null, System.EventArgs.Empty);
 
@@ -84,13 +74,12 @@ namespace Talrelor.QSM.Tests
             Assert.True(ConsoleHost.PumpUntil(() => "0.400 60.0 40.0 0.0 0.0" == string.Join(" ",
                 new[] { "Flow", "CompositionA", "CompositionB", "CompositionC", "CompositionD" }.Select(Status)), 5000));
             // The user looks at the top form through the navigator (another test may have left another form in front).
-            ConsoleHost.Main.Navigator.SelectedNode = ConsoleHost.Main.Navigator.Nodes[0];
-            AcquityQSMTopForm top = ConsoleHost.Find<AcquityQSMTopForm>();
+            AcquityQSMTopForm top = ConsoleHost.TopForm();
             Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(top, "flowBox").Text.StartsWith("0.4")
                 && ConsoleHost.Control<Control>(top, "pct1Box").Text.StartsWith("60"), 5000));
 
             // Reopened, the dialog shows the settings kept through RemoterQSM, not what its controls last held.
-            Assert.Contains("<FinalFlowRate>0.400</FinalFlowRate>", ((IRemoteStartup)Remote).RestoreSettings(false, false));
+            Assert.Contains("<FinalFlowRate>0.400</FinalFlowRate>", ((IRemoteStartup)ConsoleHost.Instrument).RestoreSettings(false, false));
             EquilControl.Flow = "1";
             ((IStartupFormManager)FormManager).PrimeControl.Controls.OfType<CheckBox>().First(b => b.Name == "primeA1").Checked = false;
             string flow = null;
@@ -105,7 +94,7 @@ namespace Talrelor.QSM.Tests
             });
             Assert.Equal(0.4f, float.Parse(flow, System.Globalization.NumberFormatInfo.InvariantInfo));
             Assert.True(a1 && b1 && !c1);
-            Remote.ResetPump();
+            ConsoleHost.Instrument.ResetPump();
         }
 
         [Fact]
@@ -128,7 +117,7 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void ShutdownWithStopFlowStopsThePumpAndKeepsTheChoice()
         {
-            Remote.SetFlow(0.3f, 100, 0, 0, 0);
+            ConsoleHost.Instrument.SetFlow(0.3f, 100, 0, 0, 0);
             Assert.True(ConsoleHost.PumpUntil(() => Status("Flow") == "0.300", 5000));
             ConsoleHost.Answer<SysShutdownForm>(() =>
             {

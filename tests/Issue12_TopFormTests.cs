@@ -5,13 +5,11 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
-using Talrelor.ACQUITY.Remote;
 using Talrelor.ACQUITY.SolventLibrary;
 using Xunit;
 
@@ -23,40 +21,12 @@ namespace Talrelor.QSM.Tests
     /// </summary>
     public class Issue12_TopFormTests
     {
-        private static ResourceManager strings;
-
-        private static string S(string key) => AcquityResources.GetString(key, "Talrelor.QSM", typeof(QSMFormManager).Assembly, ref strings);
-
-        private static IRemoteQSM Instrument => (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument;
-
-        private static RemoterQSM Remoter => (RemoterQSM)Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId);
-
-        private static string Status(string name)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(Remoter.PumpStatusXml);
-            return doc.DocumentElement[name].InnerText;
-        }
-
-        private static AcquityQSMTopForm Top()
-        {
-            QSMConsole.MainForm main = ConsoleHost.Main;
-            Assert.True(ConsoleHost.PumpUntil(() => Instrument.IsOnLine, 5000));
-            main.Navigator.SelectedNode = main.Navigator.Nodes[0];
-            ConsoleHost.Pump(300);
-            return main.MdiChildren.OfType<AcquityQSMTopForm>().First();
-        }
+        private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Remoter, name);
 
         /// <summary>Opens a menu of the top form as the user does; its item, or null where it is not shown.</summary>
         private static ToolStripMenuItem Item(string menuKey, string itemKey)
         {
-            MenuControl menu = Top().Controls.OfType<MenuControl>().First();
-            ToolStripMenuItem top = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == S(menuKey));
-            top.ShowDropDown();
-            Application.DoEvents();
-            ToolStripMenuItem item = top.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Text == S(itemKey) && i.Available);
-            top.HideDropDown();
-            return item;
+            return ConsoleHost.MenuItem(ConsoleHost.TopForm().Controls.OfType<MenuControl>().First(), ConsoleHost.Text(menuKey), ConsoleHost.Text(itemKey));
         }
 
         private static void Click(string menuKey, string itemKey)
@@ -68,12 +38,12 @@ namespace Talrelor.QSM.Tests
 
         private static ToolBarButton Button(ConsoleToolBar.ToolButton button)
         {
-            return Top().Controls.OfType<ConsoleToolBar>().First().Buttons.Cast<ToolBarButton>().First(b => button.Equals(b.Tag));
+            return ConsoleHost.TopForm().Controls.OfType<ConsoleToolBar>().First().Buttons.Cast<ToolBarButton>().First(b => button.Equals(b.Tag));
         }
 
         private static void ClickButton(ConsoleToolBar.ToolButton button)
         {
-            ToolBar toolBar = Top().Controls.OfType<ConsoleToolBar>().First();
+            ToolBar toolBar = ConsoleHost.TopForm().Controls.OfType<ConsoleToolBar>().First();
             typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toolBar, new object[] { new ToolBarButtonClickEventArgs(Button(button)) });
         }
 
@@ -120,10 +90,10 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void PlotTracesThePressureFreezesThawsZoomsAndSavesTheTrace()
         {
-            AcquityQSMTopForm top = Top();
+            AcquityQSMTopForm top = ConsoleHost.TopForm();
             StatusPlot plot = ConsoleHost.Control<StatusPlot>(top, "QSMPlot");
             string path = Path.Combine(Path.GetTempPath(), "issue12-plot.txt");
-            Instrument.SetFlow(1.0f, 100, 0, 0, 0);
+            ConsoleHost.Instrument.SetFlow(1.0f, 100, 0, 0, 0);
             try
             {
                 Assert.True(ConsoleHost.PumpUntil(() => float.Parse(Status("Pressure"), CultureInfo.InvariantCulture) > 0, 5000));
@@ -166,7 +136,7 @@ namespace Talrelor.QSM.Tests
             {
                 plot.EnableUpdates = true;
                 plot.WindowMinutes = 10;
-                Instrument.StopPump();
+                ConsoleHost.Instrument.StopPump();
                 File.Delete(path);
             }
         }
@@ -205,9 +175,9 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void MenuCommandsReachTheInstrumentAndShowWhatTheyName()
         {
-            Top();
+            ConsoleHost.TopForm();
             // Control > Reset resets the pump: its flow stops.
-            Instrument.SetFlow(0.5f, 100, 0, 0, 0);
+            ConsoleHost.Instrument.SetFlow(0.5f, 100, 0, 0, 0);
             Assert.True(ConsoleHost.PumpUntil(() => Status("TargetFlowRate") == "0.500", 3000));
             Click("TopForm_MenuControl", "rQSMTopForm_MenuReset");
             Assert.True(ConsoleHost.PumpUntil(() => Status("TargetFlowRate") == "0.000", 3000));
@@ -224,7 +194,7 @@ namespace Talrelor.QSM.Tests
                 d.DialogResult = DialogResult.Cancel;
             });
             XmlDocument config = new XmlDocument();
-            config.LoadXml(Remoter.PumpConfig);
+            config.LoadXml(ConsoleHost.Remoter.PumpConfig);
             XmlElement root = config.DocumentElement;
             Assert.StartsWith(string.Join(" ", root["SerialNumber"].InnerText, root["FirmwareVersion"].InnerText, root["Checksum"].InnerText), shown);
             Assert.EndsWith(" " + AcquityQSMGlobals.Compat(ConsoleHost.InstrumentId).ServerVersion, shown);
@@ -262,10 +232,10 @@ namespace Talrelor.QSM.Tests
             Globals.isServiceMode = true;
             try
             {
-                Instrument.SetLitersPumped(5f);
+                ConsoleHost.Instrument.SetLitersPumped(5f);
                 Assert.True(ConsoleHost.PumpUntil(() => Status("LitersPumped") == "5.000", 3000));
                 string[] texts = Messages(() => Click("TopForm_MenuTroubleshoot", "Menu_ResetNVRam"), DialogResult.Yes);
-                Assert.Equal(new string[] { S("ResetNVRam_Warning"), S("ResetNVRam_CyclePower") }, texts);
+                Assert.Equal(new string[] { ConsoleHost.Text("ResetNVRam_Warning"), ConsoleHost.Text("ResetNVRam_CyclePower") }, texts);
                 Assert.True(ConsoleHost.PumpUntil(() => Status("LitersPumped") == "0.000", 3000));
             }
             finally
@@ -277,7 +247,7 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void ExclusiveDisablesServiceModeOffHidesAndNoOnTheWarningSendsNothing()
         {
-            Top();
+            ConsoleHost.TopForm();
             // Out of service mode Reset NVRAM is not shown.
             Assert.Null(Item("TopForm_MenuTroubleshoot", "Menu_ResetNVRam"));
 
@@ -285,7 +255,7 @@ namespace Talrelor.QSM.Tests
             try
             {
                 // No on the warning: nothing reaches the instrument, no power-cycle message.
-                Instrument.SetLitersPumped(5f);
+                ConsoleHost.Instrument.SetLitersPumped(5f);
                 Assert.True(ConsoleHost.PumpUntil(() => Status("LitersPumped") == "5.000", 3000));
                 Assert.Single(Messages(() => Click("TopForm_MenuTroubleshoot", "Menu_ResetNVRam"), DialogResult.No));
                 ConsoleHost.Pump(500);
@@ -293,23 +263,23 @@ namespace Talrelor.QSM.Tests
 
                 // While another party holds the instrument, Reset and Reset NVRAM are disabled.
                 sbyte granted;
-                Instrument.RequestExclusive(out granted);
+                ConsoleHost.Instrument.RequestExclusive(out granted);
                 try
                 {
-                    Assert.True(ConsoleHost.PumpUntil(() => Instrument.IsExclusive, 5000));
+                    Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Instrument.IsExclusive, 5000));
                     Assert.False(Item("TopForm_MenuControl", "rQSMTopForm_MenuReset").Enabled);
                     Assert.False(Item("TopForm_MenuTroubleshoot", "Menu_ResetNVRam").Enabled);
                 }
                 finally
                 {
-                    Instrument.ReleaseExclusive();
+                    ConsoleHost.Instrument.ReleaseExclusive();
                 }
-                Assert.True(ConsoleHost.PumpUntil(() => !Instrument.IsExclusive, 5000));
+                Assert.True(ConsoleHost.PumpUntil(() => !ConsoleHost.Instrument.IsExclusive, 5000));
             }
             finally
             {
                 Globals.isServiceMode = false;
-                Instrument.SetLitersPumped(0f);
+                ConsoleHost.Instrument.SetLitersPumped(0f);
             }
         }
     }

@@ -28,22 +28,22 @@ namespace Talrelor.QSM.Tests
             AMTFlowModule module = amt.FlowModule;
             Assert.Equal(10, module.Nodes.Count);   // the pump and nine bottles
 
-            IRemoteQSM pump = (IRemoteQSM)main.FormManager.Instrument;
+            IRemoteQSM pump = ConsoleHost.Instrument;
             pump.ResetPump();   // ends what earlier tests left running
             pump.SetFlow(0.5f, 0, 0, 0, 100);
             pump.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, 3);
             pump.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
             // The adapter moves the vent valve from a background task.
             string system = "<VentValveState>" + AcquityResources.GetICSEnumeration(Identity.Info().FilenameRoot, "tVentValveState", "VentValveStateSystemPosition_1") + "<";
-            Assert.True(ConsoleHost.PumpUntil(() => Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId).StatusXml.Contains(system), 3000));
-            amt.AutomationStatusXml = Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId).StatusXml;
+            Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Remoter.StatusXml.Contains(system), 3000));
+            amt.AutomationStatusXml = ConsoleHost.Remoter.StatusXml;
             Assert.True(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.D3 - 1][0].Flowing);
             Assert.False(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.A - 1][0].Flowing);
             Assert.True(amt.HasFlow);
 
             pump.StopPump();
             pump.SetSolventSelectionValvePosition(ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, 1);
-            amt.AutomationStatusXml = Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId).StatusXml;
+            amt.AutomationStatusXml = ConsoleHost.Remoter.StatusXml;
             Assert.False(module.FlowPaths[(int)QSMFormManagerAMT.QSMFlowPath.D3 - 1][0].Flowing);
         }
 

@@ -16,31 +16,11 @@ namespace Talrelor.QSM.Tests
     /// </summary>
     public class Issue5_SetFlowTests
     {
-        private static IRemoteQSM Pump
-        {
-            get { return (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument; }
-        }
-
-        /// <summary>The RemoterQSM behind the console's adapter.</summary>
-        private static RemoterQSM Remoter
-        {
-            get { return (RemoterQSM)Globals.Remote.GetRemoteInterface(ConsoleHost.InstrumentId); }
-        }
-
         private static XmlElement Status()
         {
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(Remoter.PumpStatusXml);
+            doc.LoadXml(ConsoleHost.Remoter.PumpStatusXml);
             return doc.DocumentElement;
-        }
-
-        private static Form TopForm()
-        {
-            QSMConsole.MainForm main = ConsoleHost.Main;
-            Assert.True(ConsoleHost.PumpUntil(() => Pump.IsOnLine, 5000));
-            main.Navigator.SelectedNode = main.Navigator.Nodes[0];
-            ConsoleHost.Pump(300);
-            return main.ActiveMdiChild;
         }
 
         private static void Click(Control control)
@@ -75,17 +55,6 @@ namespace Talrelor.QSM.Tests
             found.PerformClick();
         }
 
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
         private static ConsoleTextBox2 Box(Form form, string name)
         {
             return ConsoleHost.Control<ConsoleTextBox2>(form, name);
@@ -115,8 +84,8 @@ namespace Talrelor.QSM.Tests
         [Fact]
         public void SetFlowReachesThePumpAndTheDisplaysAndStopFlowStopsIt()
         {
-            Form top = TopForm();
-            Control controlPanel = Find<QSMControlPanel>(ConsoleHost.Main);
+            Form top = ConsoleHost.TopForm();
+            Control controlPanel = ConsoleHost.Find<QSMControlPanel>(ConsoleHost.Main);
 
             // The user clicks %A on the top form and tabs through the boxes: the gradient
             // auto-complete fills the next channel with the rest of 100.
@@ -168,15 +137,15 @@ namespace Talrelor.QSM.Tests
             finally
             {
                 Globals.stoppedFlow = false;
-                Remoter.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
+                ConsoleHost.Remoter.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
             }
         }
 
         [Fact]
         public void BadEntriesAndAnExclusivePumpAreRefused()
         {
-            Form top = TopForm();
-            string before = Remoter.PumpStatusXml;
+            Form top = ConsoleHost.TopForm();
+            string before = ConsoleHost.Remoter.PumpStatusXml;
 
             // 50/50/50/0 shows the composition message and keeps the form open; a blank or an
             // out-of-range flow keeps it open too. Nothing reaches the pump.
@@ -217,19 +186,19 @@ namespace Talrelor.QSM.Tests
 
             // While another party holds the pump exclusively, Set Flow opens nothing.
             sbyte granted;
-            Pump.RequestExclusive(out granted);
+            ConsoleHost.Instrument.RequestExclusive(out granted);
             try
             {
-                Assert.True(ConsoleHost.PumpUntil(() => Pump.IsExclusive, 5000));
+                Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Instrument.IsExclusive, 5000));
                 bool opened = false;
                 ConsoleHost.Answer<AcquityQSMFlowForm>(() => ClickMenu("Start Flow"), f => { opened = true; f.DialogResult = DialogResult.Cancel; });
                 Assert.False(opened);
             }
             finally
             {
-                Pump.ReleaseExclusive();
+                ConsoleHost.Instrument.ReleaseExclusive();
             }
-            Assert.True(ConsoleHost.PumpUntil(() => !Pump.IsExclusive, 5000));
+            Assert.True(ConsoleHost.PumpUntil(() => !ConsoleHost.Instrument.IsExclusive, 5000));
         }
     }
 }

@@ -1,12 +1,7 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
-using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
-using Talrelor.ACQUITY.Remote;
 using Xunit;
 
 namespace Talrelor.QSM.Tests
@@ -16,80 +11,16 @@ namespace Talrelor.QSM.Tests
     /// </summary>
     public class Issue6_PrimeTests
     {
-        private static IRemoteQSM Remote
-        {
-            get { return (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument; }
-        }
-
-        private static string Status(string element)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(Remote.PumpStatusXml);
-            return doc.DocumentElement[element].InnerText;
-        }
-
-        private static string Enum(string type, string id)
-        {
-            return AcquityResources.GetICSEnumeration(Identity.Info().FilenameRoot, type, id);
-        }
-
-        /// <summary>The console's text of a string key.</summary>
-        private static string Text(string key)
-        {
-            Type resources = typeof(AcquityQSMTopForm).Assembly.GetType("Talrelor.ACQUITY.Resources");
-            return (string)resources.GetMethod("GetString", new[] { typeof(string) }).Invoke(null, new object[] { key });
-        }
+        private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Instrument, name);
 
         private static bool Priming
         {
-            get { return Status("Function") == Enum("tFunction", "FunctionPrime_1002"); }
-        }
-
-        private static AcquityQSMTopForm TopForm()
-        {
-            QSMConsole.MainForm main = ConsoleHost.Main;
-            main.Navigator.SelectedNode = main.Navigator.Nodes[0];
-            ConsoleHost.Pump(300);
-            Assert.True(ConsoleHost.PumpUntil(() => Remote.IsOnLine, 5000));
-            return (AcquityQSMTopForm)main.ActiveMdiChild;
-        }
-
-        /// <summary>Opens a menu bar's menu by its text and returns its item of that text.</summary>
-        private static ToolStripMenuItem MenuItem(MenuStrip menu, string top, string item)
-        {
-            ToolStripMenuItem parent = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == top);
-            parent.ShowDropDown();
-            ToolStripMenuItem found = parent.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == item);
-            parent.HideDropDown();
-            return found;
-        }
-
-        /// <summary>Chooses the control panel's popup command of that text, updated as before it shows; returns whether it showed checked.</summary>
-        private static bool ChoosePopup(string text)
-        {
-            Control panel = Find<QSMControlPanel>(ConsoleHost.Main);
-            PopupMenu popup = (PopupMenu)panel.GetType().GetField("popup", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
-            MenuCommand command = popup.MenuCommands.First(c => c.Text == text);
-            typeof(MenuCommand).GetMethod("RaiseUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, null);
-            Assert.True(command.Enabled);
-            bool isChecked = command.Checked;
-            typeof(MenuCommand).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, null);
-            return isChecked;
-        }
-
-        private static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
+            get { return Status("Function") == ConsoleHost.Enum("tFunction", "FunctionPrime_1002"); }
         }
 
         private static void Reset()
         {
-            Remote.ResetPump();
+            ConsoleHost.Instrument.ResetPump();
             ConsoleHost.PumpUntil(() => !Priming, 3000);
         }
 
@@ -115,9 +46,9 @@ namespace Talrelor.QSM.Tests
         public void PrimeLinesAAndCFromTopFormMenuRunsOnDevice()
         {
             Reset();
-            AcquityQSMTopForm top = TopForm();
+            AcquityQSMTopForm top = ConsoleHost.TopForm();
             MenuStrip menu = top.Controls.OfType<MenuStrip>().First();
-            ToolStripMenuItem wetPrime = MenuItem(menu, Text("TopForm_MenuControl"), Text("TopForm_MenuWetPrime"));
+            ToolStripMenuItem wetPrime = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
 
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg =>
             {
@@ -131,13 +62,13 @@ namespace Talrelor.QSM.Tests
             // The device primes line A first; the start's control panel shows the prime running.
             Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000), "device priming");
             Assert.Equal("100.0", Status("CompositionA"));
-            Control panelState = Find<QSMControlPanel>(ConsoleHost.Main).Controls.Find("stateText", true)[0];
-            Assert.True(ConsoleHost.PumpUntil(() => panelState.Text.Contains(Enum("tFunction", "FunctionPrime_1002")), 5000), "control panel shows the prime");
+            Control panelState = ConsoleHost.Find<QSMControlPanel>(ConsoleHost.Main).Controls.Find("stateText", true)[0];
+            Assert.True(ConsoleHost.PumpUntil(() => panelState.Text.Contains(ConsoleHost.Enum("tFunction", "FunctionPrime_1002")), 5000), "control panel shows the prime");
             Reset();
 
             // The system menu's prime form comes back with the settings stored.
             bool[] shown = null;
-            ToolStripMenuItem sysPrime = MenuItem(ConsoleHost.Main.Menu, "System", Text("TopForm_MenuWetPrime"));
+            ToolStripMenuItem sysPrime = ConsoleHost.MenuItem(ConsoleHost.Main.Menu, "System", ConsoleHost.Text("TopForm_MenuWetPrime"));
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(sysPrime.PerformClick, dlg =>
             {
                 shown = new[] { Ticked(dlg, "aCheckBox"), Ticked(dlg, "bCheckBox"), Ticked(dlg, "cCheckBox"), Ticked(dlg, "d1CheckBox") };
@@ -149,7 +80,7 @@ namespace Talrelor.QSM.Tests
             Assert.False(Priming);
 
             // The control panel's popup menu primes too.
-            ConsoleHost.Answer<AcquityQSMWetPrimeForm>(() => ChoosePopup(Text("TopForm_MenuWetPrime")), dlg =>
+            ConsoleHost.Answer<AcquityQSMWetPrimeForm>(() => ConsoleHost.ChoosePopup(ConsoleHost.Text("TopForm_MenuWetPrime")), dlg =>
                 ConsoleHost.Control<Button>(dlg, "startButton").PerformClick());
             Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000));
             Reset();
@@ -159,9 +90,9 @@ namespace Talrelor.QSM.Tests
         public void WetPrimeRefusesBadInputAndAlreadyPriming()
         {
             Reset();
-            AcquityQSMTopForm top = TopForm();
+            AcquityQSMTopForm top = ConsoleHost.TopForm();
             MenuStrip menu = top.Controls.OfType<MenuStrip>().First();
-            ToolStripMenuItem wetPrime = MenuItem(menu, Text("TopForm_MenuControl"), Text("TopForm_MenuWetPrime"));
+            ToolStripMenuItem wetPrime = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
             string shown = "";
 
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg =>
@@ -184,16 +115,16 @@ namespace Talrelor.QSM.Tests
                 Assert.True(dlg.Visible);
                 dlg.Close();
             });
-            Assert.Contains(Text("AcquityQSMWetPrimeForm_SolventSelectionError"), shown);
-            Assert.Contains(Text("AcquityQSMSetComposition_Error"), shown);
+            Assert.Contains(ConsoleHost.Text("AcquityQSMWetPrimeForm_SolventSelectionError"), shown);
+            Assert.Contains(ConsoleHost.Text("AcquityQSMSetComposition_Error"), shown);
             ConsoleHost.Pump(1000);
             Assert.False(Priming);
 
             // Already priming: the menu tells so and opens no prime form.
-            Remote.PrimePump(1f, new[] { true, false, false, false, false, false }, new bool[6], new bool[6], new bool[6], false);
+            ConsoleHost.Instrument.PrimePump(1f, new[] { true, false, false, false, false, false }, new bool[6], new bool[6], new bool[6], false);
             Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000));
             ConsoleHost.Answer<ConsoleForm>(wetPrime.PerformClick, box => { shown = AllText(box); box.Close(); });
-            Assert.Contains(Text("PumpAlreadyPrimingMessage"), shown);
+            Assert.Contains(ConsoleHost.Text("PumpAlreadyPrimingMessage"), shown);
             Reset();
         }
 
@@ -201,31 +132,31 @@ namespace Talrelor.QSM.Tests
         public void SealWashAndWashPlungersFromMenusAndControlPanel()
         {
             Reset();
-            AcquityQSMTopForm top = TopForm();
+            AcquityQSMTopForm top = ConsoleHost.TopForm();
             MenuStrip menu = top.Controls.OfType<MenuStrip>().First();
-            string sealPriming = Enum("tSealWashPumpState", "SealWashPumpStatePriming_2");
-            string washing = Enum("tFunction", "FunctionWashPlungers_1008");
+            string sealPriming = ConsoleHost.Enum("tSealWashPumpState", "SealWashPumpStatePriming_2");
+            string washing = ConsoleHost.Enum("tFunction", "FunctionWashPlungers_1008");
 
             // Top form menu: asks first, then primes the seal wash; chosen again, it stops.
-            ToolStripMenuItem sealWash = MenuItem(menu, Text("TopForm_MenuControl"), Text("TopForm_MenuPrimeSealWash"));
+            ToolStripMenuItem sealWash = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuPrimeSealWash"));
             ConsoleHost.Answer<ConsoleForm>(sealWash.PerformClick, box => ConsoleHost.Control<Button>(box, "Yes").PerformClick());
             Assert.True(ConsoleHost.PumpUntil(() => Status("SealWashPumpState") == sealPriming, 3000));
-            MenuItem(menu, Text("TopForm_MenuControl"), Text("TopForm_MenuPrimeSealWash")).PerformClick();
+            ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuPrimeSealWash")).PerformClick();
             Assert.True(ConsoleHost.PumpUntil(() => Status("SealWashPumpState") != sealPriming, 3000));
 
             // System menu starts it, the control panel's popup stops it.
-            ToolStripMenuItem sysSeal = MenuItem(ConsoleHost.Main.Menu, "System", Text("TopForm_MenuPrimeSealWash"));
+            ToolStripMenuItem sysSeal = ConsoleHost.MenuItem(ConsoleHost.Main.Menu, "System", ConsoleHost.Text("TopForm_MenuPrimeSealWash"));
             ConsoleHost.Answer<ConsoleForm>(sysSeal.PerformClick, box => ConsoleHost.Control<Button>(box, "Yes").PerformClick());
             Assert.True(ConsoleHost.PumpUntil(() => Status("SealWashPumpState") == sealPriming, 3000));
             ConsoleHost.Pump(1500);
-            Assert.True(ChoosePopup(Text("TopForm_MenuPrimeSealWash")));
+            Assert.True(ConsoleHost.ChoosePopup(ConsoleHost.Text("TopForm_MenuPrimeSealWash")));
             Assert.True(ConsoleHost.PumpUntil(() => Status("SealWashPumpState") != sealPriming, 3000));
 
             // Wash plungers from the top form's Maintain menu and from the control panel.
-            MenuItem(menu, Text("TopForm_MenuMaintain"), Text("TopForm_MenuWashPlungers")).PerformClick();
+            ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuMaintain"), ConsoleHost.Text("TopForm_MenuWashPlungers")).PerformClick();
             Assert.True(ConsoleHost.PumpUntil(() => Status("Function") == washing, 3000));
             Reset();
-            ChoosePopup(Text("TopForm_MenuWashPlungers"));
+            ConsoleHost.ChoosePopup(ConsoleHost.Text("TopForm_MenuWashPlungers"));
             Assert.True(ConsoleHost.PumpUntil(() => Status("Function") == washing, 3000));
             Reset();
         }

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
-using Talrelor.ACQUITY.Remote;
 using Xunit;
 
 namespace Talrelor.QSM.Tests
@@ -17,18 +15,6 @@ namespace Talrelor.QSM.Tests
     /// </summary>
     public class Issue7_ConfigurationTests
     {
-        private static IRemoteQSM Instrument
-        {
-            get { return (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument; }
-        }
-
-        /// <summary>A string of the console's tables, looked up as its Resources class does.</summary>
-        private static string Text(string key)
-        {
-            ResourceManager rm = null;
-            return AcquityResources.GetString(key, "Talrelor.QSM", typeof(AcquityQSMTopForm).Assembly, ref rm);
-        }
-
         /// <summary>
         /// Chooses Configure > item in the top form's menu and answers the dialog it opens. On a
         /// desktop the window manager activates the dialog (its Activated handler reads the
@@ -36,14 +22,9 @@ namespace Talrelor.QSM.Tests
         /// </summary>
         private static void Configure<T>(string itemKey, Action<T> answer) where T : Form
         {
-            QSMConsole.MainForm main = ConsoleHost.Main;
-            main.FormManager.ShowForm(main.FormManager.TopFormNodeName);
-            Assert.True(ConsoleHost.PumpUntil(() => Instrument.IsAvailable, 5000));
-            MenuControl menu = ConsoleHost.Find<AcquityQSMTopForm>().Controls.OfType<MenuControl>().First();
-            ToolStripMenuItem configure = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == Text("TopForm_MenuConfigure"));
-            configure.ShowDropDown();
-            ToolStripMenuItem item = configure.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == Text(itemKey));
-            configure.HideDropDown();
+            MenuControl menu = ConsoleHost.TopForm().Controls.OfType<MenuControl>().First();
+            Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Instrument.IsAvailable, 5000));
+            ToolStripMenuItem item = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuConfigure"), ConsoleHost.Text(itemKey));
             Assert.True(item.Enabled);
             bool answered = false;
             ConsoleHost.Answer<T>(() => item.PerformClick(), dlg =>
@@ -98,7 +79,7 @@ namespace Talrelor.QSM.Tests
                 Click(dlg, "okButton");
             });
             float flow, time;
-            Assert.True(Instrument.GetAutomaticPrimeConfiguration(out flow, out time));
+            Assert.True(ConsoleHost.Instrument.GetAutomaticPrimeConfiguration(out flow, out time));
             Assert.Equal(new float[] { 1.5f, 3f }, new float[] { flow, time });
 
             string shown = null;
@@ -114,14 +95,14 @@ namespace Talrelor.QSM.Tests
         public void NoFlowShutdownIsSentAndShownAgainAndOffIsZero()
         {
             int minutes;
-            foreach (string entry in new string[] { "120", Text("EditBoxOffText") })
+            foreach (string entry in new string[] { "120", ConsoleHost.Text("EditBoxOffText") })
             {
                 Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
                 {
                     Enter(dlg, "minutesEditBox", entry);
                     Click(dlg, "okButton");
                 });
-                Assert.True(Instrument.GetNoFlowShutdownConfiguration(out minutes));
+                Assert.True(ConsoleHost.Instrument.GetNoFlowShutdownConfiguration(out minutes));
                 Assert.Equal(entry == "120" ? 120 : 0, minutes);
 
                 string shown = null;
@@ -173,7 +154,7 @@ namespace Talrelor.QSM.Tests
                 texts = string.Join("|", dlg.Controls.OfType<Label>().Select(l => l.Text));
                 Click(dlg, "cancelButton");
             });
-            Assert.Equal(Text("AcquityQSM_ModuleInformationCaption"), caption);
+            Assert.Equal(ConsoleHost.Text("AcquityQSM_ModuleInformationCaption"), caption);
             Assert.Equal(ConsoleHost.InstrumentId.Substring(ConsoleHost.InstrumentId.IndexOf('#') + 1), serial);
             Assert.Contains("|1.70|", texts);
         }
@@ -183,7 +164,7 @@ namespace Talrelor.QSM.Tests
         {
             System.Collections.Generic.List<bool> stayedOpen = new System.Collections.Generic.List<bool>();
             float flow, time;
-            Instrument.GetAutomaticPrimeConfiguration(out flow, out time);
+            ConsoleHost.Instrument.GetAutomaticPrimeConfiguration(out flow, out time);
             Configure<AcquityQSMAutoPrimeConfigForm>("TopForm_MenuAutomaticPrime", dlg =>
             {
                 ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked = true;
@@ -192,27 +173,27 @@ namespace Talrelor.QSM.Tests
                 RefusedOk(dlg, stayedOpen);
             });
             float flowAfter, timeAfter;
-            Instrument.GetAutomaticPrimeConfiguration(out flowAfter, out timeAfter);
+            ConsoleHost.Instrument.GetAutomaticPrimeConfiguration(out flowAfter, out timeAfter);
             Assert.Equal(new float[] { flow, time }, new float[] { flowAfter, timeAfter });
 
             int minutes, minutesAfter;
-            Instrument.GetNoFlowShutdownConfiguration(out minutes);
+            ConsoleHost.Instrument.GetNoFlowShutdownConfiguration(out minutes);
             Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
             {
                 Enter(dlg, "minutesEditBox", "2");
                 RefusedOk(dlg, stayedOpen);
             });
-            Instrument.GetNoFlowShutdownConfiguration(out minutesAfter);
+            ConsoleHost.Instrument.GetNoFlowShutdownConfiguration(out minutesAfter);
             Assert.Equal(minutes, minutesAfter);
 
-            string config = Instrument.ConfigurationXml;
+            string config = ConsoleHost.Instrument.ConfigurationXml;
             Configure<rQSMSetVolumesForm>("rQSMTopForm_MenuVolumes", dlg =>
             {
                 Enter(dlg, "mixer1Box", "700");
                 Enter(dlg, "mixer2Box", "x");
                 RefusedOk(dlg, stayedOpen);
             });
-            Assert.Equal(config, Instrument.ConfigurationXml);
+            Assert.Equal(config, ConsoleHost.Instrument.ConfigurationXml);
             Assert.Equal(new bool[] { true, true, true }, stayedOpen);
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
 using Talrelor.ACQUITY.Remote;
@@ -15,18 +14,8 @@ namespace Talrelor.QSM.Tests
     /// </summary>
     public class Issue8_InteractiveDisplayTests
     {
-        private static IRemoteQSM Remote
-        {
-            get { return (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument; }
-        }
-
-        /// <summary>A value of the device stand-in's status, as RemoterQSM reports it.</summary>
-        private static string Status(string element)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(Remote.PumpStatusXml);
-            return doc.DocumentElement[element].InnerText;
-        }
+        /// <summary>A value of the device stand-in's status, as the console's adapter reports it.</summary>
+        private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Instrument, name);
 
         /// <summary>Opens a form through its navigator node (0 interactive display, 1 performance).</summary>
         private static T Open<T>(int node) where T : Form
@@ -68,9 +57,9 @@ namespace Talrelor.QSM.Tests
             {
                 Click(form, "ActivateSchematic_Click");
                 Assert.True(system.IsInteractive);
-                Assert.True(ConsoleHost.PumpUntil(() => Remote.IsExclusive, 3000));
+                Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Instrument.IsExclusive, 3000));
 
-                Remote.SetFlow(0.75F, 40, 30, 20, 10);
+                ConsoleHost.Instrument.SetFlow(0.75F, 40, 30, 20, 10);
                 Assert.True(ConsoleHost.PumpUntil(() => Text(form, "flowRateSystem").StartsWith("0.75"), 5000));
                 Assert.StartsWith("40.0", Text(form, "compositionA"));
                 Assert.StartsWith("10.0", Text(form, "compositionD"));
@@ -92,7 +81,7 @@ namespace Talrelor.QSM.Tests
                     box => { caption = box.Text; box.DialogResult = DialogResult.OK; });
                 Assert.NotNull(caption);
                 Assert.False(system.IsInteractive);
-                Assert.True(ConsoleHost.PumpUntil(() => !Remote.IsExclusive, 3000));
+                Assert.True(ConsoleHost.PumpUntil(() => !ConsoleHost.Instrument.IsExclusive, 3000));
             }
             finally
             {
@@ -105,7 +94,7 @@ namespace Talrelor.QSM.Tests
         public void SetGPVOpensValvesAtOnceAndCloseRestoresFlow()
         {
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
-            Remote.SetFlow(0.6F, 70, 30, 0, 0);
+            ConsoleHost.Instrument.SetFlow(0.6F, 70, 30, 0, 0);
             Assert.True(ConsoleHost.PumpUntil(() => Status("TargetFlowRate").StartsWith("0.6"), 3000));
 
             string gpvB = null, gpvNone = null;
@@ -132,7 +121,7 @@ namespace Talrelor.QSM.Tests
         public void SetVentValvePreselectsCurrentPositionOkSetsItCancelChangesNothing()
         {
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
-            Remote.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
+            ConsoleHost.Instrument.SetVentValvePosition(ServerLibEnum.QSM_VENT_VALVE_STATES.QSM_VENT_VALVE_STATE_SYSTEM_POSITION);
             ConsoleHost.Pump(300);
             string mixer = Status("VentValveState");
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "ventValve") == mixer, 5000));
@@ -169,8 +158,8 @@ namespace Talrelor.QSM.Tests
         {
             FieldInfo info = typeof(AcquityQSMSchematicForm).GetField("info", BindingFlags.Instance | BindingFlags.NonPublic);
             // Before the first status a pop-up has nothing to show and does not fail.
-            using (AcquityQSMTopForm top = new AcquityQSMTopForm(Remote))
-            using (AcquityQSMSchematicForm fresh = new AcquityQSMSchematicForm(Remote, top))
+            using (AcquityQSMTopForm top = new AcquityQSMTopForm(ConsoleHost.Instrument))
+            using (AcquityQSMSchematicForm fresh = new AcquityQSMSchematicForm(ConsoleHost.Instrument, top))
             {
                 Click(fresh, "pressureLeftDetail_Click");
                 Click(fresh, "pressureRightDetail_Click");
@@ -191,7 +180,7 @@ namespace Talrelor.QSM.Tests
         public void PerformanceFormShowsDeviceValuesLive()
         {
             AcquityQSMPerformanceForm form = Open<AcquityQSMPerformanceForm>(1);
-            Remote.SetFlow(0.5F, 100, 0, 0, 0);
+            ConsoleHost.Instrument.SetFlow(0.5F, 100, 0, 0, 0);
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "CompressibilityLeft") == Status("Compressibility")
                 && Text(form, "CDRatioLeft") == Status("CompressionToDecompressionRatio")
                 && Text(form, "maxRipple") == Globals.LocalizePressure(Status("PressureRippleMax")), 5000));

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using Crownwood.DotNetMagic.Menus;
@@ -18,12 +17,6 @@ namespace Talrelor.QSM.Tests
     /// </summary>
     public class Issue9_DiagnosticsTests
     {
-        private static ResourceManager strings;
-
-        private static string S(string key) => AcquityResources.GetString(key, "Talrelor.QSM", typeof(QSMFormManager).Assembly, ref strings);
-
-        private static IRemoteQSM Instrument => (IRemoteQSM)ConsoleHost.Main.FormManager.Instrument;
-
         private static XmlElement Xml(string xml)
         {
             XmlDocument doc = new XmlDocument();
@@ -31,18 +24,19 @@ namespace Talrelor.QSM.Tests
             return doc.DocumentElement;
         }
 
-        private static string StatusFunction => Xml(Instrument.PumpStatusXml)["Function"].InnerText;
+        private static string StatusFunction => Xml(ConsoleHost.Instrument.PumpStatusXml)["Function"].InnerText;
 
         private static string Function(string id) => AcquityResources.GetICSEnumeration("QSM", "tFunction", id);
 
         /// <summary>Chooses Maintenance > item on the top form's menu, as the user does.</summary>
         private static void ClickMaintain(string itemKey)
         {
+            // Runs while Answer waits for a message box: it pumps no messages, so Answer cannot take the top form for the box.
             Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Main.FormManager.Instrument.IsOnLine, 5000));
             AcquityQSMTopForm top = ConsoleHost.Main.MdiChildren.OfType<AcquityQSMTopForm>().First();
             MenuControl menu = top.Controls.OfType<MenuControl>().First();
-            ToolStripMenuItem maintain = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == S("TopForm_MenuMaintain"));
-            maintain.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == S(itemKey) && i.Available).PerformClick();
+            ToolStripMenuItem maintain = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == ConsoleHost.Text("TopForm_MenuMaintain"));
+            maintain.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == ConsoleHost.Text(itemKey) && i.Available).PerformClick();
         }
 
         /// <summary>
@@ -91,7 +85,7 @@ namespace Talrelor.QSM.Tests
                 Assert.Equal(AcquityResources.GetICSEnumeration("QSM", "tResult", "Result_20"), ConsoleHost.Control<Control>(dlg, "resultsAccExplanationLabel").Text);
 
                 string results;
-                Instrument.GetLeakTestResults(out results);
+                ConsoleHost.Instrument.GetLeakTestResults(out results);
                 XmlElement root = Xml(results);
                 Assert.Equal("6000", root["AccPresure"].InnerText);
                 Assert.Equal("3", root["ParamSolvent"].InnerText);
@@ -100,10 +94,10 @@ namespace Talrelor.QSM.Tests
 
                 // Report text with the parameters, and Print (the print dialog is cancelled).
                 string report = CoreQSMLeakTest.XmlToText(results);
-                Assert.Contains(string.Format(S("LeakTest_ReportAccumulatorPressure"), "6000", Globals.PressureUnits), report);
-                Assert.Contains(string.Format(S("LeakTest_ReportSolventD"), "2"), report);
-                Assert.Contains(string.Format(S("LeakTest_ReportAdditionalTestAttempts"), "1"), report);
-                Assert.Contains(S("LeakTest_ReportEndPointVentValve"), report);
+                Assert.Contains(string.Format(ConsoleHost.Text("LeakTest_ReportAccumulatorPressure"), "6000", Globals.PressureUnits), report);
+                Assert.Contains(string.Format(ConsoleHost.Text("LeakTest_ReportSolventD"), "2"), report);
+                Assert.Contains(string.Format(ConsoleHost.Text("LeakTest_ReportAdditionalTestAttempts"), "1"), report);
+                Assert.Contains(ConsoleHost.Text("LeakTest_ReportEndPointVentValve"), report);
                 ConsoleHost.Answer<Form>(() => ConsoleHost.Control<ConsoleButton>(dlg, "resultsPrintButton").PerformClick(),
                     f => { printShown = !(f is ConsoleForm); f.Close(); });
 
@@ -114,7 +108,7 @@ namespace Talrelor.QSM.Tests
                 ConsoleHost.Pump(2100);
                 start.PerformClick();
                 Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionNone_1000"), 3000));
-                Instrument.GetLeakTestResults(out results);
+                ConsoleHost.Instrument.GetLeakTestResults(out results);
                 Assert.Equal("2", Xml(results)["ParamSSVPosition"].InnerText);
                 Assert.Equal(AcquityResources.GetICSEnumeration("QSM", "tResult", "Result_40"), Xml(results)["AccCompressResult"].InnerText);
 
@@ -135,20 +129,20 @@ namespace Talrelor.QSM.Tests
                 ConsoleHost.Pump(1200);
 
                 pressure.Text = "100";
-                Assert.Equal(S("LeakTest_Error"), Message(start, DialogResult.OK));
+                Assert.Equal(ConsoleHost.Text("LeakTest_Error"), Message(start, DialogResult.OK));
                 Assert.Same(pressure, dlg.ActiveControl);
                 ConsoleHost.Pump(2100);
 
                 pressure.Text = "6000";
                 retries.Text = "100";
-                Assert.Equal(S("LeakTest_Error"), Message(start, DialogResult.OK));
+                Assert.Equal(ConsoleHost.Text("LeakTest_Error"), Message(start, DialogResult.OK));
                 Assert.Same(retries, dlg.ActiveControl);
                 ConsoleHost.Pump(2100);
 
                 // The column end point asks for the plug; Cancel starts nothing.
                 retries.Text = "1";
                 ConsoleHost.Control<ConsoleRadioButton>(dlg, "paramEndPointColumnRadioButton").Checked = true;
-                Assert.Equal(S("LeakTest_Attention"), Message(start, DialogResult.Cancel));
+                Assert.Equal(ConsoleHost.Text("LeakTest_Attention"), Message(start, DialogResult.Cancel));
                 ConsoleHost.Pump(1200);
                 Assert.Equal(Function("FunctionNone_1000"), StatusFunction);
                 dlg.Close();
@@ -166,19 +160,19 @@ namespace Talrelor.QSM.Tests
             });
 
             // A leak test already running: the menu says so instead of opening the dialog.
-            Instrument.PerformLeakTest(6000f, ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_NO_CHANGE,
+            ConsoleHost.Instrument.PerformLeakTest(6000f, ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_NO_CHANGE,
                 0f, ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENT_VALVE, 0);
             try
             {
                 ConsoleHost.Pump(2500);
                 string caption = null;
                 ConsoleHost.Answer<ConsoleForm>(() => ClickMaintain("TopForm_MenuLeakTest"), box => { caption = box.Text; box.Close(); });
-                Assert.Equal(S("LeakTest_ReportLeakTest"), caption);
+                Assert.Equal(ConsoleHost.Text("LeakTest_ReportLeakTest"), caption);
                 Assert.Null(ConsoleHost.Find<CoreQSMLeakTest>());
             }
             finally
             {
-                Instrument.AbortPump();
+                ConsoleHost.Instrument.AbortPump();
                 ConsoleHost.Pump(2500);
             }
         }
@@ -187,11 +181,11 @@ namespace Talrelor.QSM.Tests
         public void DegasserCheckResetsAPumpInErrorThenRunsAndShowsItsResult()
         {
             // Over the high pressure limit the pump stops in Error.
-            Instrument.SetHighPressureLimit(500f);
-            Instrument.SetFlow(1.0F, 100, 0, 0, 0);
+            ConsoleHost.Instrument.SetHighPressureLimit(500f);
+            ConsoleHost.Instrument.SetFlow(1.0F, 100, 0, 0, 0);
             try
             {
-                Assert.True(ConsoleHost.PumpUntil(() => Xml(Instrument.PumpStatusXml)["State"].InnerText == AcquityResources.GetICSEnumeration("QSM", "tSystemState", "SystemStateError_5"), 3000));
+                Assert.True(ConsoleHost.PumpUntil(() => Xml(ConsoleHost.Instrument.PumpStatusXml)["State"].InnerText == AcquityResources.GetICSEnumeration("QSM", "tSystemState", "SystemStateError_5"), 3000));
                 InDialog<CoreQSMDegasserHealthCheckTest>(() => ClickMaintain("TopForm_MenuDegasserTest"), dlg =>
                 {
                     ConsoleHost.Pump(1200);
@@ -203,12 +197,12 @@ namespace Talrelor.QSM.Tests
                     Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionDegasserHealthCheck_1007"), 5000));
 
                     Control result = ConsoleHost.Control<Control>(dlg, "result");
-                    Assert.True(ConsoleHost.PumpUntil(() => result.Text == S("DegasserHealthCheck_ResultPassed"), 20000));
+                    Assert.True(ConsoleHost.PumpUntil(() => result.Text == ConsoleHost.Text("DegasserHealthCheck_ResultPassed"), 20000));
 
                     // A failed result shows its reason.
                     typeof(CoreQSMDegasserHealthCheckTest).GetMethod("DisplayResults", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(dlg, new object[] { Xml("<DegasserHealthCheckResults><Result>22</Result><OffendingValue>-1</OffendingValue></DegasserHealthCheckResults>") });
-                    Assert.Equal(S("DegasserHealthCheck_ResultFailed"), result.Text);
+                    Assert.Equal(ConsoleHost.Text("DegasserHealthCheck_ResultFailed"), result.Text);
                     Assert.Equal(AcquityResources.GetICSEnumeration("QSM", "tLedAlarmType", "LedAlarmTypeDegasserVacuumError_22"),
                         ConsoleHost.Control<Control>(dlg, "resultDetails").Text);
                     dlg.Close();
@@ -216,8 +210,8 @@ namespace Talrelor.QSM.Tests
             }
             finally
             {
-                Instrument.SetHighPressureLimit(15000f);
-                Instrument.ResetPump();
+                ConsoleHost.Instrument.SetHighPressureLimit(15000f);
+                ConsoleHost.Instrument.ResetPump();
             }
         }
 
@@ -228,11 +222,11 @@ namespace Talrelor.QSM.Tests
             {
                 ConsoleHost.Control<RadioButton>(dlg, "left").Checked = true;
                 ConsoleHost.Control<Button>(dlg, "moveForward").PerformClick();
-                Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(dlg, "LeftText").Text == S("AcquityQSMManualPlungerCtrl_Forward"), 5000));
+                Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(dlg, "LeftText").Text == ConsoleHost.Text("AcquityQSMManualPlungerCtrl_Forward"), 5000));
 
                 ConsoleHost.Control<RadioButton>(dlg, "right").Checked = true;
                 ConsoleHost.Control<Button>(dlg, "moveBackward").PerformClick();
-                Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(dlg, "RightText").Text == S("AcquityQSMManualPlungerCtrl_Backward"), 5000));
+                Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(dlg, "RightText").Text == ConsoleHost.Text("AcquityQSMManualPlungerCtrl_Backward"), 5000));
                 Assert.Equal(Function("FunctionHeadMaintenanceDiagnostic_1005"), StatusFunction);
 
                 ConsoleHost.Control<Button>(dlg, "closeButton").PerformClick();
@@ -245,7 +239,7 @@ namespace Talrelor.QSM.Tests
         public void MaintenanceSummaryShowsTheStandInsCounters()
         {
             string data;
-            Assert.True(Instrument.GetDiagnosticData(out data));
+            Assert.True(ConsoleHost.Instrument.GetDiagnosticData(out data));
             string ventValveCycles = data.Split('\n').First(l => l.StartsWith("Vent valve cycles:")).Split(':')[1].Trim();
 
             ListViewItem[] rows = null;
@@ -254,7 +248,7 @@ namespace Talrelor.QSM.Tests
                 rows = ConsoleHost.Control<ListView>(dlg, "propertyList").Items.Cast<ListViewItem>().ToArray();
                 dlg.Close();
             });
-            Func<string, string> value = name => rows.First(r => r.SubItems[1].Text == S(name)).SubItems[2].Text;
+            Func<string, string> value = name => rows.First(r => r.SubItems[1].Text == ConsoleHost.Text(name)).SubItems[2].Text;
             Assert.Equal(ConsoleHost.InstrumentId.Split('#')[1], value("DisplayName_SerialNumber"));
             Assert.Equal(ventValveCycles, value("DisplayName_CountVentValveCycles"));
 
@@ -263,10 +257,10 @@ namespace Talrelor.QSM.Tests
             Assert.True(parsed.Parse("Power on minutes: 90\r\nMinutes above 14000 psi: 120\r\nState = Leak\r\nEnabled = Yes\r\n"));
             XmlElement xml = Xml(parsed.GetXml());
             Func<string, string> property = name => xml.SelectSingleNode("//*[@name='" + name + "']").InnerText;
-            Assert.Equal((1.5f).ToString("F1"), property(S("DisplayName_CountPowerOnHours")));
-            Assert.Equal((2f).ToString("F2"), property(string.Format(S("DisplayName_PressureMinutesLast"), 14000)));
-            Assert.Equal(AcquityResources.GetICSEnumeration("QSM", "tLeakSensorState", "LeakSensorStateLeak_0"), property(S("DisplayName_LeakSensorState")));
-            Assert.Equal(true.ToString(), property(S("DisplayName_LeakSensorEnabled")));
+            Assert.Equal((1.5f).ToString("F1"), property(ConsoleHost.Text("DisplayName_CountPowerOnHours")));
+            Assert.Equal((2f).ToString("F2"), property(string.Format(ConsoleHost.Text("DisplayName_PressureMinutesLast"), 14000)));
+            Assert.Equal(AcquityResources.GetICSEnumeration("QSM", "tLeakSensorState", "LeakSensorStateLeak_0"), property(ConsoleHost.Text("DisplayName_LeakSensorState")));
+            Assert.Equal(true.ToString(), property(ConsoleHost.Text("DisplayName_LeakSensorEnabled")));
         }
 
         [Fact]
@@ -275,19 +269,19 @@ namespace Talrelor.QSM.Tests
             IFormManager fm = ConsoleHost.Main.FormManager;
             string text;
             string leak;
-            Instrument.GetLeakTestResults(out leak);
+            ConsoleHost.Instrument.GetLeakTestResults(out leak);
             Assert.True(fm.XmlToText(leak, out text));
             Assert.Equal(CoreQSMLeakTest.XmlToText(leak), text);
-            Assert.Contains(S("LeakTest_ReportParameters"), text);
+            Assert.Contains(ConsoleHost.Text("LeakTest_ReportParameters"), text);
 
             Assert.True(fm.XmlToText("<DegasserHealthCheckResults><Result>0</Result><OffendingValue>-1</OffendingValue></DegasserHealthCheckResults>", out text));
-            Assert.Contains(S("DegasserHealthCheck_ResultPassed"), text);
+            Assert.Contains(ConsoleHost.Text("DegasserHealthCheck_ResultPassed"), text);
 
             // A failed check gives its reason and additional message.
             Assert.True(fm.XmlToText("<DegasserHealthCheckResults><Result>47</Result><OffendingValue>1</OffendingValue></DegasserHealthCheckResults>", out text));
-            Assert.Contains(S("DegasserHealthCheck_ResultFailed"), text);
+            Assert.Contains(ConsoleHost.Text("DegasserHealthCheck_ResultFailed"), text);
             Assert.Contains(AcquityResources.GetICSEnumeration("QSM", "tLedAlarmType", "LedAlarmTypeFuseFailureDegasser_47"), text);
-            Assert.Contains(S("DegasserHealthCheck_AdditionalMessage_47_1"), text);
+            Assert.Contains(ConsoleHost.Text("DegasserHealthCheck_AdditionalMessage_47_1"), text);
         }
 }
 }
