@@ -12,7 +12,7 @@ namespace Talrelor.QSM.Tests
     /// The interactive display (schematic): taking control, live status, set GPV, set vent valve,
     /// detail pop-ups; the performance form's values.
     /// </summary>
-    public class Issue8_InteractiveDisplayTests
+    public class InteractiveDisplayTests
     {
         /// <summary>A value of the device stand-in's status, as the console's adapter reports it.</summary>
         private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Instrument, name);

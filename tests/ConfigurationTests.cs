@@ -13,7 +13,7 @@ namespace Talrelor.QSM.Tests
     /// The top form's Configure menu: automatic prime, no-flow shutdown, mixer volumes,
     /// auto-complete and module information, through the adapter and RemoterQSM to the stand-in.
     /// </summary>
-    public class Issue7_ConfigurationTests
+    public class ConfigurationTests
     {
         /// <summary>
         /// Chooses Configure > item in the top form's menu and answers the dialog it opens. On a

@@ -15,7 +15,7 @@ namespace Talrelor.QSM.Tests
     /// Diagnostics from the top form's Maintenance menu: leak test, degasser health check, manual
     /// plunger control, maintenance summary, and logged results as text.
     /// </summary>
-    public class Issue9_DiagnosticsTests
+    public class DiagnosticsTests
     {
         private static XmlElement Xml(string xml)
         {

@@ -8,7 +8,7 @@ namespace Talrelor.QSM.Tests
     /// <summary>
     /// The licence-gated AMT flow module, and a method's initial flow through the adapter.
     /// </summary>
-    public class Issue13_AMTTests
+    public class AutomationTests
     {
         [Fact]
         public void AutomationLicenceIsRefusedAndTheStartUsesTheRModel()

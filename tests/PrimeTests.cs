@@ -9,7 +9,7 @@ namespace Talrelor.QSM.Tests
     /// <summary>
     /// Wet prime, prime seal wash and wash plungers, from the start's menus and control panel.
     /// </summary>
-    public class Issue6_PrimeTests
+    public class PrimeTests
     {
         private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Instrument, name);
 

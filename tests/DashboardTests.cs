@@ -13,7 +13,7 @@ namespace Talrelor.QSM.Tests
     /// The dashboard controls the start shows outside the forms: control panel, large status
     /// control, liters-pumped counter, leak detector, instrument and bottle images.
     /// </summary>
-    public class Issue11_DashboardTests
+    public class DashboardTests
     {
         /// <summary>A value of the status of the RemoterQSM behind the console's adapter.</summary>
         private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Remoter, name);

@@ -14,7 +14,7 @@ namespace Talrelor.QSM.Tests
     /// Set flow and composition (the flow form over AcquityQSMFlowControl) and stop flow, from
     /// the start: the top form, the system toolbar and menu, the control panel.
     /// </summary>
-    public class Issue5_SetFlowTests
+    public class SetFlowTests
     {
         private static XmlElement Status()
         {

@@ -19,7 +19,7 @@ namespace Talrelor.QSM.Tests
     /// The top form from the start: its pressure plot (live trace, freeze/thaw, zoom, save) and
     /// its menu commands (reset, module information, solvent library, log entry, reset NVRAM).
     /// </summary>
-    public class Issue12_TopFormTests
+    public class TopFormTests
     {
         private static string Status(string name) => ConsoleHost.Status(ConsoleHost.Remoter, name);
 
@@ -210,7 +210,7 @@ namespace Talrelor.QSM.Tests
             Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Main.LogView.Items.Contains(ConsoleHost.InstrumentId + ": Seals replaced"), 2000));
 
             // Configure > Solvents: a solvent added to the library is listed the next time.
-            string name = "Issue12 methanol";
+            string name = "Library methanol";
             ConsoleHost.Answer<SolventLibraryForm>(() => Click("TopForm_MenuConfigure", "MenuSolventLibrary"), d =>
             {
                 d.Controls.OfType<DataGridView>().First().Rows.Add(name, false);

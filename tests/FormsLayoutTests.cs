@@ -14,7 +14,7 @@ namespace Talrelor.QSM.Tests
     /// over the host's remote instrument, shows its controls laid out from its .resx, and nothing
     /// throws (nor logs an exception) on the way.
     /// </summary>
-    public class Issue3_FormsTests
+    public class FormsLayoutTests
     {
         /// <summary>Collects the error lines the console's trace log writes.</summary>
         private class ErrorListener : TraceListener

@@ -12,7 +12,7 @@ namespace Talrelor.QSM.Tests
     /// System startup and shutdown: the startup dialog from the system menu, run and advanced
     /// through the runner and RemoterQSM, settings kept in each store, and the refusals.
     /// </summary>
-    public class Issue10_StartupTests
+    public class SystemStartupTests
     {
         private static IFormManager FormManager { get { return ConsoleHost.Main.FormManager; } }
 
