@@ -87,6 +87,27 @@ namespace Talrelor.QSM.Tests
         }
 
         [Fact]
+        public void WetPrimeRunsWithAutomaticPrimeOff()
+        {
+            Reset();
+            float flow, time;
+            ConsoleHost.Instrument.GetAutomaticPrimeConfiguration(out flow, out time);
+            ConsoleHost.Instrument.SetAutomaticPrimeConfiguration(-1, -1);   // as the automatic prime dialog sends "off"
+            MenuStrip menu = ConsoleHost.TopForm().Controls.OfType<MenuStrip>().First();
+            ToolStripMenuItem wetPrime = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
+            ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg => ConsoleHost.Control<Button>(dlg, "startButton").PerformClick());
+
+            Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000), "device priming");
+            ConsoleHost.Pump(1500);   // the stand-in's timer updates its counters while priming
+            string flowShown = Status("Flow");
+            ConsoleHost.Instrument.ResetPump();
+            bool stopped = ConsoleHost.PumpUntil(() => !Priming, 3000);
+            ConsoleHost.Instrument.SetAutomaticPrimeConfiguration(flow, time);
+            Assert.Equal("0.000", flowShown);
+            Assert.True(stopped, "the stand-in still answers");
+        }
+
+        [Fact]
         public void WetPrimeRefusesBadInputAndAlreadyPriming()
         {
             Reset();

@@ -420,7 +420,8 @@ namespace rAcquityQSMServerLib
             }
         }
 
-        private float EffectiveFlow() { return function == FnPrime ? autoPrimeFlow : function == FnNone ? flow : 0f; }
+        // A prime runs at the automatic prime flow; -1 there is automatic prime off (the console's disable value): no flow.
+        private float EffectiveFlow() { return function == FnPrime ? Math.Max(0f, autoPrimeFlow) : function == FnNone ? flow : 0f; }
 
         private float[] EffectiveComposition()
         {
