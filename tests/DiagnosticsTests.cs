@@ -148,16 +148,24 @@ namespace Talrelor.QSM.Tests
                 dlg.Close();
             });
 
-            // An invalid degasser check duration starts nothing.
+            // An invalid degasser check duration starts nothing; a corrected one starts from the same
+            // dialog, whose Start and Close show below the recommendation.
             InDialog<CoreQSMDegasserHealthCheckTest>(() => ClickMaintain("TopForm_MenuDegasserTest"), dlg =>
             {
                 ConsoleHost.Pump(1200);
+                Button start = ConsoleHost.Control<Button>(dlg, "startStopButton");
+                Assert.True(dlg.ClientRectangle.Contains(ConsoleHost.Control<Control>(dlg, "cancelButton").Bounds));
+                Assert.False(start.Bounds.IntersectsWith(ConsoleHost.Control<Control>(dlg, "recommendation").Bounds));
                 ConsoleHost.Control<ConsoleTextBox>(dlg, "minutesEditBox").Text = "100";
-                ConsoleHost.Control<Button>(dlg, "startStopButton").PerformClick();
+                start.PerformClick();
                 ConsoleHost.Pump(1200);
                 Assert.Equal(Function("FunctionNone_1000"), StatusFunction);
+                ConsoleHost.Control<ConsoleTextBox>(dlg, "minutesEditBox").Text = "0.5";
+                start.PerformClick();
+                Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionDegasserHealthCheck_1007"), 5000));
                 dlg.Close();
             });
+            Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionNone_1000"), 3000));
 
             // A leak test already running: the menu says so instead of opening the dialog.
             ConsoleHost.Instrument.PerformLeakTest(6000f, ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_A, ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS.QSM_SOLVENT_SELECTION_VALVE_POSITION_NO_CHANGE,

@@ -392,6 +392,8 @@ namespace Talrelor.ACQUITY
                         startStopButton.Text = StopText;
                         OnDiagStarted();
                     }
+                    else
+                        startStopButton.Enabled = true;
                 }
                 else
                 {
