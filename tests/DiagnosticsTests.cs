@@ -257,6 +257,7 @@ namespace Talrelor.QSM.Tests
                 dlg.Close();
             });
             Func<string, string> value = name => rows.First(r => r.SubItems[1].Text == ConsoleHost.Text(name)).SubItems[2].Text;
+            Assert.Equal(rows.Length, rows.Select(r => r.Text + r.SubItems[1].Text).Distinct().Count());   // ranges and valves named
             Assert.Equal(ConsoleHost.InstrumentId.Split('#')[1], value("DisplayName_SerialNumber"));
             Assert.Equal(ventValveCycles, value("DisplayName_CountVentValveCycles"));
 
