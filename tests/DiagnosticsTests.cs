@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 using Crownwood.DotNetMagic.Menus;
@@ -283,8 +284,23 @@ namespace Talrelor.QSM.Tests
             Assert.Equal(CoreQSMLeakTest.XmlToText(leak), text);
             Assert.Contains(ConsoleHost.Text("LeakTest_ReportParameters"), text);
 
+            // Two logged runs, each with its own valve and end point.
+            Func<int, ServerLibEnum.QSM_LEAK_TEST_END_POINTS, string> run = (valve, endPoint) =>
+            {
+                ConsoleHost.Instrument.PerformLeakTest(6000f, ServerLibEnum.QSM_SOLVENTS.QSM_SOLVENT_D, (ServerLibEnum.QSM_SOLVENT_SELECTION_VALVE_POSITIONS)valve, 0f, endPoint, 0);
+                Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionLeakTest_1011"), 3000));
+                Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionNone_1000"), 10000));
+                ConsoleHost.Instrument.GetLeakTestResults(out leak);
+                return fm.XmlToText(leak, out text) ? text : null;
+            };
+            string d2 = run(2, ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_VENT_VALVE);
+            string d5 = run(5, ServerLibEnum.QSM_LEAK_TEST_END_POINTS.QSM_LEAK_TEST_END_POINT_COLUMN_THRU_SM_NEEDLE_MIX2);
+            Assert.Contains(string.Format(ConsoleHost.Text("LeakTest_ReportSolventD"), "2") + ConsoleHost.Text("LeakTest_ReportPrimeDisabled") + ConsoleHost.Text("LeakTest_ReportEndPointVentValve"), d2);
+            Assert.Contains(string.Format(ConsoleHost.Text("LeakTest_ReportSolventD"), "5"), d5);
+            Assert.Contains(new ResourceManager("Talrelor.DALLENOR.ConsolerQSM", typeof(QSMFormManager).Assembly).GetString("LeakTest_ReportEndPointColumnMixer2IncludeNeedle"), d5);
+
             Assert.True(fm.XmlToText("<DegasserHealthCheckResults><Result>0</Result><OffendingValue>-1</OffendingValue></DegasserHealthCheckResults>", out text));
-            Assert.Contains(ConsoleHost.Text("DegasserHealthCheck_ResultPassed"), text);
+            Assert.Contains("Result: " + ConsoleHost.Text("DegasserHealthCheck_ResultPassed"), text);
 
             // A failed check gives its reason and additional message.
             Assert.True(fm.XmlToText("<DegasserHealthCheckResults><Result>47</Result><OffendingValue>1</OffendingValue></DegasserHealthCheckResults>", out text));

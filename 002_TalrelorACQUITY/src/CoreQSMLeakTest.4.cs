@@ -223,7 +223,8 @@ namespace Talrelor.ACQUITY
                 PrimaryPressure, Globals.PressureUnits);
             // Solvent key
             string valveNumberOfSelectedSource = string.Empty;
-            if ((int)paramSSVPosition != 0) valveNumberOfSelectedSource = ((int)paramSSVPosition).ToString();
+            int ssvPosition = (int)Convert.ToDouble(root["ParamSSVPosition"].InnerText);
+            if (ssvPosition != 0) valveNumberOfSelectedSource = ssvPosition.ToString();
             int solventKey;
             solventKey = (int)Convert.ToDouble(root["ParamSolvent"].InnerText);
             if (solventKey == 0)
