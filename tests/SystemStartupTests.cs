@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using Crownwood.DotNetMagic.Menus;
 using System.Windows.Forms;
 using Talrelor.ACQUITY;
@@ -9,7 +10,7 @@ using Xunit;
 namespace Talrelor.QSM.Tests
 {
     /// <summary>
-    /// System startup and shutdown: the startup dialog from the system menu, run and advanced
+    /// System startup and shutdown: the startup dialog from the system menu and toolbar, run and advanced
     /// through the runner and RemoterQSM, settings kept in each store, and the refusals.
     /// </summary>
     public class SystemStartupTests
@@ -94,6 +95,29 @@ namespace Talrelor.QSM.Tests
             });
             Assert.Equal(0.4f, float.Parse(flow, System.Globalization.NumberFormatInfo.InvariantInfo));
             Assert.True(a1 && b1 && !c1);
+            ConsoleHost.Instrument.ResetPump();
+        }
+
+        [Fact]
+        public void SystemToolBarStartupOpensTheStartupAndRunsIt()
+        {
+            ConsoleHost.Instrument.ResetPump();
+            ToolBarButton button = ConsoleHost.Main.ToolBar.Buttons.Cast<ToolBarButton>().First(b => Equals(b.Tag, ConsoleToolBar.ToolButton.SystemStartup));
+            bool priming = false;
+            ConsoleHost.Answer<SysStartupForm>(() => typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(ConsoleHost.Main.ToolBar, new object[] { new ToolBarButtonClickEventArgs(button) }), dlg =>
+            {
+                foreach (CheckBox box in ((IStartupFormManager)FormManager).PrimeControl.Controls.OfType<CheckBox>())
+                    box.Checked = box.Name == "primeA1";
+                ConsoleHost.Control<Control>(dlg, "primeTime").Text = "0.1";
+                EquilControl.Flow = "0.4";
+                EquilControl.Pct1 = "100";
+                EquilControl.Pct2 = EquilControl.Pct3 = EquilControl.Pct4 = "0";
+                ConsoleHost.Control<Button>(dlg, "startButton").PerformClick();
+                priming = ConsoleHost.PumpUntil(() => Status("Function") == ConsoleHost.Enum("tFunction", "FunctionPrime_1002") && Status("CompositionA") == "100.0", 5000);
+                dlg.Close();
+            });
+            Assert.True(priming);
             ConsoleHost.Instrument.ResetPump();
         }
 

@@ -244,6 +244,11 @@ namespace Talrelor.ACQUITY
           ConsoleToolBar.ToolButton.StopFlow,
           new RoleDelegate(new ConsoleToolBar.ToolButtonDelegate(AcquityQSMGlobals.StopFlow_Click), null, Instrument as IInstrumentBase2),
           InstrumentId);
+
+        ((SystemToolBar)toolBar).SetButtonRoleDelegate(
+          ConsoleToolBar.ToolButton.SystemStartup,
+          new RoleDelegate(new ConsoleToolBar.ToolButtonDelegate(sysStartup_Click), null, Instrument as IInstrumentBase2),
+          InstrumentId);
       }
       else
       {
