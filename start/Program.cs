@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY;
@@ -20,6 +21,7 @@ namespace QSMConsole
         public readonly ListBox LogView = new ListBox { Dock = DockStyle.Bottom, Height = 100, HorizontalScrollbar = true };
         public readonly IFormManager FormManager;
         private readonly Timer timer = new Timer();
+        private Form front;
 
         public MainForm(string instrumentId, string consoleArguments)
         {
@@ -45,8 +47,9 @@ namespace QSMConsole
             Navigator.Nodes.Add(FormManager.GetSubSystemNavigatorNode(instrumentId));
             Navigator.ExpandAll();
             FormManager.RegisterCallbacks(Navigator);
-            // The shell activates the form a node brings to the front (Mono raises Activated only on a form's first show).
-            Navigator.AfterSelect += delegate { BeginInvoke((MethodInvoker)delegate { if (ActiveMdiChild != null) ActiveMdiChild.Activate(); }); };
+            // The shell activates the form a node brings to the front (Mono raises Activated only on a form's first
+            // show), and deactivates the form that was in front (Mono raises its Deactivate only now and then).
+            Navigator.AfterSelect += delegate { BeginInvoke((MethodInvoker)delegate { BringForward(); }); };
             // Likewise when the main window is active again, e.g. after a dialog closed.
             Activated += delegate { if (ActiveMdiChild != null) ActiveMdiChild.Activate(); };
             left.Controls.Add(dashboard);
@@ -88,6 +91,15 @@ namespace QSMConsole
                     counter.UpdateControl();
             };
             timer.Start();
+        }
+
+        private void BringForward()
+        {
+            if (front != null && front != ActiveMdiChild)
+                typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(front, new object[] { EventArgs.Empty });
+            front = ActiveMdiChild;
+            if (ActiveMdiChild != null)
+                ActiveMdiChild.Activate();
         }
 
         /// <summary>

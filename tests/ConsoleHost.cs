@@ -133,7 +133,8 @@ namespace Talrelor.QSM.Tests
 
         /// <summary>
         /// Runs <paramref name="open"/>, which opens a modal dialog, and <paramref name="answer"/>
-        /// on that dialog once it shows (the dialog found as the newest open form of type T).
+        /// on that dialog once it shows (the dialog found as the newest open form of type T that is
+        /// not one of the main window's forms).
         /// </summary>
         public static void Answer<T>(Action open, Action<T> answer) where T : Form
         {
@@ -142,7 +143,7 @@ namespace Talrelor.QSM.Tests
             timer.Tick += delegate
             {
                 T dialog = Find<T>();
-                if (dialog != null && dialog.Visible)
+                if (dialog != null && dialog.Visible && !dialog.IsMdiChild)
                 {
                     timer.Stop();
                     answer(dialog);

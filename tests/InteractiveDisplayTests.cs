@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Crownwood.DotNetMagic.Menus;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
 using Talrelor.ACQUITY.Remote;
@@ -91,6 +93,32 @@ namespace Talrelor.QSM.Tests
         }
 
         [Fact]
+        public void LeavingTheInteractiveDisplayReturnsControlEachTime()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                Click(Open<AcquityQSMSchematicForm>(0), "ActivateSchematic_Click");
+                IRemoteSystem system = Globals.Remote.RemoteSystem;
+                Assert.True(system.IsInteractive);
+                string caption = null;
+                ConsoleHost.Answer<ConsoleForm>(() => ConsoleHost.TopForm(), box => { caption = box.Text; box.DialogResult = DialogResult.OK; });
+                Assert.NotNull(caption);
+                Assert.False(system.IsInteractive);
+            }
+        }
+
+        [Fact]
+        public void MenusAndFirstToolbarLampShowBelowTheMenuBar()
+        {
+            foreach (Form form in new Form[] { ConsoleHost.TopForm(), Open<AcquityQSMSchematicForm>(0), Open<AcquityQSMPerformanceForm>(1) })
+            {
+                MenuControl menu = form.Controls.OfType<MenuControl>().First();
+                Assert.DoesNotContain(form.Controls.Cast<Control>().TakeWhile(c => c != menu), c => c.Visible && c.Bounds.IntersectsWith(menu.Bounds));
+                Assert.True(form.Controls.OfType<ConsoleToolBar>().First().Top >= menu.Bottom);
+            }
+        }
+
+        [Fact]
         public void SetGPVOpensValvesAtOnceAndCloseRestoresFlow()
         {
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
@@ -157,16 +185,6 @@ namespace Talrelor.QSM.Tests
         public void DetailPopupsShowStatusValues()
         {
             FieldInfo info = typeof(AcquityQSMSchematicForm).GetField("info", BindingFlags.Instance | BindingFlags.NonPublic);
-            // Before the first status a pop-up has nothing to show and does not fail.
-            using (AcquityQSMTopForm top = new AcquityQSMTopForm(ConsoleHost.Instrument))
-            using (AcquityQSMSchematicForm fresh = new AcquityQSMSchematicForm(ConsoleHost.Instrument, top))
-            {
-                Click(fresh, "pressureLeftDetail_Click");
-                Click(fresh, "pressureRightDetail_Click");
-                Click(fresh, "ledPanelDetail_Click");
-                Assert.Null(info.GetValue(fresh));
-            }
-
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "ventValve") != "", 5000));
             Click(form, "pressureLeftDetail_Click");

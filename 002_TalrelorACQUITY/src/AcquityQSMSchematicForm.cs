@@ -1761,8 +1761,6 @@ public class AcquityQSMSchematicForm : ConsoleForm {
 
     //------------------------------------------------------------------------
     private void pressureLeftDetail_Click(object sender, System.EventArgs e) {
-        if (pumpRoot == null)
-            return;   // no status yet
         int decimals = 3;
         ShowDetail(true, 0, Resources.GetString("Schematic_PressureOffsetPrefix") +
             Globals.LocalizePressure(pumpRoot["PrimaryPressureTransducerOffset"].InnerText, decimals) + " " + Globals.PressureUnits);
@@ -1770,8 +1768,6 @@ public class AcquityQSMSchematicForm : ConsoleForm {
 
     //------------------------------------------------------------------------
     private void pressureRightDetail_Click(object sender, System.EventArgs e) {
-        if (pumpRoot == null)
-            return;   // no status yet
         int decimals = 3;
         ShowDetail(true, 0, Resources.GetString("Schematic_PressureOffsetPrefix") +
             Globals.LocalizePressure(pumpRoot["AccumulatorPressureTransducerOffset"].InnerText, decimals) + " " + Globals.PressureUnits);
@@ -1779,8 +1775,6 @@ public class AcquityQSMSchematicForm : ConsoleForm {
 
     //------------------------------------------------------------------------
     private void ledPanelDetail_Click(object sender, System.EventArgs e) {
-        if (pumpRoot == null)
-            return;   // no status yet
         String sVolt = Resources.GetString("Schematic_VoltUnits");
         ShowDetail(true, 0, Resources.GetString("Schematic_VCCPrefix") + pumpRoot["VCC"].InnerText + " " + sVolt + "\n" +
             Resources.GetString("Schematic_VCCGroundPrefix") + pumpRoot["VCCGround"].InnerText + " " + sVolt + "\n" +

@@ -136,6 +136,18 @@ namespace Talrelor.ACQUITY.CommonForms
 			this.data[button] = data;
 		}
 
+		/// <summary>
+		/// Starts below a menu bar docked at the top of the form it is added to.
+		/// </summary>
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (this.Parent != null)
+				foreach (Control control in this.Parent.Controls)
+					if (control is MenuStrip && control.Dock == DockStyle.Top)
+						this.Top = control.Bottom;
+		}
+
 		protected override void OnButtonClick(ToolBarButtonClickEventArgs e)
 		{
 			base.OnButtonClick(e);
