@@ -54,18 +54,23 @@ namespace Talrelor.QSM.Tests
         }
 
         /// <summary>
-        /// Clicks OK on an invalid entry and notes whether the dialog stayed open (began no
-        /// closing), then cancels it.
+        /// Types an invalid entry into a box and clicks OK with the mouse, as the user does (the
+        /// focus leaves the box), and notes whether the dialog stayed open (began no closing).
         /// </summary>
-        private static void RefusedOk(Form dlg, System.Collections.Generic.List<bool> stayedOpen)
+        private static void RefusedOk(Form dlg, string box, string text, System.Collections.Generic.List<bool> stayedOpen)
         {
+            ConsoleHost.Control<ConsoleTextBox>(dlg, box).Focus();
+            Enter(dlg, box, text);
             bool closing = false;
             FormClosingEventHandler onClosing = delegate { closing = true; };
             dlg.FormClosing += onClosing;
-            Click(dlg, "okButton");
+            Button ok = ConsoleHost.Control<Button>(dlg, "okButton");
+            foreach (int message in new int[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(ok, new object[] { Message.Create(ok.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)0x50005) });
+            ConsoleHost.Pump(100);
             dlg.FormClosing -= onClosing;
             stayedOpen.Add(!closing && dlg.Visible);
-            Click(dlg, "cancelButton");
         }
 
         [Fact]
@@ -168,9 +173,12 @@ namespace Talrelor.QSM.Tests
             Configure<AcquityQSMAutoPrimeConfigForm>("TopForm_MenuAutomaticPrime", dlg =>
             {
                 ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked = true;
+                Enter(dlg, "durationOfPrimeEditBox", "1");
+                RefusedOk(dlg, "flowEditBox", "20", stayedOpen);
+                RefusedOk(dlg, "flowEditBox", "abc", stayedOpen);
                 Enter(dlg, "flowEditBox", "0.5");
-                Enter(dlg, "durationOfPrimeEditBox", "");
-                RefusedOk(dlg, stayedOpen);
+                RefusedOk(dlg, "durationOfPrimeEditBox", "", stayedOpen);
+                Click(dlg, "cancelButton");
             });
             float flowAfter, timeAfter;
             ConsoleHost.Instrument.GetAutomaticPrimeConfiguration(out flowAfter, out timeAfter);
@@ -180,8 +188,9 @@ namespace Talrelor.QSM.Tests
             ConsoleHost.Instrument.GetNoFlowShutdownConfiguration(out minutes);
             Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
             {
-                Enter(dlg, "minutesEditBox", "2");
-                RefusedOk(dlg, stayedOpen);
+                RefusedOk(dlg, "minutesEditBox", "2", stayedOpen);
+                RefusedOk(dlg, "minutesEditBox", "12.5", stayedOpen);
+                Click(dlg, "cancelButton");
             });
             ConsoleHost.Instrument.GetNoFlowShutdownConfiguration(out minutesAfter);
             Assert.Equal(minutes, minutesAfter);
@@ -190,11 +199,12 @@ namespace Talrelor.QSM.Tests
             Configure<rQSMSetVolumesForm>("rQSMTopForm_MenuVolumes", dlg =>
             {
                 Enter(dlg, "mixer1Box", "700");
-                Enter(dlg, "mixer2Box", "x");
-                RefusedOk(dlg, stayedOpen);
+                RefusedOk(dlg, "mixer2Box", "x", stayedOpen);
+                RefusedOk(dlg, "mixer2Box", "", stayedOpen);
+                Click(dlg, "cancelButton");
             });
             Assert.Equal(config, ConsoleHost.Instrument.ConfigurationXml);
-            Assert.Equal(new bool[] { true, true, true }, stayedOpen);
+            Assert.Equal(new bool[] { true, true, true, true, true, true, true }, stayedOpen);
         }
     }
 }

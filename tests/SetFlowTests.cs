@@ -150,7 +150,7 @@ namespace Talrelor.QSM.Tests
             // 50/50/50/0 shows the composition message and keeps the form open; a blank or an
             // out-of-range flow keeps it open too. Nothing reaches the pump.
             string message = null;
-            bool[] open = new bool[3];
+            bool[] open = new bool[4];
             ConsoleHost.Answer<AcquityQSMFlowForm>(() => ClickMenu("Start Flow"), f =>
             {
                 Button ok = ConsoleHost.Control<Button>(f, "okButton");
@@ -173,10 +173,14 @@ namespace Talrelor.QSM.Tests
                 Box(f, "flowBox").Text = "9";
                 ok.PerformClick();
                 open[2] = f.DialogResult == DialogResult.None;
+                // The refused flow is marked, and the mark goes once the flow is valid.
+                System.Drawing.Color marked = Box(f, "flowBox").TextBox.BackColor;
+                Box(f, "flowBox").Text = "2";
+                open[3] = marked != Box(f, "flowBox").TextBox.BackColor;
                 f.DialogResult = DialogResult.Cancel;
             });
             Assert.False(string.IsNullOrEmpty(message));
-            Assert.Equal(new bool[] { true, true, true }, open);
+            Assert.Equal(new bool[] { true, true, true, true }, open);
             ConsoleHost.Pump(300);
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(before);

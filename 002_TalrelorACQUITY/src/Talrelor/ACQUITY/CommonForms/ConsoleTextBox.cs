@@ -1,14 +1,17 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
 namespace Talrelor.ACQUITY.CommonForms
 {
 	/// <summary>
-	/// Console entry box for a number between Minimum and Maximum. HasError tells that the text
-	/// is not such a number (kept up to date as the text changes); a blank box is no error,
-	/// IsBlank tells it. Text is in the user's culture, InvariantText in the invariant culture.
+	/// Console entry box for a number between Minimum and Maximum, with at most DecimalPlaces
+	/// decimals. HasError tells that the text is not such a number (kept up to date as the text
+	/// changes, and shown in the error colour); a blank box is no error, IsBlank tells it. The box
+	/// can't be left (validated) with an error, nor blank unless blank is Off. Text is in the
+	/// user's culture, InvariantText in the invariant culture.
 	/// </summary>
 	public class ConsoleTextBox : TextBox, ISupportInitialize, IConsoleControl
 	{
@@ -36,6 +39,8 @@ namespace Talrelor.ACQUITY.CommonForms
 		private float minimum = float.MinValue;
 		private float maximum = float.MaxValue;
 		private bool offIsZero = false;
+		private bool hasError = false;
+		private Color validBackColor;
 
 		public ConsoleTextBox()
 		{
@@ -63,7 +68,21 @@ namespace Talrelor.ACQUITY.CommonForms
 		/// </summary>
 		public int DecimalPlaces { get; set; }
 
-		public bool HasError { get; set; }
+		public bool HasError
+		{
+			get { return this.hasError; }
+			set
+			{
+				if (value && !this.hasError)
+				{
+					this.validBackColor = this.BackColor;
+					this.BackColor = Color.MistyRose;
+				}
+				else if (!value && this.hasError)
+					this.BackColor = this.validBackColor;
+				this.hasError = value;
+			}
+		}
 
 		public bool IsBlank
 		{
@@ -141,7 +160,33 @@ namespace Talrelor.ACQUITY.CommonForms
 			else if (!this.TryGetValue(out value))
 				this.HasError = true;
 			else
-				this.HasError = !((value >= this.minimum && value <= this.maximum) || (value == 0F && this.AllowsOff));
+				this.HasError = !((value >= this.minimum && value <= this.maximum) || (value == 0F && this.AllowsOff))
+					|| (this.DecimalPlaces >= 0 && (float)Math.Round(value, this.DecimalPlaces) != value);
+		}
+
+		/// <summary>
+		/// The entry can't be taken: an error, or blank where blank is not Off.
+		/// </summary>
+		private bool Refused
+		{
+			get { return this.HasError || (this.IsBlank && !this.AllowsOff && this.initializationType != InitializationTypeEnum.Text); }
+		}
+
+		/// <summary>
+		/// Keeps the focus in the box while the user leaves it with an entry that can't be taken.
+		/// </summary>
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			e.Cancel = this.Focused && this.Refused;
+			base.OnValidating(e);
+		}
+
+		/// <summary>
+		/// Enter takes no entry that can't be taken.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			return (keyData == Keys.Enter && this.Refused) || base.ProcessDialogKey(keyData);
 		}
 
 		protected override void OnTextChanged(EventArgs e)
