@@ -62,9 +62,10 @@ namespace QSMConsole
             FormManager.SetSystemMenu(Menu);
 
             FormManager.LoadForms();
-            Panel bottom = new Panel { Dock = DockStyle.Bottom, Height = 130 };
+            Panel bottom = new Panel { Dock = DockStyle.Bottom, Height = FormManager.ControlPanel.Height };
             AddDashboard(bottom, FormManager.ControlPanel, DockStyle.Fill);
             AddDashboard(dashboard, FormManager.Image, DockStyle.None);
+            FormManager.Image.Click += delegate { FormManager.ShowForm(FormManager.TopFormNodeName); BringForward(); };
             UserControl status = FormManager.StatusControl;
             ICounterControl[] counters = FormManager.CounterControls ?? new ICounterControl[0];
             AddDashboard(dashboard, status, DockStyle.None);

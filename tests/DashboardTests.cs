@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -157,6 +158,9 @@ namespace Talrelor.QSM.Tests
             Control bottles = ConsoleHost.Find<CoreQSMBottleInstrumentImage>(ConsoleHost.Main);
             Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Control<Control>(bottles, "solventLabel1").Text == Status("SolventNameA")
                 && ConsoleHost.Control<Control>(bottles, "solventLabel2").Text == Status("SolventNameB"), 4000));
+            // Under Mono a label lower than its text draws no text.
+            foreach (Control label in bottles.Controls.Find("solventLabel1", true).Concat(bottles.Controls.Find("solventLabel2", true)))
+                Assert.True(label.ClientSize.Height >= TextRenderer.MeasureText(label.Text, label.Font).Height);
 
             QSMInstrumentImage image = ConsoleHost.Find<QSMInstrumentImage>(ConsoleHost.Main);
             PictureBox statusLed = ConsoleHost.Control<PictureBox>(image, "ledPictureBox2");
@@ -167,6 +171,36 @@ namespace Talrelor.QSM.Tests
             Assert.True(ConsoleHost.PumpUntil(green, 5000));
             ConsoleHost.Remoter.StopPump();
             Assert.True(ConsoleHost.PumpUntil(() => !green(), 5000));
+
+            // Clicking the instrument image shows the top form, as its navigator node does.
+            Globals.ReturnHome_Click(null, null);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(image, new object[] { System.EventArgs.Empty });
+            ConsoleHost.Pump(300);
+            Assert.IsType<AcquityQSMTopForm>(ConsoleHost.Main.ActiveMdiChild);
+            Assert.True(ConsoleHost.Main.ActiveMdiChild.Visible);
+        }
+
+        [Fact]
+        public void ValuesShowInFullAndTheControlPanelWhole()
+        {
+            AcquityQSMTopForm top = ConsoleHost.TopForm();
+            QSMControlPanel panel = ConsoleHost.Find<QSMControlPanel>(ConsoleHost.Main);
+            string mixer1 = ConsoleHost.Enum("tVentValveState", "VentValveStateSystemPosition_1");
+            Control units = ConsoleHost.Control<Control>(top, "degasserPressureUnits");
+            Assert.True(ConsoleHost.PumpUntil(() => units.Text.Length > 0, 4000));
+            using (Graphics g = top.CreateGraphics())
+            {
+                foreach (Control label in new Control[] { ConsoleHost.Control<Control>(top, "ventValve"), ConsoleHost.Control<Control>(panel, "mixerBox"),
+                    ConsoleHost.Control<Control>(ConsoleHost.Find<AcquityQSMStatusControlLarge>(ConsoleHost.Main), "ventValve") })
+                    Assert.True(g.MeasureString(mixer1, label.Font).Width <= label.ClientSize.Width, label.Name);
+                Assert.True(g.MeasureString(units.Text, units.Font).Width <= units.ClientSize.Width);
+            }
+
+            // The start gives the control panel its whole height; with no alarm, the state text
+            // leaves the console button (the liters-threshold warning) free.
+            Assert.True(ConsoleHost.Control<Control>(panel, "parameters").Bottom <= panel.Height);
+            Assert.False(ConsoleHost.Control<Control>(panel, "alarmHelp").Visible);
+            Assert.False(ConsoleHost.Control<Control>(panel, "stateText").Bounds.IntersectsWith(ConsoleHost.Find<CPConsoleButton>(panel).Bounds));
         }
     }
 }

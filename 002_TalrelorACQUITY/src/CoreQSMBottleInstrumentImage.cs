@@ -195,8 +195,8 @@ namespace Talrelor.ACQUITY
             this.solventLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.solventLabel1.ForeColor = System.Drawing.Color.Navy;
             resources.ApplyResources(this.solventLabel1, "solventLabel1");
-            this.solventLabel1.MaximumSize = new System.Drawing.Size(24, 15);
-            this.solventLabel1.MinimumSize = new System.Drawing.Size(24, 15);
+            this.solventLabel1.MaximumSize = new System.Drawing.Size(24, 16);
+            this.solventLabel1.MinimumSize = new System.Drawing.Size(24, 16);
             this.solventLabel1.Name = "solventLabel1";
             this.solventLabel1.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Integer;
             this.solventLabel1.Offline = false;
@@ -218,8 +218,8 @@ namespace Talrelor.ACQUITY
             this.solventLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.solventLabel2.ForeColor = System.Drawing.Color.Navy;
             resources.ApplyResources(this.solventLabel2, "solventLabel2");
-            this.solventLabel2.MaximumSize = new System.Drawing.Size(24, 15);
-            this.solventLabel2.MinimumSize = new System.Drawing.Size(24, 15);
+            this.solventLabel2.MaximumSize = new System.Drawing.Size(24, 16);
+            this.solventLabel2.MinimumSize = new System.Drawing.Size(24, 16);
             this.solventLabel2.Name = "solventLabel2";
             this.solventLabel2.NumericFormat = Talrelor.ACQUITY.CommonForms.ConsoleLabel.NumericFormatEnum.Integer;
             this.solventLabel2.Offline = false;
