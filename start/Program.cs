@@ -47,8 +47,8 @@ namespace QSMConsole
             Navigator.Nodes.Add(FormManager.GetSubSystemNavigatorNode(instrumentId));
             Navigator.ExpandAll();
             FormManager.RegisterCallbacks(Navigator);
-            // The shell activates the form a node brings to the front (Mono raises Activated only on a form's first
-            // show), and deactivates the form that was in front (Mono raises its Deactivate only now and then).
+            // The shell activates the form a node brings to the front and deactivates the one that was in front (Mono
+            // raises Activated only on a form's first show, and Deactivate only now and then).
             Navigator.AfterSelect += delegate { BeginInvoke((MethodInvoker)delegate { BringForward(); }); };
             // Likewise when the main window is active again, e.g. after a dialog closed.
             Activated += delegate { if (ActiveMdiChild != null) ActiveMdiChild.Activate(); };
@@ -96,11 +96,21 @@ namespace QSMConsole
 
         private void BringForward()
         {
-            if (front != null && front != ActiveMdiChild)
-                typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(front, new object[] { EventArgs.Empty });
+            Form leaving = front;
             front = ActiveMdiChild;
-            if (ActiveMdiChild != null)
-                ActiveMdiChild.Activate();
+            if (leaving != front)
+            {
+                Raise(leaving, "OnDeactivate");
+                Raise(front, "OnActivated");
+            }
+            if (front != null)
+                front.Activate();
+        }
+
+        private static void Raise(Form form, string method)
+        {
+            if (form != null && !form.IsDisposed)
+                typeof(Form).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace Talrelor.QSM.Tests
                 Assert.EndsWith(Status("SolventSelectionValveDPosition"), Text(form, "solventSelectD"));
                 Assert.NotEqual("", Text(form, "pressureLeft"));
                 ConsoleStatusLED led = ConsoleHost.Control<ConsoleStatusLED>(form, "statusLed");
-                Assert.Equal(led.StringToMode(Status("LedState")), led.Mode);
+                Assert.True(ConsoleHost.PumpUntil(() => led.StringToMode(Status("LedState")) == led.Mode, 3000));
 
                 // A composition value opens the flow form on that value.
                 bool flowForm = false;
