@@ -37,6 +37,13 @@ namespace Talrelor.QSM.Tests
             return s;
         }
 
+        /// <summary>The top form's Control > Wet Prime menu item.</summary>
+        private static ToolStripMenuItem WetPrimeMenuItem()
+        {
+            MenuStrip menu = ConsoleHost.TopForm().Controls.OfType<MenuStrip>().First();
+            return ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
+        }
+
         private static bool Ticked(Form dlg, string name)
         {
             return ConsoleHost.Control<CheckBox>(dlg, name).Checked;
@@ -46,9 +53,7 @@ namespace Talrelor.QSM.Tests
         public void PrimeLinesAAndCFromTopFormMenuRunsOnDevice()
         {
             Reset();
-            AcquityQSMTopForm top = ConsoleHost.TopForm();
-            MenuStrip menu = top.Controls.OfType<MenuStrip>().First();
-            ToolStripMenuItem wetPrime = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
+            ToolStripMenuItem wetPrime = WetPrimeMenuItem();
 
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg =>
             {
@@ -93,8 +98,7 @@ namespace Talrelor.QSM.Tests
             float flow, time;
             ConsoleHost.Instrument.GetAutomaticPrimeConfiguration(out flow, out time);
             ConsoleHost.Instrument.SetAutomaticPrimeConfiguration(-1, -1);   // as the automatic prime dialog sends "off"
-            MenuStrip menu = ConsoleHost.TopForm().Controls.OfType<MenuStrip>().First();
-            ToolStripMenuItem wetPrime = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
+            ToolStripMenuItem wetPrime = WetPrimeMenuItem();
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg => ConsoleHost.Control<Button>(dlg, "startButton").PerformClick());
 
             Assert.True(ConsoleHost.PumpUntil(() => Priming, 3000), "device priming");
@@ -111,9 +115,7 @@ namespace Talrelor.QSM.Tests
         public void WetPrimeRefusesBadInputAndAlreadyPriming()
         {
             Reset();
-            AcquityQSMTopForm top = ConsoleHost.TopForm();
-            MenuStrip menu = top.Controls.OfType<MenuStrip>().First();
-            ToolStripMenuItem wetPrime = ConsoleHost.MenuItem(menu, ConsoleHost.Text("TopForm_MenuControl"), ConsoleHost.Text("TopForm_MenuWetPrime"));
+            ToolStripMenuItem wetPrime = WetPrimeMenuItem();
             string shown = "";
 
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg =>
