@@ -115,6 +115,8 @@ namespace Talrelor.QSM.Tests
             // While the pump flows the system toolbar's Set Flow opens the form on the pump's
             // values; the R model's mixer choice goes out with them.
             Assert.True(ConsoleHost.PumpUntil(() => ((ToolBarButton)ConsoleHost.Main.ToolBar.Buttons[0]).Enabled, 5000));
+            // The form is filled from the console's adapter, whose status follows the pump's once a second.
+            Assert.True(ConsoleHost.PumpUntil(() => ConsoleHost.Status(ConsoleHost.Instrument, "TargetFlowRate") == "0.800", 5000));
             string loaded = null;
             ConsoleHost.Answer<AcquityQSMFlowForm>(() => ClickToolButton(ConsoleToolBar.ToolButton.SetFlow), f =>
             {
