@@ -64,11 +64,7 @@ namespace Talrelor.QSM.Tests
             bool closing = false;
             FormClosingEventHandler onClosing = delegate { closing = true; };
             dlg.FormClosing += onClosing;
-            Button ok = ConsoleHost.Control<Button>(dlg, "okButton");
-            foreach (int message in new int[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(ok, new object[] { Message.Create(ok.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)0x50005) });
-            ConsoleHost.Pump(100);
+            ConsoleHost.MouseClick(ConsoleHost.Control<Button>(dlg, "okButton"));
             dlg.FormClosing -= onClosing;
             stayedOpen.Add(!closing && dlg.Visible);
         }
@@ -196,13 +192,24 @@ namespace Talrelor.QSM.Tests
             Assert.Equal(minutes, minutesAfter);
 
             string config = ConsoleHost.Instrument.ConfigurationXml;
+            bool cancelled = false;
             Configure<rQSMSetVolumesForm>("rQSMTopForm_MenuVolumes", dlg =>
             {
                 Enter(dlg, "mixer1Box", "700");
                 RefusedOk(dlg, "mixer2Box", "x", stayedOpen);
                 RefusedOk(dlg, "mixer2Box", "", stayedOpen);
-                Click(dlg, "cancelButton");
+                // Cancel (in the toolbar) closes the dialog over the refused entry.
+                bool closed = false;
+                dlg.FormClosed += delegate { closed = true; };
+                ConsoleHost.MouseClick(ConsoleHost.Control<Button>(dlg, "cancelButton"));
+                cancelled = closed;
+                if (!closed)
+                {
+                    Enter(dlg, "mixer2Box", "380");
+                    dlg.Close();
+                }
             });
+            Assert.True(cancelled);
             Assert.Equal(config, ConsoleHost.Instrument.ConfigurationXml);
             Assert.Equal(new bool[] { true, true, true, true, true, true, true }, stayedOpen);
         }

@@ -181,6 +181,18 @@ namespace Talrelor.QSM.Tests
             return null;
         }
 
+        /// <summary>
+        /// Clicks a control with the mouse, as the user does: the focus moves to it first (and the
+        /// box it leaves validates), where PerformClick would not move it.
+        /// </summary>
+        public static void MouseClick(Control control)
+        {
+            foreach (int message in new int[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(control, new object[] { Message.Create(control.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)0x50005) });
+            Pump(100);
+        }
+
         /// <summary>Finds a control by name below a parent.</summary>
         public static T Control<T>(Control parent, string name) where T : Control
         {

@@ -113,10 +113,24 @@ namespace Talrelor.QSM.Tests
             Assert.True(ConsoleHost.PumpUntil(() => counter.CounterValue > 1.5, 20000));
             ConsoleHost.Remoter.StopPump();
 
-            // Its click sets the warning threshold.
+            // Its click sets the warning threshold; Cancel over a refused threshold keeps it.
             Control display = counter.Controls.OfType<Talrelor.Controls.CounterControl>().First();
-            ConsoleHost.Answer<SetMaintenanceLevelForm>(
-                () => display.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { System.EventArgs.Empty }),
+            System.Action open = () => display.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { System.EventArgs.Empty });
+            string threshold = Status("LitersPumpedThreshold");
+            bool cancelled = false;
+            ConsoleHost.Answer<SetMaintenanceLevelForm>(open, form =>
+            {
+                TextBox box = ConsoleHost.Control<TextBox>(form, "thresholdBox");
+                box.Focus();
+                box.Text = "-1";
+                ConsoleHost.MouseClick(ConsoleHost.Control<Button>(form, "okButton"));
+                ConsoleHost.MouseClick(ConsoleHost.Control<Button>(form, "cancelButton"));
+                cancelled = form.DialogResult == DialogResult.Cancel;
+                form.DialogResult = DialogResult.Cancel;
+            });
+            Assert.True(cancelled);
+            Assert.Equal(threshold, Status("LitersPumpedThreshold"));
+            ConsoleHost.Answer<SetMaintenanceLevelForm>(open,
                 form =>
                 {
                     ConsoleHost.Control<TextBox>(form, "thresholdBox").Text = "1.000";

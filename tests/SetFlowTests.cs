@@ -153,6 +153,7 @@ namespace Talrelor.QSM.Tests
             // out-of-range flow keeps it open too. Nothing reaches the pump.
             string message = null;
             bool[] open = new bool[4];
+            bool cancelled = false;
             ConsoleHost.Answer<AcquityQSMFlowForm>(() => ClickMenu("Start Flow"), f =>
             {
                 Button ok = ConsoleHost.Control<Button>(f, "okButton");
@@ -179,10 +180,16 @@ namespace Talrelor.QSM.Tests
                 System.Drawing.Color marked = Box(f, "flowBox").TextBox.BackColor;
                 Box(f, "flowBox").Text = "2";
                 open[3] = marked != Box(f, "flowBox").TextBox.BackColor;
+                // Cancel, clicked while the box holds a refused flow, closes the form.
+                Box(f, "flowBox").TextBox.Focus();
+                Box(f, "flowBox").Text = "9";
+                ConsoleHost.MouseClick(ConsoleHost.Control<Button>(f, "cancelButton"));
+                cancelled = f.DialogResult == DialogResult.Cancel;
                 f.DialogResult = DialogResult.Cancel;
             });
             Assert.False(string.IsNullOrEmpty(message));
             Assert.Equal(new bool[] { true, true, true, true }, open);
+            Assert.True(cancelled);
             ConsoleHost.Pump(300);
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(before);

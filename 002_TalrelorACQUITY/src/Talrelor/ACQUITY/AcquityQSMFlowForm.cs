@@ -68,12 +68,14 @@ namespace Talrelor.ACQUITY
             int width = Math.Max(controlSize.Width, 2 * buttonWidth + 3 * spacing);
             this.cancelButton = NewButton("cancelButton", "Cancel", width - spacing - buttonWidth, spacing, 1);
             this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.CausesValidation = false;
             this.okButton = NewButton("okButton", "OK", this.cancelButton.Left - spacing - buttonWidth, spacing, 0);
             this.okButton.Click += new EventHandler(this.okButton_Click);
 
             this.buttonPanel = new ConsolePanel();
             this.buttonPanel.Name = "buttonPanel";
             this.buttonPanel.Dock = DockStyle.Bottom;
+            this.buttonPanel.CausesValidation = false;   // Cancel closes over a refused entry; OK validates itself
             this.buttonPanel.Size = new Size(width, buttonHeight + 2 * spacing);
             this.buttonPanel.TabIndex = 1;
             this.buttonPanel.Controls.Add(this.okButton);

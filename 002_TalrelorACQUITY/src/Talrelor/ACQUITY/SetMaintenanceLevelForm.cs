@@ -83,8 +83,10 @@ namespace Talrelor.ACQUITY
             int buttonTop = this.thresholdBox.Bottom + 2 * spacing;
             this.helpButton = NewButton("helpButton", "Help", width - spacing - buttonWidth, buttonTop, 3);
             this.helpButton.Click += new EventHandler(this.helpButton_Click);
+            this.helpButton.CausesValidation = false;
             this.cancelButton = NewButton("cancelButton", "Cancel", this.helpButton.Left - spacing - buttonWidth, buttonTop, 2);
             this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.CausesValidation = false;
             this.okButton = NewButton("okButton", "OK", this.cancelButton.Left - spacing - buttonWidth, buttonTop, 1);
             this.okButton.Click += new EventHandler(this.okButton_Click);
 

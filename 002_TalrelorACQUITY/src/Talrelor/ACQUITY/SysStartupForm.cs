@@ -124,6 +124,7 @@ namespace Talrelor.ACQUITY
 
             this.cancelButton = NewButton("cancelButton", "Cancel", width - spacing - buttonWidth, buttonTop);
             this.cancelButton.DialogResult = DialogResult.Cancel;
+            this.cancelButton.CausesValidation = false;
             this.continueButton = NewButton("continueButton", "Continue", this.cancelButton.Left - spacing - buttonWidth, buttonTop);
             this.continueButton.Enabled = false;
             this.continueButton.Click += new EventHandler(this.continueButton_Click);

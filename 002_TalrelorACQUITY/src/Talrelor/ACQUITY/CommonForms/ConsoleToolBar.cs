@@ -267,6 +267,7 @@ namespace Talrelor.ACQUITY.CommonForms
 			FlowLayoutPanel row = new FlowLayoutPanel();
 			row.Dock = DockStyle.Fill;
 			row.FlowDirection = FlowDirection.RightToLeft;
+			row.CausesValidation = false;   // only OK validates the form's entries; Cancel and Help don't
 			row.Controls.Add(this.NewButton("help", "Help"));
 			row.Controls.Add(this.NewButton("cancel", "Cancel"));
 			row.Controls.Add(this.NewButton("ok", "OK"));
@@ -279,6 +280,7 @@ namespace Talrelor.ACQUITY.CommonForms
 			button.Name = command + "Button";
 			button.Text = text;
 			button.Tag = command;
+			button.CausesValidation = command == "ok";
 			button.Click += new EventHandler(this.button_Click);
 			return button;
 		}
