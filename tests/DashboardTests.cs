@@ -208,7 +208,13 @@ namespace Talrelor.QSM.Tests
                     ConsoleHost.Control<Control>(ConsoleHost.Find<AcquityQSMStatusControlLarge>(ConsoleHost.Main), "ventValve") })
                     Assert.True(g.MeasureString(mixer1, label.Font).Width <= label.ClientSize.Width, label.Name);
                 Assert.True(g.MeasureString(units.Text, units.Font).Width <= units.ClientSize.Width);
+                Control maximum = ConsoleHost.Control<Control>(ConsoleHost.Main.MdiChildren.OfType<AcquityQSMPerformanceForm>().First(), "label10");
+                Assert.True(g.MeasureString(maximum.Text, maximum.Font).Width <= maximum.ClientSize.Width);
             }
+            // The system toolbar and the top form's toolbar are as wide as their buttons.
+            foreach (ToolBar bar in new ToolBar[] { ConsoleHost.Main.ToolBar, top.ToolBar })
+                foreach (ToolBarButton button in bar.Buttons)
+                    Assert.True(button.Rectangle.Right <= bar.ClientSize.Width, button.Text);
 
             // The start gives the control panel its whole height; with no alarm, the state text
             // leaves the console button (the liters-threshold warning) free.

@@ -105,6 +105,14 @@ namespace Talrelor.ACQUITY.CommonForms
 			this.Buttons.Add(toolBarButton);
 		}
 
+		// As wide as its widest button (its caption), with the bar's margin on the right as on the left.
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			base.OnLayout(levent);
+			foreach (ToolBarButton button in this.buttons.Values)
+				this.Width = Math.Max(this.Width, button.Rectangle.Width + 2 * button.Rectangle.Left);
+		}
+
 		public bool Contains(ToolButton button)
 		{
 			return this.buttons.ContainsKey(button);
