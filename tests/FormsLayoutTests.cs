@@ -100,15 +100,15 @@ namespace Talrelor.QSM.Tests
                 failures.Add(name + " logged: " + error);
         }
 
-        /// <summary>The form has controls, and each visible one has a size.</summary>
+        /// <summary>The form has controls, each visible one has a size, and its buttons show whole.</summary>
         private static void CheckLayout(Control form, string name, List<string> failures)
         {
             if (form.Controls.Count == 0)
                 failures.Add(name + ": no controls");
-            CheckChildren(form, name, failures);
+            CheckChildren(form, form, name, failures);
         }
 
-        private static void CheckChildren(Control parent, string name, List<string> failures)
+        private static void CheckChildren(Control form, Control parent, string name, List<string> failures)
         {
             foreach (Control c in parent.Controls)
             {
@@ -116,7 +116,9 @@ namespace Talrelor.QSM.Tests
                     continue;
                 if (c.Width <= 0 || c.Height <= 0)
                     failures.Add(name + ": " + c.Name + " has no size");
-                CheckChildren(c, name, failures);
+                if (c is ButtonBase && !form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))))
+                    failures.Add(name + ": " + c.Name + " is cut off");
+                CheckChildren(form, c, name, failures);
             }
         }
 

@@ -97,6 +97,15 @@ namespace Talrelor.ACQUITY.CommonForms
 			}
 		}
 
+		// Mono keeps the client size when the border style changes, but not when a dialog without
+		// control box gets its caption with its text: the client size is asked for again then.
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (!this.IsHandleCreated)
+				this.ClientSize = this.ClientSize;
+		}
+
 		/// <summary>
 		/// A dialog button of the dialogs' button size at the given place; a tab index below 0
 		/// leaves it to the order the button is added in.
