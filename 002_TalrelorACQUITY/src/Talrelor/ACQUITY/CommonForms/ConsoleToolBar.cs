@@ -109,10 +109,8 @@ namespace Talrelor.ACQUITY.CommonForms
 		protected override void OnLayout(LayoutEventArgs levent)
 		{
 			base.OnLayout(levent);
-			int width = this.Width;
 			foreach (ToolBarButton button in this.buttons.Values)
-				width = Math.Max(width, button.Rectangle.Width + 2 * button.Rectangle.Left);
-			this.Width = width;
+				this.Width = Math.Max(this.Width, button.Rectangle.Width + 2 * button.Rectangle.Left);
 		}
 
 		public bool Contains(ToolButton button)
