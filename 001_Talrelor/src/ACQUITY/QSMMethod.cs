@@ -159,6 +159,8 @@ namespace Talrelor.ACQUITY
                 else
                     xpath = string.Format("//Composition{0}", label);
                 XmlNode node = doc.SelectSingleNode(xpath);
+                if (node == null)
+                    return 0f;
                 return Convert.ToSingle(node.InnerText, NumberFormatInfo.InvariantInfo);
             }
             else
