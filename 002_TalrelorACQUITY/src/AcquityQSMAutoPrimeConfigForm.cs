@@ -359,6 +359,7 @@ namespace Talrelor.ACQUITY
         private const string DURATION_DEFAULT = "2.00";
         private const string FLOW_DEFAULT = "10.000";
         private const float DISABLE_VALUE = -1;
+        private bool configLoaded = false;
 
         #endregion fields
 
@@ -406,8 +407,9 @@ namespace Talrelor.ACQUITY
         #region Event Handlers
         private void AcquityQSMAutoShutdownConfigForm_Activated(object sender, System.EventArgs e)
         {
-            if (iRemoteQSM != null)
+            if (iRemoteQSM != null && !configLoaded)
             {
+                configLoaded = true;
                 float Duration, Flow;
                 iRemoteQSM.GetAutomaticPrimeConfiguration(out Flow, out Duration);
                 if ((Duration != DISABLE_VALUE) && (Flow != DISABLE_VALUE))
