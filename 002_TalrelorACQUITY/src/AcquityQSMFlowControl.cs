@@ -424,11 +424,11 @@ namespace Talrelor.ACQUITY
                             float pct3 = 0f;
                             float pct4 = 0f;
 
-                            // float.ToString uses the current culture. The value then goes through
+                            // float.ToString uses the invariant format. The value then goes through
                             // the InvariantText setter.
-                            this.Pct2 = pct2.ToString();
-                            this.Pct3 = pct3.ToString();
-                            this.Pct4 = pct4.ToString();
+                            this.Pct2 = pct2.ToString(NumberFormatInfo.InvariantInfo);
+                            this.Pct3 = pct3.ToString(NumberFormatInfo.InvariantInfo);
+                            this.Pct4 = pct4.ToString(NumberFormatInfo.InvariantInfo);
                             break;
 
                     }
@@ -1383,9 +1383,9 @@ namespace Talrelor.ACQUITY
         {
             get
             {
-                int solvA = 0;
-                int solvB = 0;
-                int solvC = 0;
+                int solvA = solventSelectA.SelectedIndex + 1;
+                int solvB = solventSelectB.SelectedIndex + 1;
+                int solvC = solventSelectC.SelectedIndex + 1;
                 // SelectedIndex + 1 turns the 0-based index into a 1-based position. No selection
                 // (index -1) gives 0.
                 int solvD = solventSelectD.SelectedIndex + 1;
