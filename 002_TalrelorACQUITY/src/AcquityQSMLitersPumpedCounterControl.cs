@@ -61,18 +61,19 @@ namespace Talrelor.ACQUITY
 		{
 			try
 			{
-				SetMaintenanceLevelForm setcounter = new SetMaintenanceLevelForm(
+				using( SetMaintenanceLevelForm setcounter = new SetMaintenanceLevelForm(
 					Resources.GetString("TopForm_PumpedVolume"),
 					counter,
 					Identity.Info(),
-					"HelpID_PumpedVolume" );
+					"HelpID_PumpedVolume" ) )
+				{
+					setcounter.Title = Resources.GetString( "TopForm_PumpedVolumeCaption" );
+					setcounter.Minimum = 0.0f;
+					setcounter.Maximum = 99999.999f;
 
-				setcounter.Title = Resources.GetString( "TopForm_PumpedVolumeCaption" );
-				setcounter.Minimum = 0.0f;
-				setcounter.Maximum = 99999.999f;
-
-				if( setcounter.ShowDialog() == System.Windows.Forms.DialogResult.OK )
-					remoteQSM.SetLitersPumpedThreshold( (float)setcounter.Setting );
+					if( setcounter.ShowDialog() == System.Windows.Forms.DialogResult.OK )
+						remoteQSM.SetLitersPumpedThreshold( (float)setcounter.Setting );
+				}
 			}
 			catch( Exception exc )
 			{
