@@ -64,7 +64,11 @@ namespace Talrelor.ACQUITY
 				this.functionState.TextChanged += new System.EventHandler(this.functionState_TextChanged);
 			}
 			
-			catch(Exception ){} //do nothing
+			catch(Exception ex)
+			{
+				TraceLog.WriteException(ex);
+				throw;
+			}
 		}
 
 		/// <summary><para> Clean up any resources being used.</para>
