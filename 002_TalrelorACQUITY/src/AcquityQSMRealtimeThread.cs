@@ -44,7 +44,13 @@ namespace Talrelor.ACQUITY
 
             parent.HandleDestroyed += new System.EventHandler(parent_HandleDestroyed);
 
-            Application.SetUnhandledExceptionMode(System.Windows.Forms.UnhandledExceptionMode.CatchException);
+            try
+            {
+                Application.SetUnhandledExceptionMode(System.Windows.Forms.UnhandledExceptionMode.CatchException);
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
         }
         catch (Exception e)
         {
@@ -77,6 +83,7 @@ namespace Talrelor.ACQUITY
             else
             {
                 CreateFallbackTimer();
+                this.statusTimerFallback.Enabled = false;
                 statusTimerFallback_Tick(null, null);
             }
         }
@@ -149,6 +156,8 @@ namespace Talrelor.ACQUITY
             return;
         }
 
+        try
+        {
         object obj = null;
 
         if (parent != null && parent.IsHandleCreated && !parent.IsDisposed && RealTimeThreadEvent != null)
@@ -164,7 +173,11 @@ namespace Talrelor.ACQUITY
             {
             }
         }
-        System.Threading.Interlocked.Exchange(ref this.bExecutingStatusThread, 0);
+        }
+        finally
+        {
+            System.Threading.Interlocked.Exchange(ref this.bExecutingStatusThread, 0);
+        }
     }
 
     private void DisplayStatusData(object statusObject)
