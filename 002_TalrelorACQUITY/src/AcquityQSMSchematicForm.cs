@@ -197,11 +197,14 @@ public class AcquityQSMSchematicForm : ConsoleForm {
     {
         try
         {
-            // Stop this thread
-            realtimeThread.EnableUpdates = false;
-            // Unregister events
-            realtimeThread.DisplayStatusDataEvent -= new RealtimeThread.DisplayStatusDataHandler(realtimeThread_DisplayStatusDataEvent);
-            realtimeThread.RealTimeThreadEvent -= new RealtimeThread.RealTimeThreadHandler(realtimeThread_RealTimeThreadEvent);
+            if (realtimeThread != null)
+            {
+                // Stop this thread
+                realtimeThread.EnableUpdates = false;
+                // Unregister events
+                realtimeThread.DisplayStatusDataEvent -= new RealtimeThread.DisplayStatusDataHandler(realtimeThread_DisplayStatusDataEvent);
+                realtimeThread.RealTimeThreadEvent -= new RealtimeThread.RealTimeThreadHandler(realtimeThread_RealTimeThreadEvent);
+            }
             if( disposing )
             {
                 if (components != null)
@@ -1756,11 +1759,13 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         if (iRemoteQSM != null) {
             AcquityQSMSetVentValveForm f = new AcquityQSMSetVentValveForm(iRemoteQSM, ventValve.Text);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 
     //------------------------------------------------------------------------
     private void pressureLeftDetail_Click(object sender, System.EventArgs e) {
+        if (pumpRoot == null) return;
         int decimals = 3;
         ShowDetail(true, 0, Resources.GetString("Schematic_PressureOffsetPrefix") +
             Globals.LocalizePressure(pumpRoot["PrimaryPressureTransducerOffset"].InnerText, decimals) + " " + Globals.PressureUnits);
@@ -1775,6 +1780,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
 
     //------------------------------------------------------------------------
     private void ledPanelDetail_Click(object sender, System.EventArgs e) {
+        if (pumpRoot == null) return;
         String sVolt = Resources.GetString("Schematic_VoltUnits");
         ShowDetail(true, 0, Resources.GetString("Schematic_VCCPrefix") + pumpRoot["VCC"].InnerText + " " + sVolt + "\n" +
             Resources.GetString("Schematic_VCCGroundPrefix") + pumpRoot["VCCGround"].InnerText + " " + sVolt + "\n" +
@@ -1801,6 +1807,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
         if (iRemoteQSM != null) {
             AcquityQSMSetGPVForm f = new AcquityQSMSetGPVForm(iRemoteQSM);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }
