@@ -25,6 +25,7 @@ namespace Talrelor.ACQUITY
 		private float compositionB = 0;
 		private float compositionC = 0;
 		private float compositionD = 0;
+		private bool originalStored = false;
 
 		public AcquityQSMSetGPVForm()
 		{
@@ -54,9 +55,10 @@ namespace Talrelor.ACQUITY
 				compositionB = System.Convert.ToSingle(node["CompositionB"].InnerText);
 				compositionC = System.Convert.ToSingle(node["CompositionC"].InnerText);
 				compositionD = System.Convert.ToSingle(node["CompositionD"].InnerText);
+				originalStored = true;
 			}
-			catch(System.Exception)
-			{}
+			catch(System.Exception e)
+			{ TraceLog.WriteException(e); }
 		}
 
 		protected
@@ -335,7 +337,7 @@ namespace Talrelor.ACQUITY
 		{
 			// Restore the original flow and composition
 
-			if (iRemoteQSM != null)
+			if ((iRemoteQSM != null) && originalStored)
 				iRemoteQSM.SetFlow(flow, compositionA, compositionB, compositionC, compositionD);
 		}
 
