@@ -69,6 +69,8 @@ namespace Talrelor.ACQUITY
                 iRemoteQSM = iRemote;
                 InitializeComponent();
 
+                try
+                {
                 System.Xml.XmlDocument pumpConfigDoc;
                 String pumpConfig = iRemoteQSM.PumpConfig;
                 if (pumpConfig != null && pumpConfig != "")
@@ -87,13 +89,19 @@ namespace Talrelor.ACQUITY
                     if (hasSolventSelectionValveC) solvent3.ConsoleFontStyle = FontStyleType.TSBlackLightBlack;
                     if (hasSolventSelectionValveD) solvent4.ConsoleFontStyle = FontStyleType.TSBlackLightBlack;
                 }
+                }
+                catch (System.Exception e)
+                {
+                    TraceLog.WriteException(e);
+                }
 
                 realtimeThread = new RealtimeThread(this);
                 realtimeThread.RealTimeThreadEvent += new RealtimeThread.RealTimeThreadHandler(realtimeThread_RealTimeThreadEvent);
                 realtimeThread.DisplayStatusDataEvent += new RealtimeThread.DisplayStatusDataHandler(realtimeThread_DisplayStatusDataEvent);
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                TraceLog.WriteException(e);
             }
         }
         protected override void Dispose(bool disposing)
@@ -803,9 +811,9 @@ namespace Talrelor.ACQUITY
             flowForm.Pct1 = Convert.ToSingle(root["FinalCompositionA"].InnerText, AcquityResources.NumericFormat).ToString();
             flowForm.Pct2 = Convert.ToSingle(root["FinalCompositionB"].InnerText, AcquityResources.NumericFormat).ToString();
             flowForm.Pct3 = Convert.ToSingle(root["FinalCompositionC"].InnerText, AcquityResources.NumericFormat).ToString();
-            float p1 = Convert.ToSingle(flowForm.Pct1);
-            float p2 = Convert.ToSingle(flowForm.Pct2);
-            float p3 = Convert.ToSingle(flowForm.Pct3);
+            float p1 = Convert.ToSingle(flowForm.Pct1, NumberFormatInfo.InvariantInfo);
+            float p2 = Convert.ToSingle(flowForm.Pct2, NumberFormatInfo.InvariantInfo);
+            float p3 = Convert.ToSingle(flowForm.Pct3, NumberFormatInfo.InvariantInfo);
             float p4 = 100.0f - p1 - p2 - p3;
             flowForm.Pct4 = Convert.ToString(p4, System.Globalization.NumberFormatInfo.InvariantInfo);
 
@@ -846,11 +854,11 @@ namespace Talrelor.ACQUITY
                 // on the passing both directions through the form data members
                 // is needed, so that individually tuned forms can be re-used.
                 // 
-                root["FinalFlowRate"].InnerText = Convert.ToSingle(flowForm.Flow).ToString();
-                root["FinalCompositionA"].InnerText = Convert.ToSingle(flowForm.Pct1).ToString();
-                root["FinalCompositionB"].InnerText = Convert.ToSingle(flowForm.Pct2).ToString();
-                root["FinalCompositionC"].InnerText = Convert.ToSingle(flowForm.Pct3).ToString();
-                root["FinalCompositionD"].InnerText = Convert.ToSingle(flowForm.Pct4).ToString();
+                root["FinalFlowRate"].InnerText = Convert.ToSingle(flowForm.Flow, NumberFormatInfo.InvariantInfo).ToString();
+                root["FinalCompositionA"].InnerText = Convert.ToSingle(flowForm.Pct1, NumberFormatInfo.InvariantInfo).ToString();
+                root["FinalCompositionB"].InnerText = Convert.ToSingle(flowForm.Pct2, NumberFormatInfo.InvariantInfo).ToString();
+                root["FinalCompositionC"].InnerText = Convert.ToSingle(flowForm.Pct3, NumberFormatInfo.InvariantInfo).ToString();
+                root["FinalCompositionD"].InnerText = Convert.ToSingle(flowForm.Pct4, NumberFormatInfo.InvariantInfo).ToString();
 
 
                 // Draw the xml text, and put it in the output parameter, which
@@ -859,6 +867,7 @@ namespace Talrelor.ACQUITY
                 //
                 outputXml = doc.OuterXml;
             }
+            flowForm.Dispose();
         }
 
         #region IObject Members
