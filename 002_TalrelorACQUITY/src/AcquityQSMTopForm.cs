@@ -100,7 +100,8 @@ namespace Talrelor.ACQUITY
 		{
 			try
 			{
-				System.Diagnostics.Debugger.Break();
+				if (System.Diagnostics.Debugger.IsAttached)
+					System.Diagnostics.Debugger.Break();
 				InitializeComponent();
 			}
 			catch (Exception ex)
@@ -127,14 +128,21 @@ namespace Talrelor.ACQUITY
                 String pumpConfig = iRemoteQSM.PumpConfig;
 				if( null != pumpConfig && "" != pumpConfig )
 				{
-					XmlDocument configDoc = new XmlDocument();
-					configDoc.LoadXml( pumpConfig );
-					XmlNode ConfigNode = configDoc.DocumentElement;
+					try
+					{
+						XmlDocument configDoc = new XmlDocument();
+						configDoc.LoadXml( pumpConfig );
+						XmlNode ConfigNode = configDoc.DocumentElement;
 
-					hasSolventSelectionValveA = Convert.ToInt32( ConfigNode["SolventSelectionValveAPositionCount"].InnerText ) > 1 ;
-					hasSolventSelectionValveB = Convert.ToInt32( ConfigNode["SolventSelectionValveBPositionCount"].InnerText ) > 1;
-					hasSolventSelectionValveC = Convert.ToInt32( ConfigNode["SolventSelectionValveCPositionCount"].InnerText ) > 1;
-					hasSolventSelectionValveD = Convert.ToInt32( ConfigNode["SolventSelectionValveDPositionCount"].InnerText ) > 1;
+						hasSolventSelectionValveA = Convert.ToInt32( ConfigNode["SolventSelectionValveAPositionCount"].InnerText ) > 1 ;
+						hasSolventSelectionValveB = Convert.ToInt32( ConfigNode["SolventSelectionValveBPositionCount"].InnerText ) > 1;
+						hasSolventSelectionValveC = Convert.ToInt32( ConfigNode["SolventSelectionValveCPositionCount"].InnerText ) > 1;
+						hasSolventSelectionValveD = Convert.ToInt32( ConfigNode["SolventSelectionValveDPositionCount"].InnerText ) > 1;
+					}
+					catch (Exception ex)
+					{
+						TraceLog.WriteException(ex);
+					}
 					if ( hasSolventSelectionValveA )	
 						solvent1.ConsoleFontStyle = FontStyleType.ClickableLabel;
 					if ( hasSolventSelectionValveB )	
@@ -178,9 +186,12 @@ namespace Talrelor.ACQUITY
 			try
 			{
 				QSMPlot.EnableUpdates = false;
-				realtimeThread.EnableUpdates = false;
-				realtimeThread.DisplayStatusDataEvent -= new RealtimeThread.DisplayStatusDataHandler(this.realtimeThread_DisplayStatusDataEvent);
-				realtimeThread.RealTimeThreadEvent -= new RealtimeThread.RealTimeThreadHandler(this.realtimeThread_RealTimeThreadEvent);
+				if (null != realtimeThread)
+				{
+					realtimeThread.EnableUpdates = false;
+					realtimeThread.DisplayStatusDataEvent -= new RealtimeThread.DisplayStatusDataHandler(this.realtimeThread_DisplayStatusDataEvent);
+					realtimeThread.RealTimeThreadEvent -= new RealtimeThread.RealTimeThreadHandler(this.realtimeThread_RealTimeThreadEvent);
+				}
 				if( disposing )
 				{
 					if(components != null)
@@ -1678,7 +1689,6 @@ this.ResumeLayout(false);
 
 		protected void sealWashPrimeMenu_Click( object sender, System.EventArgs e )
 		{
-			rippleBox.ForeColor = System.Drawing.Color.Sienna;
 			SealWashPrimeRequested( iRemoteQSM );
 		}
 
