@@ -2166,7 +2166,7 @@ namespace Talrelor.ACQUITY
 
 						case AutoComplete.AutoCompleteComposition.QSMGradient:
 						default:
-							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 							bPercent = 100 - aPercent;
 							cPercent = 0;
 							dPercent = 0;
