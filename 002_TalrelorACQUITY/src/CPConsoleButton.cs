@@ -23,7 +23,7 @@ namespace Talrelor.ACQUITY
 		private bool allowLaunch = true;
 		private string theConsoleArgs = null;
 		private string defaultTooltip = string.Empty;
-		private string previousState = string.Empty;
+		private string previousState = null;
 
 		public CPConsoleButton()
 		{
@@ -55,6 +55,7 @@ namespace Talrelor.ACQUITY
 			set 
 			{ 
 				this.theConsoleArgs = value; 
+				previousState = null;
 			}
 		}
 
@@ -63,7 +64,7 @@ namespace Talrelor.ACQUITY
 		public string DefaultTooltip
 		{
 			get { return defaultTooltip; }
-			set { defaultTooltip = value; }
+			set { defaultTooltip = value; previousState = null; }
 		}
 
 		public static bool IsStandaloneConsole
