@@ -209,7 +209,7 @@ namespace Talrelor.ACQUITY
 
         public override void Restore()
         {
-            using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(qsmKeyName))
+            using (var key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(qsmKeyName))
             {
                 if (key != null)
                 {
@@ -263,6 +263,10 @@ namespace Talrelor.ACQUITY
                         defaults.solventSelectionValveCPosition);
                     parameters.solventSelectionValveDPosition = GetInt(key, finalSSVDPosition,
                         defaults.solventSelectionValveDPosition);
+                }
+                else
+                {
+                    SetDefaults();
                 }
             }
         }
