@@ -16,7 +16,8 @@ namespace Talrelor.ACQUITY
                 MutexSecurity.MutexCreator creator = new MutexSecurity.MutexCreator();
                 m = creator.CreateMutexNoSecurity("QSMControlPanelContext");
             }
-            isLocked = m.WaitOne();
+            try { isLocked = m.WaitOne(); }
+            catch(AbandonedMutexException) { isLocked = true; }
         }
 
         private bool isLocked = false;
