@@ -1103,7 +1103,7 @@ namespace Talrelor.ACQUITY
 		{
 			primeDSSV = new bool[6];
 			//First store prime configuration from D1 into primeDSSV array
-			if (primeD.Checked && ssvPosition.Enabled)
+			if (primeD.Checked && IsSSVPositionActive())
 			{
 				for (int i = 0; i < primeDSSV.Length; i++)
 				{
@@ -1138,7 +1138,7 @@ namespace Talrelor.ACQUITY
 
 			if (!hasSentStartDiagnosticCommand)
 			{
-				bool localRresult = iRemoteQSM.StartDegasserHealthCheck(primeA.Checked, primeB.Checked, primeC.Checked, GetSSVPrimeConfiguration(), ssvPosition.Enabled, duration);
+				bool localRresult = iRemoteQSM.StartDegasserHealthCheck(primeA.Checked, primeB.Checked, primeC.Checked, GetSSVPrimeConfiguration(), IsSSVPositionActive(), duration);
 				if (localRresult)
 				{
 					runtimeCounter.Enabled = true;
@@ -1302,7 +1302,13 @@ namespace Talrelor.ACQUITY
 			primeLabel.Enabled = enable;
 			primeUnitsLabel.Enabled = enable;
 			minutesEditBox.Enabled = enable;
-			ssvPosition.Enabled = primeD.Checked;
+			ssvPosition.Enabled = enable && primeD.Checked;
+		}
+
+		private bool IsSSVPositionActive()
+		{
+			//while the prime controls are locked the SSV position follows line D
+			return primeD.Enabled ? ssvPosition.Enabled : primeD.Checked;
 		}
 
 		private bool ConfigureSSVControls()
