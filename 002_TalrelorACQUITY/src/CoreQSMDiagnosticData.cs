@@ -272,7 +272,7 @@ namespace Talrelor.ACQUITY
         {
             string val = StringValue(segments);
             float fVal;
-            if (!float.TryParse(val, out fVal))
+            if (!float.TryParse(val, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fVal))
                 fVal = 0;
 
             return fVal;
