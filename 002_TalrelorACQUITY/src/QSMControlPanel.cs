@@ -873,7 +873,7 @@ namespace Talrelor.ACQUITY
             bool success = false;
             try
             {
-                AcquityQSMWetPrimeForm form = new AcquityQSMWetPrimeForm(iRemoteQSM);
+                using (AcquityQSMWetPrimeForm form = new AcquityQSMWetPrimeForm(iRemoteQSM))
                 if ((Globals.Remote != null) && form.ShowDialog() == DialogResult.OK)
                 {
                     bool[] primeALine = new bool[6];
@@ -1014,7 +1014,7 @@ namespace Talrelor.ACQUITY
             {
                 if (iRemoteQSM != null)
                 {
-                    if (!isSealWashActive)
+                    if (bOn)
                     {
                         if ((AcquityMessageBox.Show(Resources.GetString("QSMControlPanel_StartSealWashPrimeMessage"),
                             Resources.GetString("QSMControlPanel_PrimeSealWashCaption"),
@@ -1271,8 +1271,7 @@ namespace Talrelor.ACQUITY
         /*--------------------------------------------------*/
         private void stopFlowButton_Click(object sender, EventArgs e)
         {
-            if (iRemoteQSM != null)
-                iRemoteQSM.StopPump();
+            StopFlow();
         }
 
 
@@ -1328,9 +1327,11 @@ namespace Talrelor.ACQUITY
         /*--------------------------------------------------*/
         private void sysShutdown_Click(object sender, EventArgs e)
         {
-            SysShutdownForm form = new SysShutdownForm(true, true);
-            form.ApplyDefaults();
-            form.ShowDialog();
+            using (SysShutdownForm form = new SysShutdownForm(true, true))
+            {
+                form.ApplyDefaults();
+                form.ShowDialog();
+            }
         }
 
         /// <summary>
