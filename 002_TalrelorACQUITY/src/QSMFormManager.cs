@@ -466,12 +466,6 @@ namespace Talrelor.ACQUITY
       {
         try
         {
-        string xml = iRemoteQSM.StatusXml;
-
-        XmlDocument doc = new XmlDocument();
-        doc.LoadXml(xml);
-        XmlNode root = doc.DocumentElement;
-          
         if (leakDetControls == null)
         {
           leakDetControls = new LeakDetectorUserControl[leakDetCount];
@@ -483,6 +477,12 @@ namespace Talrelor.ACQUITY
             leakDetControls[i].Name = Resources.GetString("AcquityQSMName");
             leakDetControls[i].LeakDetector = this.iRemoteQSM as ILeakDetector;
           }
+
+          string xml = iRemoteQSM.StatusXml;
+
+          XmlDocument doc = new XmlDocument();
+          doc.LoadXml(xml);
+          XmlNode root = doc.DocumentElement;
         }
         }
         catch (Exception exception)
@@ -791,7 +791,10 @@ namespace Talrelor.ACQUITY
               iRemoteQSM.StopPump();
           }
         }
-        catch (Exception) { }
+        catch (Exception exception)
+        {
+          TraceLog.WriteException(exception, "QSMFormManager");
+        }
       }
     }
     #endregion
