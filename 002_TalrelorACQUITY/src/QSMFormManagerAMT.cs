@@ -166,6 +166,8 @@ namespace Talrelor.ACQUITY
 					if (p == null)
 						break;
 
+					p.Flowing = false;
+
 					foreach (AMTLink l in p)
 					{
 						l.Flowing = false;
@@ -441,6 +443,7 @@ namespace Talrelor.ACQUITY
 						"Talrelor.ACQUITY.Core.AMTDiagram.xml");
 					XmlDocument xmlDoc = new XmlDocument();
 					xmlDoc.Load(stream);
+					stream.Close();
 
 					nodes = xmlDoc.DocumentElement.SelectNodes("//diagram/node");
 					links = xmlDoc.DocumentElement.SelectNodes("//diagram/link");
@@ -514,12 +517,12 @@ namespace Talrelor.ACQUITY
 					}
 					flowModule.initialized = true;
 				}
-				layoutConfig = null;
 				return flowModule;
 			}
 			set
 			{
 				flowModule = null;
+				layoutConfig = null;
 			}
 		}
 
