@@ -251,13 +251,22 @@ namespace Talrelor.ACQUITY
             }
             catch (Exception ee)
             {
-                // Other failures are only traced; control falls through to clear the stage, and
-                // startupState keeps whatever value it last had.
+                // Other failures are traced, then the pump is reset and the state returns to
+                // NotStarted; control falls through to clear the stage.
                 TraceLog.Write(TraceLevel.Error, "Exception :" + ee.Message, "CompatQSMFormManager.StartupProc");
+                try
+                {
+                    InterruptStartup();
+                }
+                catch (Exception re)
+                {
+                    TraceLog.Write(TraceLevel.Error, "Exception :" + re.Message, "CompatQSMFormManager.StartupProc");
+                }
             }
 
-            // Reached on normal completion and after a traced failure; it clears the stage when
-            // the run ends.
+            // Reached on normal completion, after a cancel and after a traced failure; it clears
+            // the state and the stage when the run ends.
+            SetState(StState.NotStarted);
             StartupStage = 0;
 		}
 
@@ -425,7 +434,8 @@ namespace Talrelor.ACQUITY
         {
             // Called by the worker on error or stop flow, and callable from outside. Clearing
             // stoppedFlow keeps the next run from aborting at its first check.
-            iRemoteQSM.ResetPump();
+            if (iRemoteQSM != null)
+                iRemoteQSM.ResetPump();
             SetState(StState.NotStarted);
             StartupStage = 0;
             Globals.stoppedFlow = false;
