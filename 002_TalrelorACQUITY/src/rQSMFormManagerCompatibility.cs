@@ -126,6 +126,15 @@ namespace Talrelor.ACQUITY
 			catch (Exception e)
 			{
 				TraceLog.Write(TraceLevel.Error, "Exception :" + e.Message, "RemoteQSM.StartupProc");
+				try
+				{
+					InterruptStartup();
+				}
+				catch (Exception ex)
+				{
+					TraceLog.Write(TraceLevel.Error, "Exception :" + ex.Message, "RemoteQSM.StartupProc");
+					SetState(StState.Idle);
+				}
 			}
 			// Stages complete. Reset the stage
 
