@@ -23,7 +23,7 @@ namespace Talrelor.ACQUITY
 		public rQSMStartupParameters(rQSMStartupParameters src)
 			: base(src)
 		{
-			SetMaxPressure();
+			mixerPosition = src.mixerPosition;
 		}
 		public rQSMStartupParameters(string xml)
 		{
