@@ -3,6 +3,7 @@ using System.Text;
 using System.Globalization;
 using System.Xml;
 using System.IO;
+using System.Reflection;
 
 namespace Talrelor.ACQUITY
 {
@@ -173,6 +174,7 @@ namespace Talrelor.ACQUITY
         /// <param name="xml">XML to set parameters from.</param>
         override public void Set(String xml)
         {
+            QSMStartupParameters saved = new QSMStartupParameters(this);
             try
             {
                 // load XML and extract root element
@@ -221,7 +223,9 @@ namespace Talrelor.ACQUITY
             }
             catch (Exception)
             {
-                // ignore exception, leaving parameters at defaults.
+                // ignore exception, leaving parameters as they were before the call.
+                foreach (FieldInfo field in typeof(QSMStartupParameters).GetFields(BindingFlags.Instance | BindingFlags.Public))
+                    field.SetValue(this, field.GetValue(saved));
             }
         }
 
