@@ -31,6 +31,7 @@ namespace Talrelor.ACQUITY
         private string filename;
         private string keyword;
         private string chmfilename;
+        private bool configLoaded = false;
         private ConsoleLabel label1;
         private ConsoleButton helpButton;
         /// <summary>
@@ -305,8 +306,9 @@ namespace Talrelor.ACQUITY
 
         private void AcquityQSMAutoShutdownConfigForm_Activated(object sender, System.EventArgs e)
         {
-            if (iRemoteQSM != null)
+            if (iRemoteQSM != null && !configLoaded)
             {
+                configLoaded = true;
                 int minutes;
                 iRemoteQSM.GetNoFlowShutdownConfiguration(out minutes);
                 minutesEditBox.Text = Convert.ToString(minutes);
