@@ -55,6 +55,7 @@ namespace Talrelor.ACQUITY
     private bool? _IsServer150 = null;
     private bool? _IsServer160 = null;
     private bool? _IsServer170 = null;
+    private bool _IsServer170OrLater = false;
     private string _ClientVersion = null;
     private string _ServerVersion = null;
 
@@ -1094,8 +1095,9 @@ namespace Talrelor.ACQUITY
     /// <returns>true if the server falls in the expected range. otherwise false.</returns>
     public bool IsServer170(bool orLater)
     {
-      if (_IsServer170 == null)
+      if (_IsServer170 == null || _IsServer170OrLater != orLater)
       {
+        _IsServer170OrLater = orLater;
         int major, minor;
         string version = IcsVersion(out major, out minor);
         if (orLater)
