@@ -1773,6 +1773,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
 
     //------------------------------------------------------------------------
     private void pressureRightDetail_Click(object sender, System.EventArgs e) {
+        if (pumpRoot == null) return;
         int decimals = 3;
         ShowDetail(true, 0, Resources.GetString("Schematic_PressureOffsetPrefix") +
             Globals.LocalizePressure(pumpRoot["AccumulatorPressureTransducerOffset"].InnerText, decimals) + " " + Globals.PressureUnits);
