@@ -2208,9 +2208,9 @@ namespace Talrelor.ACQUITY
 					switch (AutoComplete.AutoCompleteMode)
 					{
 						case AutoComplete.AutoCompleteComposition.QSM2LineMode:
-							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 
 							aPercent = (float)(100.0 - (bPercent + cPercent + dPercent));
 							if (aPercent < 0) aPercent = 0;
@@ -2224,8 +2224,8 @@ namespace Talrelor.ACQUITY
 
 						case AutoComplete.AutoCompleteComposition.QSMGradient:
 						default:
-							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 
 							cPercent = 0;
 							dPercent = 0;
@@ -2283,9 +2283,9 @@ namespace Talrelor.ACQUITY
 					switch (AutoComplete.AutoCompleteMode)
 					{
 						case AutoComplete.AutoCompleteComposition.QSM2LineMode:
-							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 
 							aPercent = (float)(100.0 - (bPercent + cPercent + dPercent));
 							if (aPercent < 0) aPercent = 0;
@@ -2298,9 +2298,9 @@ namespace Talrelor.ACQUITY
 
 						case AutoComplete.AutoCompleteComposition.QSMGradient:
 						default:
-							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 
 							dPercent = 0;
 
@@ -2358,9 +2358,9 @@ namespace Talrelor.ACQUITY
 					switch (AutoComplete.AutoCompleteMode)
 					{
 						case AutoComplete.AutoCompleteComposition.QSM2LineMode:
-							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 
 							aPercent = (float)(100.0 - (bPercent + cPercent + dPercent));
 							if (aPercent < 0) aPercent = 0;
@@ -2373,10 +2373,10 @@ namespace Talrelor.ACQUITY
 
 						case AutoComplete.AutoCompleteComposition.QSMGradient:
 						default:
-							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
-							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.InvariantInfo);
+							aPercent = Convert.ToSingle(aPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							bPercent = Convert.ToSingle(bPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							cPercent = Convert.ToSingle(cPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
+							dPercent = Convert.ToSingle(dPrimeTextBox.Text, NumberFormatInfo.CurrentInfo);
 
 							// As aggregate has bomb proofing for invalid gradients this bit isn't technically needed
 							// But we'll have support users ringing help desks in anger, so we'll elect to make sure that
