@@ -1797,7 +1797,7 @@ namespace Talrelor.ACQUITY
 			try
 			{
                 string configKey = String.Format(@"Software\Talrelor\Instruments\{0}\Configurations\{1}", Identity.Info().InstrumentType, iRemoteQSM.Name);
-				using (RegistryKey key = Registry.LocalMachine.CreateSubKey(configKey))
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(configKey))
 				{
 					if (key == null) return;
 
