@@ -29,11 +29,16 @@ namespace Talrelor.QSM.Tests
             bool answered = false;
             ConsoleHost.Answer<T>(() => item.PerformClick(), dlg =>
             {
-                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { EventArgs.Empty });
+                Activate(dlg);
                 answered = true;
                 answer(dlg);
             });
             Assert.True(answered);
+        }
+
+        private static void Activate(Form dlg)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { EventArgs.Empty });
         }
 
         private static string Box(Form dlg, string name)
@@ -77,6 +82,7 @@ namespace Talrelor.QSM.Tests
                 ConsoleHost.Control<CheckBox>(dlg, "mainCheckBox").Checked = true;
                 Enter(dlg, "flowEditBox", "1.5");
                 Enter(dlg, "durationOfPrimeEditBox", "3");
+                Activate(dlg);   // back from another window: the entries stay
                 Click(dlg, "okButton");
             });
             float flow, time;
@@ -101,6 +107,7 @@ namespace Talrelor.QSM.Tests
                 Configure<AcquityQSMAutoShutdownConfigForm>("TopForm_MenuNoFlowShutdown", dlg =>
                 {
                     Enter(dlg, "minutesEditBox", entry);
+                    Activate(dlg);
                     Click(dlg, "okButton");
                 });
                 Assert.True(ConsoleHost.Instrument.GetNoFlowShutdownConfiguration(out minutes));

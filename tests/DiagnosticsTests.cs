@@ -204,6 +204,7 @@ namespace Talrelor.QSM.Tests
                     ConsoleHost.Control<Button>(dlg, "startStopButton").PerformClick();
                     // Start resets the pump first, and starts the check once it is idle.
                     Assert.True(ConsoleHost.PumpUntil(() => StatusFunction == Function("FunctionDegasserHealthCheck_1007"), 5000));
+                    Assert.False(ConsoleHost.Control<ComboBox>(dlg, "ssvPosition").Enabled);   // locked with the other prime options
 
                     Control result = ConsoleHost.Control<Control>(dlg, "result");
                     Assert.True(ConsoleHost.PumpUntil(() => result.Text == ConsoleHost.Text("DegasserHealthCheck_ResultPassed"), 20000));

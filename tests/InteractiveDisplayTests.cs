@@ -185,6 +185,13 @@ namespace Talrelor.QSM.Tests
         public void DetailPopupsShowStatusValues()
         {
             FieldInfo info = typeof(AcquityQSMSchematicForm).GetField("info", BindingFlags.Instance | BindingFlags.NonPublic);
+            // Before the first status has arrived the details show nothing, and do not throw.
+            using (AcquityQSMSchematicForm early = new AcquityQSMSchematicForm(ConsoleHost.Instrument, ConsoleHost.TopForm()))
+            {
+                foreach (string handler in new[] { "pressureLeftDetail_Click", "pressureRightDetail_Click", "ledPanelDetail_Click" })
+                    Click(early, handler);
+                Assert.Null(info.GetValue(early));
+            }
             AcquityQSMSchematicForm form = Open<AcquityQSMSchematicForm>(0);
             Assert.True(ConsoleHost.PumpUntil(() => Text(form, "ventValve") != "", 5000));
             Click(form, "pressureLeftDetail_Click");

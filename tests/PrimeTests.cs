@@ -1,4 +1,8 @@
+using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Talrelor.ACQUITY;
 using Talrelor.ACQUITY.CommonForms;
@@ -116,10 +120,25 @@ namespace Talrelor.QSM.Tests
         {
             Reset();
             ToolStripMenuItem wetPrime = WetPrimeMenuItem();
-            string shown = "";
+            string shown = "", completed = null;
 
             ConsoleHost.Answer<AcquityQSMWetPrimeForm>(wetPrime.PerformClick, dlg =>
             {
+                // In a culture with a decimal comma, the A percentage typed completes B.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    TextBox a = ConsoleHost.Control<TextBox>(dlg, "aPrimeTextBox");
+                    a.Text = "12,5";
+                    typeof(AcquityQSMWetPrimeForm).GetMethod("APrimeTextBox_Validating", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(dlg, new object[] { a, new CancelEventArgs() });
+                    completed = ConsoleHost.Control<TextBox>(dlg, "bPrimeTextBox").Text;
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Button start = ConsoleHost.Control<Button>(dlg, "startButton");
                 // No line ticked.
                 ConsoleHost.Control<CheckBox>(dlg, "primeBySolventLineCheckBox").Checked = true;
@@ -138,6 +157,7 @@ namespace Talrelor.QSM.Tests
                 Assert.True(dlg.Visible);
                 dlg.Close();
             });
+            Assert.Equal("87,5", completed);
             Assert.Contains(ConsoleHost.Text("AcquityQSMWetPrimeForm_SolventSelectionError"), shown);
             Assert.Contains(ConsoleHost.Text("AcquityQSMSetComposition_Error"), shown);
             ConsoleHost.Pump(1000);

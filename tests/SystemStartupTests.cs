@@ -202,6 +202,13 @@ namespace Talrelor.QSM.Tests
             Assert.True(next.RunStartup());
             Assert.True(ConsoleHost.PumpUntil(() => next.StartupState == StState.Interactive, 8000));
             next.InterruptStartup();
+
+            // A run that fails (no instrument under the id) ends, and says so.
+            QSMFormManagerCompatibility unknown = new QSMFormManagerCompatibility(null, "QSM#none");
+            unknown.Log = new MessageLog();
+            Assert.True(unknown.RunStartup());
+            ConsoleHost.Pump(1000);
+            Assert.Equal(StState.NotStarted, unknown.StartupState);
         }
     }
 }
