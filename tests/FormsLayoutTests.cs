@@ -10,7 +10,7 @@ using Xunit;
 namespace Talrelor.QSM.Tests
 {
     /// <summary>
-    /// Issue 3: each form, dialog and control of the console, created as its callers create it
+    /// Each form, dialog and control of the console, created as its callers create it
     /// over the host's remote instrument, shows its controls laid out from its .resx, and nothing
     /// throws (nor logs an exception) on the way.
     /// </summary>
