@@ -320,8 +320,8 @@ namespace Talrelor.ACQUITY
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             resources.ApplyResources(this, "$this");
-            this.Activated += new System.EventHandler(this.AcquityQSMAutoShutdownConfigForm_Activated);
-            this.Deactivate += new System.EventHandler(this.AcquityQSMAutoShutdownConfigForm_Deactivate);
+            this.Activated += new System.EventHandler(this.AcquityQSMAutoPrimeConfigForm_Activated);
+            this.Deactivate += new System.EventHandler(this.AcquityQSMAutoPrimeConfigForm_Deactivate);
             ((System.ComponentModel.ISupportInitialize)(this.cancelButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.okButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mainCheckBox)).EndInit();
@@ -405,7 +405,7 @@ namespace Talrelor.ACQUITY
         #endregion
 
         #region Event Handlers
-        private void AcquityQSMAutoShutdownConfigForm_Activated(object sender, System.EventArgs e)
+        private void AcquityQSMAutoPrimeConfigForm_Activated(object sender, System.EventArgs e)
         {
             if (iRemoteQSM != null && !configLoaded)
             {
@@ -440,7 +440,7 @@ namespace Talrelor.ACQUITY
             F1HelpFilter.ShowContextHelp();
         }
 
-        private void AcquityQSMAutoShutdownConfigForm_Deactivate(object sender, System.EventArgs e)
+        private void AcquityQSMAutoPrimeConfigForm_Deactivate(object sender, System.EventArgs e)
         {
             // context help
             F1HelpFilter.SetPreviousHelpID(filename, keyword, chmfilename);
