@@ -1711,7 +1711,7 @@ this.ResumeLayout(false);
 			}
 		}
 
-		internal static void ControlSprageRequested( IRemoteQSM iRemote )
+		internal static void ControlSpargeRequested( IRemoteQSM iRemote )
 		{
 			try
 			{

@@ -655,7 +655,7 @@ namespace Talrelor.ACQUITY
     private void OnControlSpargeClick(object sender, EventArgs e)
     {
       // performcommand in own formis not accessible  --- hence do this here
-      AcquityQSMTopForm.ControlSprageRequested(iRemoteQSM);
+      AcquityQSMTopForm.ControlSpargeRequested(iRemoteQSM);
     }
 
     // -----------------------------------------------------------------------------
