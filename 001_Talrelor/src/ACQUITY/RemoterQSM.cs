@@ -1708,14 +1708,14 @@ namespace Talrelor.ACQUITY
             xw.WriteStartElement("SetProperty");
             xw.WriteStartElement("Property");
             xw.WriteAttributeString("name", p.name);
-            Type tt = p.value.GetType();
+            Type valueType = p.value.GetType();
             String payload = "";
-            String xyz = "";
-            switch (tt.ToString())
+            String valueText = "";
+            switch (valueType.ToString())
             {
                 case "System.Boolean":
-                    xyz = p.value.ToString();
-                    payload = xyz == "True" ? "true" : "false";
+                    valueText = p.value.ToString();
+                    payload = valueText == "True" ? "true" : "false";
                     break;
                 case "System.Single":
                     string fmt = string.Format("{{0:F{0}}}", p.precision);
@@ -1748,14 +1748,14 @@ namespace Talrelor.ACQUITY
             {
                 xw.WriteStartElement("Property");
                 xw.WriteAttributeString("name", prop.name);
-                Type tt = prop.value.GetType();
+                Type valueType = prop.value.GetType();
                 String payload = "";
-                String xyz = "";
-                switch (tt.ToString())
+                String valueText = "";
+                switch (valueType.ToString())
                 {
                     case "System.Boolean":
-                        xyz = prop.value.ToString();
-                        payload = xyz == "True" ? "true" : "false";
+                        valueText = prop.value.ToString();
+                        payload = valueText == "True" ? "true" : "false";
                         break;
                     case "System.Single":
                         string fmt = string.Format("{{0:F{0}}}", prop.precision);
