@@ -407,13 +407,13 @@ namespace Talrelor.ACQUITY
             try
             {
                 int expectedLength = compressedString.Length * 2;
-                Encoding ascii = Encoding.Unicode;
-                byte[] byteArray = ascii.GetBytes(compressedString);
+                Encoding unicode = Encoding.Unicode;
+                byte[] byteArray = unicode.GetBytes(compressedString);
                 Exception excp = new Exception("Byte count mismatch");
                 if (byteArray.Length != expectedLength)
                     throw excp;
-                ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-                decompressedString = enc.GetString(byteArray, 0, byteArray.Length);
+                ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
+                decompressedString = ascii.GetString(byteArray, 0, byteArray.Length);
                 if (decompressedString.Length != expectedLength)
                     throw excp;
             }
