@@ -129,7 +129,7 @@ namespace Talrelor.ACQUITY
 
 			// The stage is set before the state so that the logged transition reads as happening
 			// in Priming.
-			StartupStage=1;
+			StartupStage=(int)Stage.Priming;
 			SetState(StState.Running);
 
 			try
@@ -185,7 +185,7 @@ namespace Talrelor.ACQUITY
 
                 // Exits when the pump reports idle or error, or when another thread sets the stage
                 // to 0; the stop-flow flag is checked each second.
-                while (!iRemoteQSM.IsIdle && !iRemoteQSM.IsError && startupStage != 0)
+                while (!iRemoteQSM.IsIdle && !iRemoteQSM.IsError && startupStage != Stage.Null)
                 {
                     //  if the flow has been stopped, abort
                     if (Globals.stoppedFlow)
@@ -209,7 +209,7 @@ namespace Talrelor.ACQUITY
 
                     // Waits for AdvanceStartup to move the stage to 2, or for a cancel to set it
                     // to 0.
-                    while (startupStage != Stage.SettingMethod && startupStage != 0)
+                    while (startupStage != Stage.SettingMethod && startupStage != Stage.Null)
                     {
                         //  if the flow has been stopped, abort
                         if (Globals.stoppedFlow)
@@ -267,7 +267,7 @@ namespace Talrelor.ACQUITY
             // Reached on normal completion, after a cancel and after a traced failure; it clears
             // the state and the stage when the run ends.
             SetState(StState.NotStarted);
-            StartupStage = 0;
+            StartupStage = (int)Stage.Null;
 		}
 
         #region IFormManager Members
@@ -404,11 +404,11 @@ namespace Talrelor.ACQUITY
                 switch (startupStage)
                 {
                     case Stage.Priming:
-                        StartupStage = 2;
+                        StartupStage = (int)Stage.SettingMethod;
                         SetState(StState.Running);
                         return true;
                     case Stage.SettingMethod:
-                        StartupStage = 0;
+                        StartupStage = (int)Stage.Null;
                         return true;
                 }
             }
@@ -437,7 +437,7 @@ namespace Talrelor.ACQUITY
             if (iRemoteQSM != null)
                 iRemoteQSM.ResetPump();
             SetState(StState.NotStarted);
-            StartupStage = 0;
+            StartupStage = (int)Stage.Null;
             Globals.stoppedFlow = false;
         }
 
@@ -473,7 +473,7 @@ namespace Talrelor.ACQUITY
             if (startupThread != null && startupThread.IsAlive)
             {
                 // tickle the startup
-                StartupStage = 0;
+                StartupStage = (int)Stage.Null;
                 return false;
             }
 
