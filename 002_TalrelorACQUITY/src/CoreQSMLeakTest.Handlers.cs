@@ -486,7 +486,7 @@ namespace Talrelor.ACQUITY
                 float spValue = paramPressureAccTextBox.Value;
                 if (spValue >= priSetPointMin && spValue <= priSetPointMax)
                 {
-                    double val = 2000 * Talrelor.ACQUITY.Globals.PressureConversionFactor;
+                    double val = TARGET_PRESSURE_DIFFERENTIAL * Talrelor.ACQUITY.Globals.PressureConversionFactor;
                     paramPressurePriValueLabel.Text = (spValue - val).ToString();
                 }
             }

@@ -339,7 +339,7 @@ namespace Talrelor.ACQUITY
     private static double GetPrimaryPressureValue( string XmlNode )
 	{
 		double primaryPressureValue = Convert.ToDouble(XmlNode) ;
-        primaryPressureValue = primaryPressureValue - (2000 * Globals.PressureConversionFactor);  
+        primaryPressureValue = primaryPressureValue - (TARGET_PRESSURE_DIFFERENTIAL * Globals.PressureConversionFactor);  
 		return primaryPressureValue;
 	}
 
