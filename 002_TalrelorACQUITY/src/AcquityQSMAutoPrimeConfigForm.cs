@@ -379,8 +379,8 @@ namespace Talrelor.ACQUITY
             }
             else
             {
-                float seconds = -1;
-                float flow = -1;
+                float seconds = DISABLE_VALUE;
+                float flow = DISABLE_VALUE;
                 if (mainCheckBox.Checked)
                 {
                     seconds = Convert.ToSingle(durationOfPrimeEditBox.Text);
