@@ -1165,7 +1165,7 @@ namespace Talrelor.ACQUITY
         if (!IsServer150(true))
           return false;
         else
-        return ((IRemoteQSM)iRemoteQSM).IsInitializing;
+        return iRemoteQSM.IsInitializing;
     }
     }
 
@@ -1179,7 +1179,7 @@ namespace Talrelor.ACQUITY
       if (!IsServer150(true))
         return false;
       else
-      return ((IRemoteQSM)iRemoteQSM).SetRole(role);
+      return iRemoteQSM.SetRole(role);
     }
 
     /// <summary>
@@ -1192,7 +1192,7 @@ namespace Talrelor.ACQUITY
       if (!IsServer150(true))
         return false;
       else
-      return ((IRemoteQSM)iRemoteQSM).SetFlowRampRate(flowRampRate);
+      return iRemoteQSM.SetFlowRampRate(flowRampRate);
     }
 
     /// <summary>
@@ -1205,7 +1205,7 @@ namespace Talrelor.ACQUITY
       if (!IsServer150(true))
         return false;
       else
-      return ((IRemoteQSM)iRemoteQSM).SetHighPressureLimit(highPressureLimit);
+      return iRemoteQSM.SetHighPressureLimit(highPressureLimit);
     }
 
     /// <summary>
@@ -1221,9 +1221,9 @@ namespace Talrelor.ACQUITY
     public void SetFlow(float flow, float percentA, float percentB, float percentC, float percentD, float flowRamp, float maxPressure)
     {
       if (IsServer160(true))
-        ((IRemoteQSM)iRemoteQSM).SetFlow(flow, percentA, percentB, percentC, percentD, flowRamp, maxPressure);
+        iRemoteQSM.SetFlow(flow, percentA, percentB, percentC, percentD, flowRamp, maxPressure);
     else
-        ((IRemoteQSM)iRemoteQSM).SetFlow(flow, percentA, percentB, percentC, percentD);
+        iRemoteQSM.SetFlow(flow, percentA, percentB, percentC, percentD);
     }
     /// <summary>
     /// get/set high pressure limit.

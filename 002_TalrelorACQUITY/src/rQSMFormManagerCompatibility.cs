@@ -159,7 +159,7 @@ namespace Talrelor.ACQUITY
 					qsmEquilControl.ReadOnly = false;
 					qsmEquilControl.Enabled = true;
 
-					qsmEquilControl.Remote = (IRemoteQSM)iRemoteQSM;
+					qsmEquilControl.Remote = iRemoteQSM;
 					qsmEquilControl.ForceValidComposition = false;
 				}
 				return qsmEquilControl;
