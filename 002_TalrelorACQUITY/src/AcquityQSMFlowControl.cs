@@ -486,7 +486,7 @@ namespace Talrelor.ACQUITY
                             pct2 = Convert.ToSingle(this.Pct2, NumberFormatInfo.InvariantInfo);
                             pct3 = Convert.ToSingle(this.Pct3, NumberFormatInfo.InvariantInfo);
                             pct4 = Convert.ToSingle(this.Pct4, NumberFormatInfo.InvariantInfo);
-                            pct1 = (float) (100 - (pct2 + pct3 + pct4));
+                            pct1 = 100 - (pct2 + pct3 + pct4);
                             if (pct1 < 0)
                                 pct1 = 0;
 
@@ -569,7 +569,7 @@ namespace Talrelor.ACQUITY
                             pct2 = Convert.ToSingle(this.Pct2, NumberFormatInfo.InvariantInfo);
                             pct3 = Convert.ToSingle(this.Pct3, NumberFormatInfo.InvariantInfo);
                             pct4 = Convert.ToSingle(this.Pct4, NumberFormatInfo.InvariantInfo);
-                            pct1 = (float)(100 - (pct2 + pct3 + pct4));
+                            pct1 = 100 - (pct2 + pct3 + pct4);
                             if (pct1 < 0)
                                 pct1 = 0;
 
@@ -653,7 +653,7 @@ namespace Talrelor.ACQUITY
                             pct2 = Convert.ToSingle(this.Pct2, NumberFormatInfo.InvariantInfo);
                             pct3 = Convert.ToSingle(this.Pct3, NumberFormatInfo.InvariantInfo);
                             pct4 = Convert.ToSingle(this.Pct4, NumberFormatInfo.InvariantInfo);
-                            pct1 = (float)(100 - (pct2 + pct3 + pct4));
+                            pct1 = 100 - (pct2 + pct3 + pct4);
                             if (pct1 < 0)
                                 pct1 = 0;
 

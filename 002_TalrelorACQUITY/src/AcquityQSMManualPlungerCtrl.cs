@@ -50,13 +50,13 @@ namespace Talrelor.ACQUITY
 		{
 			try
 			{
-				iRemote = r as Talrelor.ACQUITY.Remote.IRemoteQSM;
+				iRemote = r;
 				//
 				// InitializeComponent - Required for Windows Form Designer support
 				//
 				InitializeComponent();
 				base.FunctionStateLabel = functionState;
-				base.CloseButton = (Button)closeButton;
+				base.CloseButton = closeButton;
 				base.InstrIdentifier = iRemote.PumpName;
         		base.FunctionNameToLog = this.Text;
 				base.FunctionName = Resources.GetICSEnumeration("tFunction", "FunctionHeadMaintenanceDiagnostic_1005");

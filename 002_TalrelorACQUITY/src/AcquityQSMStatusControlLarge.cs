@@ -824,7 +824,7 @@ namespace Talrelor.ACQUITY
             //
             if (root.HasAttribute("Focus"))
             {
-                XmlAttribute a = (XmlAttribute)root.Attributes["Focus"];
+                XmlAttribute a = root.Attributes["Focus"];
                 switch (a.InnerText)
                 {
                     case "pct1Box":

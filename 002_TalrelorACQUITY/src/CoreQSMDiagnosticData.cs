@@ -178,7 +178,7 @@ namespace Talrelor.ACQUITY
                 AppendPropertyXmlWithName(xtw, pressName, catGPV, "int", gpvCycles[index].ToString(), "", "");
             }
 
-            pressName = String.Format(ssvLbl, ((char)('D')).ToString());
+            pressName = String.Format(ssvLbl, 'D'.ToString());
             AppendPropertyXmlWithName(xtw, pressName, catSSV, "int", ssvCycles[3].ToString(), "", "");
 
             // leak sensor

@@ -972,7 +972,7 @@ namespace Talrelor.ACQUITY
             ResourceManager rm = new ResourceManager(assem.GetName().Name, assem);
 
             QSMRemoteShutdownSettings remote = new QSMRemoteShutdownSettings(this.InstrumentId, true);
-            ((SysStartupSettings2)remote).Restore();
+            remote.Restore();
 
             list = new ArrayList();
 

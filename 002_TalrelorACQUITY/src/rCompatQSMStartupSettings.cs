@@ -34,10 +34,10 @@ namespace Talrelor.ACQUITY
 		{
 			// these are shadow copies
 			parameters = new rQSMStartupParameters();
-			sp = (rQSMStartupParameters)parameters;
+			sp = parameters;
 
 			defaults = new rQSMStartupParameters();
-			dp = (rQSMStartupParameters)defaults;
+			dp = defaults;
 		}
 
 		/// <summary>
