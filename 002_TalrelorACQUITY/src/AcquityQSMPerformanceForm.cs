@@ -667,8 +667,7 @@ namespace Talrelor.ACQUITY
             {
                 if (iRemoteQSM != null)
                 {
-                    string strQSMStatusXML = iRemoteQSM.PumpStatusXml;
-                    statusObject = strQSMStatusXML;
+                    statusObject = iRemoteQSM.PumpStatusXml;
                     gIsOffLine = !iRemoteQSM.IsOnLine;
                     gIsExclusive = iRemoteQSM.IsExclusive;
                 }

@@ -1567,9 +1567,8 @@ public class AcquityQSMSchematicForm : ConsoleForm {
     private Bitmap leakSensorDisabled = null;
 
     private float ReadbackValue(string elementName) {
-        float ret = Convert.ToSingle(pumpRoot[elementName].InnerText,
+        return Convert.ToSingle(pumpRoot[elementName].InnerText,
                     NumberFormatInfo.InvariantInfo);
-        return ret;
     }
 
     //------------------------------------------------------
@@ -1718,8 +1717,7 @@ public class AcquityQSMSchematicForm : ConsoleForm {
 
         try {
                if (iRemoteQSM != null) {
-				string data = InstrumentGlobals<IRemoteQSM>.StatusXml(InstrumentID);
-                statusObject = data;
+                statusObject = InstrumentGlobals<IRemoteQSM>.StatusXml(InstrumentID);
                 isInteractive = Globals.Remote.RemoteSystem.IsInteractive;
 			}
         }

@@ -444,8 +444,7 @@ namespace Talrelor.ACQUITY
         public bool LogResult(string functionName, string instrumentName, string context)
         {
             // Always reports success.
-            bool returnVal = true;
-            return returnVal;
+            return true;
         }
 
         public void RestoreSettings()

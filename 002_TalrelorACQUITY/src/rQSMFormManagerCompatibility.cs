@@ -286,8 +286,7 @@ namespace Talrelor.ACQUITY
 
         public Boolean LogResult(String functionName, String instrumentName, String context)
         {
-            Boolean result = true;
-            return result;
+            return true;
         }
 
 		public void RestoreSettings()

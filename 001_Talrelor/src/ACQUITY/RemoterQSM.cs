@@ -1515,8 +1515,7 @@ namespace Talrelor.ACQUITY
                         XmlDocument xmlDoc = new XmlDocument();
                         xmlDoc.LoadXml(pumpStatusXml);
                         XmlNode root = xmlDoc.DocumentElement;
-                        string sflow = root["Flow"].InnerText;
-                        flow = Convert.ToSingle(sflow, System.Globalization.NumberFormatInfo.InvariantInfo);
+                        flow = Convert.ToSingle(root["Flow"].InnerText, System.Globalization.NumberFormatInfo.InvariantInfo);
                     }
                     catch (Exception)
                     {
@@ -1733,8 +1732,7 @@ namespace Talrelor.ACQUITY
             xw.WriteValue(payload);
             xw.WriteEndElement();
             xw.WriteEndElement();
-            string action = sw.ToString();
-            this.serverLib.IInstr3.SetProperty(action);
+            this.serverLib.IInstr3.SetProperty(sw.ToString());
         }
         public void SetPropertyGroup(string groupName, Property[] properties)
         {
@@ -1773,8 +1771,7 @@ namespace Talrelor.ACQUITY
                 xw.WriteEndElement();
             }
             xw.WriteEndElement();
-            string action = sw.ToString();
-            this.serverLib.IInstr3.SetProperty(action);
+            this.serverLib.IInstr3.SetProperty(sw.ToString());
         }
 
         #endregion
