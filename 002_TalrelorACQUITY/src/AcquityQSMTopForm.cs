@@ -1824,36 +1824,36 @@ this.ResumeLayout(false);
 		public MenuControl AddMenu(Form f, IRemoteQSM ir)
 		{
 			bool isTop = f.Name.EndsWith("TopForm");
-			string logReset = Resources.GetString("rQSMTopForm_MenuReset");
+			string resetText = Resources.GetString("rQSMTopForm_MenuReset");
 			MenuControl topMenu = Globals.CreateMenu();
 
 			MenuCommand mcTop = new MenuCommand(Resources.GetString( "TopForm_MenuControl" ));
 			topMenu.MenuCommands.Add(mcTop);
-			MenuCommand mi1,mi2,cpLog;
+			MenuCommand miSetFlow,miStopFlow,miReset;
 			MenuCommand miWetPrime;
 			MenuCommand miSealWash;
 			mcTop.MenuCommands.AddRange(new MenuCommand[]
 			{
-				mi1= new MenuCommand( Resources.GetString( "TopForm_MenuSetFlow" ) ),
-				mi2 = new MenuCommand(Resources.GetString( "TopForm_MenuStopFlow" )),
+				miSetFlow= new MenuCommand( Resources.GetString( "TopForm_MenuSetFlow" ) ),
+				miStopFlow = new MenuCommand(Resources.GetString( "TopForm_MenuStopFlow" )),
 				new MenuCommand("-"),
 				miWetPrime = new MenuCommand(Resources.GetString( "TopForm_MenuWetPrime" )),
 				miSealWash = new MenuCommand(Resources.GetString("TopForm_MenuPrimeSealWash")),
 				new MenuCommand("-"),
-				cpLog = new MenuCommand(logReset)  
+				miReset = new MenuCommand(resetText)  
 				
 			});
-			mi1.Click +=new EventHandler(this.OnMenuSetFlow);
-			mi2.Click +=new EventHandler(this.OnMenuStopFlow);
+			miSetFlow.Click +=new EventHandler(this.OnMenuSetFlow);
+			miStopFlow.Click +=new EventHandler(this.OnMenuStopFlow);
 			miWetPrime.Click +=new EventHandler(this.wetPrimeMenu_Click);
 			miSealWash.Click +=new EventHandler(this.sealWashPrimeMenu_Click);
-			cpLog.Click +=new EventHandler(this.OnMenuResetPump);
-			mi1.Update +=new EventHandler(this.MenuItemOnlineOffline);
-			mi2.Update +=new EventHandler(this.controlStopFlow_Update);
+			miReset.Click +=new EventHandler(this.OnMenuResetPump);
+			miSetFlow.Update +=new EventHandler(this.MenuItemOnlineOffline);
+			miStopFlow.Update +=new EventHandler(this.controlStopFlow_Update);
 			miWetPrime.Update +=new EventHandler(this.MenuItemOnlineOffline);
 			miSealWash.Update +=new EventHandler(this.MenuItemOnlineOffline);
 			miSealWash.Update +=new EventHandler(this.sealWashPrimeMenu_Update);
-			cpLog.Update +=new EventHandler(this.MenuItemNotExclusive);
+			miReset.Update +=new EventHandler(this.MenuItemNotExclusive);
 
 
 			MenuCommand mcPump = new MenuCommand(Resources.GetString( "TopForm_MenuConfigure" ));
