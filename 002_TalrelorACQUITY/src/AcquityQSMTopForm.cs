@@ -1652,12 +1652,12 @@ this.ResumeLayout(false);
 					XmlDocument doc = new XmlDocument();
 					doc.LoadXml( iRemote.PumpStatusXml );
 					XmlNode root = doc.DocumentElement;
-					String func = root["SealWashPumpState"].InnerText;
+					String sealWashState = root["SealWashPumpState"].InnerText;
 
 					IdentityInfo identityInfo = Identity.Info();
 					String prime = AcquityResources.GetICSEnumeration( identityInfo.FilenameRoot, "tSealWashPumpState", "SealWashPumpStatePriming_2" );
 
-					bool onOff = ((func == prime));
+					bool onOff = ((sealWashState == prime));
 					
 					if( !onOff){			
                         String filename = string.Empty;
@@ -1701,10 +1701,10 @@ this.ResumeLayout(false);
 				XmlDocument doc = new XmlDocument();
 				doc.LoadXml( iRemoteQSM.PumpStatusXml );
 				XmlNode root = doc.DocumentElement;
-				String func = root["SealWashPumpState"].InnerText;
+				String sealWashState = root["SealWashPumpState"].InnerText;
 				String prime = AcquityResources.GetICSEnumeration( identityInfo.FilenameRoot, "tSealWashPumpState", "SealWashPumpStatePriming_2" );
 
-				bool onOff = (func == prime);
+				bool onOff = (sealWashState == prime);
 
 				MenuCommand mi = sender as MenuCommand;
 				mi.Checked = onOff;
