@@ -481,13 +481,13 @@ namespace Talrelor.ACQUITY
                 paramPressurePriValueLabel.Text = "";
 
                 // Ensure Value Range
-                float priSetPointMin = paramPressureAccTextBox.Minimum;
-                float priSetPointMax = paramPressureAccTextBox.Maximum;
-                float spValue = paramPressureAccTextBox.Value;
-                if (spValue >= priSetPointMin && spValue <= priSetPointMax)
+                float accSetPointMin = paramPressureAccTextBox.Minimum;
+                float accSetPointMax = paramPressureAccTextBox.Maximum;
+                float accSetPoint = paramPressureAccTextBox.Value;
+                if (accSetPoint >= accSetPointMin && accSetPoint <= accSetPointMax)
                 {
                     double val = TARGET_PRESSURE_DIFFERENTIAL * Talrelor.ACQUITY.Globals.PressureConversionFactor;
-                    paramPressurePriValueLabel.Text = (spValue - val).ToString();
+                    paramPressurePriValueLabel.Text = (accSetPoint - val).ToString();
                 }
             }
             catch (System.Exception ex)

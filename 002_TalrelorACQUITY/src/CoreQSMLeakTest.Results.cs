@@ -336,9 +336,9 @@ namespace Talrelor.ACQUITY
         }
         return ""; 
     }
-    private static double GetPrimaryPressureValue( string XmlNode )
+    private static double GetPrimaryPressureValue( string accPressureText )
 	{
-		double primaryPressureValue = Convert.ToDouble(XmlNode) ;
+		double primaryPressureValue = Convert.ToDouble(accPressureText) ;
         primaryPressureValue = primaryPressureValue - (TARGET_PRESSURE_DIFFERENTIAL * Globals.PressureConversionFactor);  
 		return primaryPressureValue;
 	}
