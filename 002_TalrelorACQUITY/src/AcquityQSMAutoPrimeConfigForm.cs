@@ -379,14 +379,14 @@ namespace Talrelor.ACQUITY
             }
             else
             {
-                float seconds = DISABLE_VALUE;
+                float timePerSolvent = DISABLE_VALUE;
                 float flow = DISABLE_VALUE;
                 if (mainCheckBox.Checked)
                 {
-                    seconds = Convert.ToSingle(durationOfPrimeEditBox.Text);
+                    timePerSolvent = Convert.ToSingle(durationOfPrimeEditBox.Text);
                     flow = Convert.ToSingle(flowEditBox.Text);
                 }
-                if (iRemoteQSM != null) iRemoteQSM.SetAutomaticPrimeConfiguration(flow, seconds);
+                if (iRemoteQSM != null) iRemoteQSM.SetAutomaticPrimeConfiguration(flow, timePerSolvent);
                 Close();
             }
         }
