@@ -1,6 +1,6 @@
 // Stand-in for the device's server library (there is no real device here): the pump's
 // diagnostic/control interfaces, with only the members the program calls. Bools are sbyte
-// (0/1), enums are passed as int with the values of ServerLibEnum (003_Talrelor).
+// (0/1), enums are passed as int with the values of ServerLibEnum.
 namespace rAcquityQSMServerLib
 {
     /// <summary>Control and diagnostics of the solvent manager.</summary>
