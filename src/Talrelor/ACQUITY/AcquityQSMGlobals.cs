@@ -171,14 +171,7 @@ namespace Talrelor.ACQUITY
 		/// of the instrument whose software version you want to test.</param>
 		public static bool IsServer170( bool orLater, string configID )
 		{
-			if( !isServer170.HasValue || isServer170OrLater != orLater || isServer170ConfigID != configID )
-			{
-				isServer170 = Compat( configID ).IsServer170( orLater );
-				isServer170OrLater = orLater;
-				isServer170ConfigID = configID;
-			}
-
-			return isServer170.Value;
+			return Compat( configID ).IsServer170( orLater );
 		}
 
 		public static IQSMFormManagerCompatibility Compat( string configID )
@@ -437,9 +430,6 @@ namespace Talrelor.ACQUITY
 
 		#region Global variables
 
-		private static bool? isServer170 = null;
-		private static bool isServer170OrLater = false;
-		private static string isServer170ConfigID = null;
 		static public bool isPumpExclusive = false;
 		static public bool isPriming = false;
 
