@@ -98,6 +98,10 @@ namespace Talrelor.QSM.Tests
                 () => flowBox.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(flowBox, new object[] { System.EventArgs.Empty }),
                 form => { opened = true; form.DialogResult = DialogResult.Cancel; });
             Assert.True(opened);
+
+            string startupXml;
+            status.ShowInstDialog("AcquityQSMFlowForm", null, out startupXml);
+            Assert.Null(startupXml);
             ConsoleHost.Remoter.StopPump();
         }
 

@@ -806,6 +806,10 @@ namespace Talrelor.ACQUITY
                 root = doc.DocumentElement;
             }
 
+            // Without the connect xml there is nothing to append the parameters to.
+            if (root == null)
+                return;
+
             AcquityQSMFlowForm flowForm = new AcquityQSMFlowForm(iRemote);
             flowForm.Flow = Convert.ToSingle(root["FinalFlowRate"].InnerText, AcquityResources.NumericFormat).ToString();
             flowForm.Pct1 = Convert.ToSingle(root["FinalCompositionA"].InnerText, AcquityResources.NumericFormat).ToString();
